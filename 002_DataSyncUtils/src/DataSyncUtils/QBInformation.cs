@@ -1,0 +1,21 @@
+using msclr.interop;
+using Intuit.CynoRen.SyncManagerServiceCommonTypes;
+using System.Diagnostics.Contracts;
+
+namespace DataSyncUtils
+{
+    public class QBInformation
+    {
+        /// <summary>
+        /// Opens a retriever only for this call and disposes it straight after, so each call opens
+        /// its own file manager.
+        /// </summary>
+        public static void SetUpgradeFlow(bool bUpgrade)
+        {
+            using (var m_cfInfoRetriver = new CompanyInformationRetriever())
+            {
+                m_cfInfoRetriver.SetUpgradeFlagInCFSysInfo(bUpgrade);
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace EcoSystemConfiguration
+{
+	public class QBEcoSystemConfiguration
+	{
+		/// <summary>
+		/// Built once when the type is first used; every caller of Instance() shares this object.
+		/// </summary>
+		private static readonly QBEcoSystemConfiguration m_QBEcoSystemConfiguration = new QBEcoSystemConfiguration();
+
+		public static QBEcoSystemConfiguration Instance()
+		{
+			return m_QBEcoSystemConfiguration;
+		}
+
+		bool m_ecoSystemEnableInESI;
+		bool m_ecoSystemEnableInUpgrade;
+        bool m_ecoSystemEnableInCatchAll;
+
+
+
+        /// <summary>
+        /// All three switches have private setters and no shown code sets them, so each reads
+        /// false.
+        /// </summary>
+        public bool EcoSystemEnableInESI
+		{
+			get { return m_ecoSystemEnableInESI; }
+			private set { m_ecoSystemEnableInESI = value; }
+		}
+
+		public bool EcoSystemEnableInUpgrade
+		{
+			get { return m_ecoSystemEnableInUpgrade; }
+			private set { m_ecoSystemEnableInUpgrade = value; }
+		}
+
+        public bool EcoSystemEnableInCatchAll
+        {
+            get {return m_ecoSystemEnableInCatchAll;}
+            private set {m_ecoSystemEnableInCatchAll = value;}
+        }
+
+     
+	}
+}

@@ -1,0 +1,1035 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using LeadCenter.Interfaces;
+using LeadCenter.Model;
+using SetUp;
+
+internal unsafe partial class Module1
+{
+    [DebuggerStepThrough]
+    internal static LeadItemCollectionHandle* fromLeadItemCollection(LeadItemCollectionHandle* ret, IList<LeadCenter.ViewModel.LeadItem> value)
+    {
+        // The first int at ret must already hold a handle made by the matching create call; a zero
+        // or freed value makes this cast fail. The handle is reused and only its target is
+        // replaced, so native code keeps the same slot.
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = value;
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static LeadItemHandle* createLeadItemHandle(LeadItemHandle* ret)
+    {
+        // Allocating with a null target gives native code a handle slot before any managed object
+        // exists; a later from call fills it. The int cast stores only 32 bits, so this layout
+        // relies on a 32-bit process.
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static void deleteLeadItemHandle(LeadItemHandle* lItem)
+    {
+        // Free releases the slot so the target can be collected, and zeroing the field makes a
+        // later from or getImpl call fail on a zero handle rather than reach a freed slot. Calling
+        // this twice on the same field fails, because the second call sees zero.
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)lItem));
+        l_GCHandle.Free();
+        *(int*)lItem = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static LeadItemHandle* fromLeadItem(LeadItemHandle* ret, LeadCenter.ViewModel.LeadItem value)
+    {
+        // Replacing Target keeps the same handle value, so any native copy of the handle sees the
+        // new item without being updated.
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = value;
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static MetaDataCommandEventHandlerHandle* createMetaDataCommandEventHandle(MetaDataCommandEventHandlerHandle* ret)
+    {
+        // Same two-step scheme as the lead item handle: an empty slot is reserved here and a from
+        // call sets the target.
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static void deleteMetaDataCommandEventHandle(MetaDataCommandEventHandlerHandle* lItem)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)lItem));
+        l_GCHandle.Free();
+        *(int*)lItem = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static MetaDataCommandEventHandlerHandle* fromLeadViewModelEvents(MetaDataCommandEventHandlerHandle* ret, LeadViewModelEvents value)
+    {
+        // The handle must have come from createMetaDataCommandEventHandle and not yet be deleted.
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = value;
+        return ret;
+    }
+
+    internal static HWND__* GetHandle(LeadCenterWindow* ret)
+    {
+        // The first int of the native window object is read as its window handle; this assumes
+        // that field sits at offset zero.
+        HWND__* hv = (HWND__*)*(int*)ret;
+        return hv;
+    }
+
+    internal static string toString(char* value)
+    {
+        // value must point to a zero-terminated UTF-16 string; the String constructor reads up to
+        // the terminator and copies the characters.
+        string str = new String(value);
+        return str;
+
+    }
+
+    internal static LeadCenterWindow* TestString(LeadCenterWindow* wnd)
+    {
+        return wnd;
+
+    }
+
+    internal static HWND__* Show(HWND__* parent, int x, int y, int width, int height)
+    {
+        // A new setup window is made on every call, and QBParent is set before Show so the window
+        // opens with its owner already set.
+        SetupWindowMain setupMainWnd = null;
+        setupMainWnd = new SetupWindowMain(false);
+        IntPtr parentPtr = new IntPtr(parent);
+        setupMainWnd.QBParent = parentPtr;
+        setupMainWnd.Show();
+
+        // The parent handle is returned, not a handle for the new window, and the position and
+        // size arguments are not used.
+        return parent;
+    }
+
+    /// <summary>
+    /// U1 marshals the result as a one-byte bool to match a native bool, not the four-byte default.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool RefreshMoreContacts(int recNum)
+    {
+        bool retVal;
+        LeadCenter.Interfaces.ILeadRequest leadRequestIface = null;
+        object moreContacts = null;
+
+        leadRequestIface = LeadCenter.Model.LeadCenterFactory.GetLeadRequest();
+        // moreContacts is only filled in by the request and then dropped; only the success flag
+        // goes back to native code.
+        retVal = leadRequestIface.RefreshMoreContacts(recNum, ref moreContacts);
+
+        return retVal;
+    }
+    internal static void UnConvertLead(int recNum)
+    {
+        LeadCenter.Interfaces.ILeadRequest leadRequestIface = null;
+
+        leadRequestIface = LeadCenter.Model.LeadCenterFactory.GetLeadRequest();
+        leadRequestIface.UnConvertLead(recNum);
+    }
+    internal static void SetLeadCenterState([MarshalAs(UnmanagedType.U1)] bool isRunning)
+    {
+        // mIsRunning is also cleared by the WM_DESTROY branch of HandleCopyData, so this flag
+        // follows the lead window's life as well as native calls.
+        mIsRunning = isRunning;
+
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool GetLeadCenterState()
+    {
+        bool retVal = mIsRunning;
+
+        return retVal;
+    }
+
+    internal static IntPtr HandleCopyData(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+    {
+
+        const int WM_DESTROY = 0x0002;
+        const int WM_SETFOCUS = 0x0007;
+        const int WM_KILLFOCUS = 0x0008;
+        const int WM_SYSKEYDOWN = 0x0104;
+        const int WM_SYSCHAR = 0x0106;
+        string leadsWindowsHapID = null;
+
+        // Focus and system-key messages are passed on as a request to focus the parent. No branch
+        // sets handled, and every branch returns zero, so the message still goes on to the default
+        // processing.
+        switch (msg)
+        {
+            case WM_SETFOCUS:
+                LeadCenter.ViewModel.LeadCenterViewModel.Instance.RaiseSetFocusOnParent();
+                break;
+            case WM_KILLFOCUS:
+                break;
+            case WM_DESTROY:
+                // State is saved before the running flag is cleared and the lock released, so
+                // nothing can start a new lead window while the old one is still saving.
+                HandleDestroy();
+                mIsRunning = false;
+                ReleaseLock();
+                break;
+            case WM_SYSKEYDOWN:
+                LeadCenter.ViewModel.LeadCenterViewModel.Instance.RaiseSetFocusOnParent();
+                break;
+            case WM_SYSCHAR:
+                break;
+            default:
+                // The registered message id is looked up once, when the first unknown message
+                // arrives, and then kept; zero means not yet looked up.
+                if (mLeadWindowsHapIdMessage == 0)
+                {
+                    mLeadWindowsHapIdMessage = GetLeadWindowsHapIdMessage();
+                }
+
+                if (mLeadWindowsHapIdMessage == msg)
+                {
+                    leadsWindowsHapID = LeadCenter.ViewModel.LeadCenterViewModel.Instance.getHapID();
+                    // Nothing is copied for a null or empty id, and no terminator is written, so
+                    // the receiver must clear its buffer and know the length. lParam must point to
+                    // a buffer of at least Length UTF-16 chars.
+                    if (leadsWindowsHapID != null && leadsWindowsHapID.Length > 0)
+                    {
+                        // Marshal.Copy with a char array writes two bytes per char, so an id of 10
+                        // chars fills 20 bytes at lParam.
+                        Marshal.Copy(leadsWindowsHapID.ToCharArray(), 0, lParam, leadsWindowsHapID.Length);
+                    }
+                }
+                break;
+        }
+
+        return IntPtr.Zero;
+    }
+
+    internal static void HandleDestroy()
+    {
+        SaveLeadRPTState();
+    }
+
+    internal static IntPtr HandleClose(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+    {
+        const int WM_CLOSE = 0x0010;
+
+        switch (msg)
+        {
+            case WM_CLOSE:
+                {
+                    // Only WM_CLOSE is acted on; handled stays false, so default close processing
+                    // still runs after the form is closed.
+                    CloseQBForm();
+                    break;
+                }
+        }
+
+        return IntPtr.Zero;
+    }
+
+    internal static int GetNumberOfLeads()
+    {
+        LeadCenter.Interfaces.ILeadRequest leadRequestIface = null;
+        int retVal = 0;
+
+        leadRequestIface = LeadCenter.Model.LeadCenterFactory.GetLeadRequest();
+
+        // If the factory gives no request object, zero is returned as the lead count instead of
+        // throwing.
+        if (leadRequestIface != null)
+        {
+            retVal = leadRequestIface.GetNumberOfLeads();
+        }
+
+        return retVal;
+    }
+
+    internal static void SetSalesForceData(char* csButtonText, char* csButtonURL, [MarshalAs(UnmanagedType.U1)] bool bShowButton)
+    {
+        LeadCenter.ViewModel.Salesforce sfd = null;
+
+        sfd = LeadCenter.ViewModel.LeadCenterViewModel.GetSalesForce();
+        // When there is no Salesforce view model the call does nothing, and the strings are not
+        // read.
+        if (sfd != null)
+        {
+            sfd.SfButtonText = toString(csButtonText);
+            sfd.SfButtonURL = toString(csButtonURL);
+            sfd.SfShowButton = bShowButton;
+        }
+    }
+    internal static LeadItem *   getLeadItem(LeadItem * ret, LeadItemWrapper * pItem)
+    {
+        *(int*)ret = (int)pItem;
+        return ret;
+    }
+    internal static void            deleteLeadItem(LeadItem * ptr)
+    {
+        LeadItemWrapper * l_Handle = (LeadItemWrapper*)*(int*)ptr;
+        // A zero field means no wrapper was attached, so there is nothing to free.
+        if (l_Handle != null)
+        {
+            // Flag 1 asks the wrapper call to free the wrapper memory too, after releasing its
+            // managed handle.
+            deleteLeadItemWrapper(l_Handle, 1);
+        }
+    }
+    internal static void *         deleteLeadItemWrapper(LeadItemWrapper * ptr, uint deleteFlags)
+    {
+        deleteLeadItemWrapper(ptr);
+        // Bit 0 of deleteFlags chooses whether the memory is freed as well; without it only the
+        // handle is released and the caller keeps the memory.
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+    internal static void           deleteLeadItemWrapper(LeadItemWrapper * ptr)
+    {
+        // The wrapper's first field is its managed handle, so the wrapper pointer is reused as the
+        // handle pointer.
+        deleteLeadItemHandle((LeadItemHandle*)ptr);
+    }
+    internal static ConvertedLeadModel * getConvertedLeadModel(ConvertedLeadModel * ret, ConvertedLeadItemWrapper * pItem)
+    {
+        *(int*)ret = (int)pItem;
+        return ret;
+    }
+    internal static void            deleteConvertedLeadModel(ConvertedLeadModel * ptr)
+    {
+        ConvertedLeadItemWrapper * l_Handle = (ConvertedLeadItemWrapper*)*(int*)ptr;
+        if (l_Handle != null)
+        {
+            deleteConvertedLeadItemWrapper(l_Handle, 1);
+        }
+    }
+    internal static void *         deleteConvertedLeadItemWrapper(ConvertedLeadItemWrapper * ptr, uint deleteFlags)
+    {
+        deleteConvertedLeadItemWrapper(ptr);
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+    internal static void           deleteConvertedLeadItemWrapper(ConvertedLeadItemWrapper * ptr)
+    {
+        deleteConvertedLeadModelHandle((ConvertedLeadModelHandle*)ptr);
+    }
+    internal static ConvertCustomerCommandEventArgs *   getConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgs * ret, ConvertCustomerCommandEventArgsWrapper * args)
+    {
+        *(int*)ret = (int)args;
+        return ret;
+    }
+    internal static void            deleteConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgs * ptr)
+    {
+        ConvertCustomerCommandEventArgsWrapper * l_Handle = (ConvertCustomerCommandEventArgsWrapper*)*(int*)ptr;
+        if (l_Handle != null)
+        {
+            deleteConvertCustomerCommandEventArgsWrapper(l_Handle, 1);
+        }
+    }
+    internal static void *         deleteConvertCustomerCommandEventArgsWrapper(ConvertCustomerCommandEventArgsWrapper * ptr, uint deleteFlags)
+    {
+        deleteConvertCustomerCommandEventArgsWrapper(ptr);
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+    internal static void           deleteConvertCustomerCommandEventArgsWrapper(ConvertCustomerCommandEventArgsWrapper * ptr)
+    {
+        deleteConvertCustomerCommandEventArgsHandle((ConvertCustomerCommandEventArgsHandle*)ptr);
+    }
+    internal static char *         getName(ConvertedLeadModel * ptr)
+    {
+        // The model is read through the handle in the native object's first field; a freed handle
+        // makes this fail. The text is built by GetReturnString, so who frees it depends on that
+        // function.
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Name);
+        return result;
+    }
+    internal static char *         getFirstName(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).FirstName);
+        return result;
+    }
+    internal static char *         getCompanyName(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).CompanyName);
+        return result;
+    }
+    internal static char *         getPhone(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Phone);
+        return result;
+    }
+    internal static char *         getAltPhone(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltPhone);
+        return result;
+    }
+    internal static char *         getFax(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Fax);
+        return result;
+    }
+    internal static char *         getEmail(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Email);
+        return result;
+    }
+    internal static char *         getMiddleName(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).MiddleName);
+        return result;
+    }
+    internal static char *         getSalutation(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Salutation);
+        return result;
+    }
+    internal static char *         getLastName(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).LastName);
+        return result;
+    }
+    internal static char *         getContact(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Contact);
+        return result;
+    }
+    internal static char *         getAltContact(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltContact);
+        return result;
+    }
+    internal static char *         getAddrLine1(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine1);
+        return result;
+    }
+    internal static char *         getAddrLine2(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine2);
+        return result;
+    }
+    internal static char *         getAddrLine3(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine3);
+        return result;
+    }
+    internal static char *         getAddrLine4(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine4);
+        return result;
+    }
+    internal static char *         getAddrLine5(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine5);
+        return result;
+    }
+    internal static char *         getCity(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).City);
+        return result;
+    }
+    internal static char *         getNotes(ConvertedLeadModel * ptr)
+    {
+        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Notes);
+        return result;
+    }
+    internal static void           setCustomerRecNum(ConvertCustomerCommandEventArgs * ptr, int recNum)
+    {
+        // Values written here go on the managed event args that native code received, so the
+        // command sender can read the result after the call returns.
+        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(int*)ptr).CustomerRecNum = recNum;
+    }
+    internal static void           setErrorType(ConvertCustomerCommandEventArgs * ptr, int errorType)
+    {
+        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(int*)ptr).ErrorType = errorType;
+    }
+    internal static void           setErrorParam(ConvertCustomerCommandEventArgs * ptr, char * errorParam)
+    {
+        // errorParam must be a valid zero-terminated string; it is copied into a new managed
+        // string.
+        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(int*)ptr).ErrorParam = new String(errorParam);
+    }
+
+    [DebuggerStepThrough]
+    internal static ConvertedLeadModelHandle *   createConvertedLeadModelHandle(ConvertedLeadModelHandle * ret)
+    {
+        // Same scheme as the lead item handle: a null-target slot here, filled later by
+        // fromConvertedLeadModel.
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static void            deleteConvertedLeadModelHandle(ConvertedLeadModelHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        l_GCHandle.Free();
+        *(int*)ptr = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static ConvertedLeadModelHandle *   fromConvertedLeadModel(ConvertedLeadModelHandle * ret, LeadCenter.Model.ConvertedLeadModel value)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = value;
+        return ret;
+    }
+
+    internal static LeadCenter.Model.ConvertedLeadModel  getImplConvertedLeadModel(ConvertedLeadModelHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        // The cast throws if the slot holds some other type, and gives null if the target was
+        // never set.
+        LeadCenter.Model.ConvertedLeadModel l_Handle = (LeadCenter.Model.ConvertedLeadModel)l_GCHandle.Target;
+        return l_Handle;
+    }
+
+    [DebuggerStepThrough]
+    internal static ConvertCustomerCommandEventArgsHandle *   createConvertCustomerCommandEventArgsHandle(ConvertCustomerCommandEventArgsHandle * ret)
+    {
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static void            deleteConvertCustomerCommandEventArgsHandle(ConvertCustomerCommandEventArgsHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        l_GCHandle.Free();
+        *(int*)ptr = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static ConvertCustomerCommandEventArgsHandle *   fromConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgsHandle * ret, LeadCenter.Commands.ConvertCustomerCommandEventArgs value)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = value;
+        return ret;
+    }
+
+    internal static LeadCenter.Commands.ConvertCustomerCommandEventArgs  getImplConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgsHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        LeadCenter.Commands.ConvertCustomerCommandEventArgs l_Handle = (LeadCenter.Commands.ConvertCustomerCommandEventArgs)l_GCHandle.Target;
+        return l_Handle;
+    }
+
+    internal static void            deleteLeadItemCollection(LeadItemCollection * ptr)
+    {
+        LeadItemCollectionWrapper * l_Handle = (LeadItemCollectionWrapper*)*(int*)ptr;
+        if (l_Handle != null)
+        {
+            deleteLeadItemCollectionWrapper(l_Handle, 1);
+        }
+    }
+
+    internal static void *         deleteLeadItemCollectionWrapper(LeadItemCollectionWrapper * ptr, uint deleteFlags)
+    {
+        deleteLeadItemCollectionWrapper(ptr);
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+
+    internal static void           deleteLeadItemCollectionWrapper(LeadItemCollectionWrapper * ptr)
+    {
+        deleteLeadItemCollectionHandle((LeadItemCollectionHandle*)ptr);
+    }
+
+    internal static void            addLeadItem(LeadItemCollection * ptr, LeadItem * pItem)
+    {
+        // The item is reached through two layers, the native lead object and its wrapper's handle,
+        // and is then added by reference, so the collection and the native item share one managed
+        // object.
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Add(getImplLeadItemModel((LeadItemHandle*)(getNativeLeadItemModel(pItem))));
+    }
+    internal static void            removeLeadItem(LeadItemCollection * ptr, LeadItem * pItem)
+    {
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Remove(getImplLeadItemModel((LeadItemHandle*)(getNativeLeadItemModel(pItem))));
+    }
+    internal static void            removeLeadItemAt(LeadItemCollection * ptr, int index)
+    {
+        // Indexes below zero or at or past Count are ignored without error, so native code can
+        // pass a stale index.
+        if (index >= 0)
+        {
+            if (index < getLeadItemCount(ptr))
+            {
+                getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).RemoveAt(index);
+            }
+        }
+    }
+    internal static void            clearLeadItems(LeadItemCollection * ptr)
+    {
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Clear();
+    }
+    internal static int               getLeadItemCount(LeadItemCollection * ptr)
+    {
+        int result = getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Count;
+        return result;
+    }
+    internal static IList<LeadCenter.ViewModel.LeadItem>  getImplLeadItemCollection(LeadItemCollectionHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        IList<LeadCenter.ViewModel.LeadItem> l_Handle = (IList<LeadCenter.ViewModel.LeadItem>)l_GCHandle.Target;
+        return l_Handle;
+    }
+    internal static LeadCenter.ViewModel.LeadItem         getImplLeadItemModel(LeadItemHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        LeadCenter.ViewModel.LeadItem l_Handle = (LeadCenter.ViewModel.LeadItem)l_GCHandle.Target;
+        return l_Handle;
+    }
+    internal static LeadRepositoryHandle *   createLeadRepositoryHandle(LeadRepositoryHandle * ret, LeadCenter.Model.LeadRepository leadRepos)
+    {
+        // Unlike the other create calls, this handle gets its target right away, so the repository
+        // stays reachable until deleteLeadRepositoryHandle frees it.
+        IntPtr intPtrPmtRepos = (IntPtr)GCHandle.Alloc(leadRepos);
+        *(int*)ret = (int)intPtrPmtRepos.ToPointer();
+        return ret;
+    }
+    [DebuggerStepThrough]
+    internal static void            deleteLeadRepositoryHandle(LeadRepositoryHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        l_GCHandle.Free();
+        *(int*)ptr = 0;
+    }
+
+    internal static LeadCenter.Model.LeadRepository  getImplLeadRepository(LeadRepositoryHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        LeadCenter.Model.LeadRepository l_Handle = (LeadCenter.Model.LeadRepository)l_GCHandle.Target;
+        return l_Handle;
+    }
+    internal static void deleteLeadItemCommandHandler()
+    {
+        if (_leadItemCommandHandler != null)
+        {
+            // The pointer is set to null after delete, so a second call does nothing instead of
+            // freeing the memory twice.
+            delete((void*)_leadItemCommandHandler);
+            _leadItemCommandHandler = null;
+        }
+    }
+
+    internal static LeadItemCommandHandler *   getLeadItemCommandHandler()
+    {
+        LeadItemCommandHandler * retVal = _leadItemCommandHandler;
+        return retVal;
+    }
+
+    internal static  LeadItemCommandHandler *   getLeadItemCommandHandler(LeadItemCommandHandler *   ret, LeadItemCommandHandler *   pHandler)
+    {
+        // pHandler is ignored and ret is returned as given.
+        return ret;
+    }
+    internal static LeadItemCollection * getMyLeadCollection(LeadRepository * pInterop)
+    {
+        LeadItemCollection * retVal = (LeadItemCollection*)*(int*)pInterop;
+        return retVal;
+    }
+
+    internal static LeadRepository *  Instance_get(LeadRepository * ret)
+    {
+        return (ret);
+    }
+
+    internal static void  OnCoFileStateChanging(LeadRepository * pInterop)
+    {
+    }
+
+    internal static void  CoFileOpened(LeadRepository * pInterop)
+    {
+        // CoFileOpened goes through the singleton Instance, while CoFileClosed is static; the
+        // native pointer is not used by either.
+        LeadCenter.Model.LeadRepository.Instance.CoFileOpened();
+    }
+
+    internal static void  CoFileClosed(LeadRepository * pInterop)
+    {
+        LeadCenter.Model.LeadRepository.CoFileClosed();
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static  bool  Rebuild(LeadRepository * ptr, [MarshalAs(UnmanagedType.U1)] bool verifyOnly)
+    {
+        ILeadRequest _leadRequest = null;
+
+        _leadRequest = LeadCenterFactory.GetLeadRequest();
+        // With verifyOnly set, only a check runs and the data is not rebuilt.
+        if (verifyOnly)
+        {
+            return _leadRequest.VerifyLeadData();
+        }
+
+        return _leadRequest.RebuildLeadData();
+    }
+
+    internal static DocRecommendation *   getDocRecommendation(DocCenterCommonState * ptr)
+    {
+        // The recommendation pointer sits at byte offset 4, right after the 4-byte state wrapper
+        // pointer at offset 0, which again assumes 32-bit pointers.
+        DocRecommendation * retVal = (DocRecommendation*)*(int*)((byte*)ptr + 4);
+        return retVal;
+    }
+    [DebuggerStepThrough]
+    internal static DocCenterCommonStateHandle *   createDocCenterCommonStateHandle(DocCenterCommonStateHandle * ret)
+    {
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static DocRecommendationHandle *   createDocRecommendationHandle(DocRecommendationHandle * ret)
+    {
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+    internal static void            deleteDocCenterCommonState(DocCenterCommonState * ptr)
+    {
+        DocCenterCommonStateWrapper * l_Handle = (DocCenterCommonStateWrapper*)*(int*)ptr;
+        // Both slots are checked separately, so a state object that has only one of the two parts
+        // attached can still be deleted.
+        if (l_Handle != null)
+        {
+            deleteDocCenterCommonStateWrapper(l_Handle, 1);
+        }
+
+        DocRecommendation * l_Handle1 = (DocRecommendation*)*(int*)((byte*)ptr + 4);
+        if (l_Handle1 != null)
+        {
+            deleteDocRecommendation(l_Handle1, 1);
+        }
+    }
+
+    internal static void *        deleteDocCenterCommonStateWrapper(DocCenterCommonStateWrapper * ptr, uint deleteFlags)
+    {
+        deleteDocCenterCommonStateWrapper(ptr);
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+
+    internal static void *        deleteDocRecommendation(DocRecommendation * ptr, uint deleteFlags)
+    {
+        deleteDocRecommendation(ptr);
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+
+    internal static void deleteDocCenterCommonStateWrapper(DocCenterCommonStateWrapper * ptr)
+    {
+        deleteDocCenterCommonStateHandle((DocCenterCommonStateHandle*)ptr);
+    }
+
+    [DebuggerStepThrough]
+    internal static void deleteDocCenterCommonStateHandle(DocCenterCommonStateHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        l_GCHandle.Free();
+        *(int*)ptr = 0;
+    }
+    internal static void            setIsRecommendationEnabled(DocCenterCommonState * ptr, [MarshalAs(UnmanagedType.U1)] bool aValue)
+    {
+        // The native pointer is not used; every setter here goes to the one shared
+        // DocCenterCommonState instance.
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsRecommendationEnabled = aValue;
+    }
+    internal static void            setShowWindow(DocCenterCommonState * ptr, char * aValue)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.ShowWindow = new String(aValue);
+    }
+    internal static char *         getIsSignInVisible(DocCenterCommonState * ptr)
+    {
+        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsSignInVisible);
+        return result;
+    }
+    internal static void            setIsSignInVisible(DocCenterCommonState * ptr, char * text)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsSignInVisible = new String(text);
+    }
+    internal static void            setMigrationStatusBarText(DocCenterCommonState * ptr, char * text)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationStatusBarText = new String(text);
+    }
+    internal static char *         getMigrationStatusBarText(DocCenterCommonState * ptr)
+    {
+        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationStatusBarText);
+        return result;
+    }
+    internal static char *         getMigrationCurrentFile(DocCenterCommonState * ptr)
+    {
+        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationCurrentFile);
+        return result;
+    }
+    internal static void            setMigrationCurrentFile(DocCenterCommonState * ptr, char * text)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationCurrentFile = new String(text);
+    }
+    internal static char *         getMigrationProgressTotalFileCount(DocCenterCommonState * ptr)
+    {
+        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressTotalFileCount);
+        return result;
+    }
+    internal static void            setMigrationProgressTotalFileCount(DocCenterCommonState * ptr, char * text)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressTotalFileCount = new String(text);
+    }
+    internal static char *         getMigrationFilesFailedCount(DocCenterCommonState * ptr)
+    {
+        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationFilesFailedCount);
+        return result;
+    }
+    internal static void            setMigrationFilesFailedCount(DocCenterCommonState * ptr, char * text)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationFilesFailedCount = new String(text);
+    }
+    internal static char *         getMigrationProgressPercentageBytes(DocCenterCommonState * ptr)
+    {
+        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressPercentageBytes);
+        return result;
+    }
+    internal static void            setMigrationProgressPercentageBytes(DocCenterCommonState * ptr, char * text)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressPercentageBytes = new String(text);
+    }
+    internal static void            setIsDocManActive(DocCenterCommonState * ptr, [MarshalAs(UnmanagedType.U1)] bool aValue)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsDocManActive = aValue;
+    }
+    internal static void            setShowOnlineAddAndScan(DocCenterCommonState * ptr, [MarshalAs(UnmanagedType.U1)] bool aValue)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.ShowOnlineAddAndScan = aValue;
+    }
+    internal static void cleanUpDocCenterCommonState(DocCenterCommonState * ptr)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.CleanUp();
+    }
+
+    internal static void            setIsFilesMissingEnabled(DocCenterCommonState * ptr, [MarshalAs(UnmanagedType.U1)] bool aValue)
+    {
+        DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsFilesMissingEnabled = aValue;
+    }
+    [DebuggerStepThrough]
+    internal static DocCenterCommonStateHandle *   fromDocCenterCommonState(DocCenterCommonStateHandle * ret, DocCenterUI.ViewModel.DocCenterCommonState value)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = value;
+        return ret;
+    }
+    internal static DocCenterCommonStateWrapper *   getDocCenterCommonState(DocCenterCommonStateWrapper * ret)
+    {
+        // Only an empty handle is reserved; fromDocCenterCommonState must set the target before
+        // any read through it.
+        createDocCenterCommonStateHandle((DocCenterCommonStateHandle*)ret);
+        return ret;
+    }
+
+
+    [DebuggerStepThrough]
+    internal static DocRecommendationHandle *   fromDocRecommendation(DocRecommendationHandle * ret, DocCenterUI.ViewModel.DocRecommendation mgd)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = mgd;
+        return ret;
+    }
+
+    internal static DocRecommendationWrapper *   getDocRecommendation(DocRecommendationWrapper * ret)
+    {
+        createDocRecommendationHandle((DocRecommendationHandle*)ret);
+        return ret;
+    }
+
+    internal static DocItemCollection *   getDocItemCollection(MiniDocCenterViewModel * ptr)
+    {
+        DocItemCollection * retVal = (DocItemCollection*)*(int*)ptr;
+        return retVal;
+    }
+
+    internal static void            deleteMiniDocCenterViewModel(MiniDocCenterViewModel * ptr)
+    {
+        // The document item collection pointer is kept in the first field of the native view
+        // model.
+        DocItemCollection * l_Handle = (DocItemCollection*)*(int*)ptr;
+        if (l_Handle != null)
+        {
+            deleteDocItemCollection(l_Handle, 1);
+        }
+
+    }
+
+    internal static void            deleteMiniDocCenterViewModelEventWrapper(MiniDocCenterViewModelEventWrapper * ptr)
+    {
+        MiniDocCenterViewModelEventsWrapper * l_Handle = (MiniDocCenterViewModelEventsWrapper*)*(int*)ptr;
+        if (l_Handle != null)
+        {
+            deleteMiniDocCenterViewModelEventsWrapper(l_Handle, 1);
+        }
+
+    }
+
+    internal static void *        deleteMiniDocCenterViewModelEventsWrapper(MiniDocCenterViewModelEventsWrapper * ptr, uint deleteFlags)
+    {
+        deleteMiniDocCenterViewModelEventsWrapper(ptr);
+
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+
+        return (void*)ptr;
+    }
+
+    internal static void            deleteMiniDocCenterViewModelEventsWrapper(MiniDocCenterViewModelEventsWrapper * ptr)
+    {
+        deleteMiniDocCenterViewModelEventsHandle((MiniDocCenterViewModelEventsHandle*)ptr);
+    }
+
+    [DebuggerStepThrough]
+    internal static MiniDocCenterViewModelEventsHandle *   createMiniDocCenterViewModelEventsHandle(MiniDocCenterViewModelEventsHandle * ret)
+    {
+        IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)ret = (int)handlePtr.ToPointer();
+        return ret;
+    }
+
+    [DebuggerStepThrough]
+    internal static void            deleteMiniDocCenterViewModelEventsHandle(MiniDocCenterViewModelEventsHandle * ptr)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        l_GCHandle.Free();
+        *(int*)ptr = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static MiniDocCenterViewModelEventsHandle *   fromMiniDocCenterViewModelEvents(MiniDocCenterViewModelEventsHandle *   ret, MiniDocCenterViewModelEvents pEvents)
+    {
+        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        l_GCHandle.Target = pEvents;
+        return ret;
+    }
+
+    internal static MiniDocCenterWindow *  testMiniDocCenterWindowF(MiniDocCenterWindow * window, MiniDocCenterWindow * window1)
+    {
+        return (window);
+    }
+
+    internal static MiniDocCenterWindow *  MyDocCenterWindow(MiniDocCenterWindow * myWindow)
+    {
+        return (myWindow);
+    }
+
+    internal static HWND__ *  GetHandle()
+    {
+        HWND__ * retVal = phwndDocManDataBeingWatched;
+        return retVal;
+    }
+
+    internal static IntPtr HandleDocCopyData(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam,
+             ref bool handled)
+    {
+        // 0x0002 is WM_DESTROY. Closing the mini document center runs its cleanup, and on other
+        // messages the id is looked up while still zero; the id is kept but not compared here.
+        if (msg == 0x0002)
+        {
+            MiniDocCenterClosedCleanUp();
+        }
+        else if (mDocWindowsHapIdMessage == 0)
+        {
+            mDocWindowsHapIdMessage = GetDocWindowsHapIdMessage();
+        }
+        return IntPtr.Zero;
+    }
+
+    internal static PaymentItemWrapper *   getPaymentItemWrapper(PaymentItem * ret)
+    {
+        PaymentItemWrapper * h = (PaymentItemWrapper*)*(int*)ret;
+        return h;
+    }
+    internal static PaymentItemCollectionWrapper *   getPaymentItemCollectionWrapper(PaymentItemCollectionWrapper * ret)
+    {
+        createPaymentItemCollectionHandle((PaymentItemCollectionHandle*)ret);
+        return ret;
+    }
+
+    internal static void deletePaymentCenterViewModel(PaymentCenterViewModel * ptr)
+    {
+        // The payment collection pointer is read from the first field of the native view model, as
+        // for the other view models.
+        PaymentItemCollection * l_Handle = (PaymentItemCollection*)*(int*)ptr;
+        if (l_Handle != null)
+        {
+            deletePaymentItemCollection(l_Handle, 1);
+        }
+
+    }
+    internal static void *         deletePaymentItemCollection(PaymentItemCollection * ptr, uint deleteFlags)
+    {
+        deletePaymentItemCollection(ptr);
+        if ((deleteFlags & 0x0001) != 0)
+        {
+            delete((void*)ptr);
+        }
+        return (void*)ptr;
+    }
+    internal static void            setTotalPaymentItems(PaymentCenterViewModel * ptr, int value)
+    {
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.TotalPaymentItems = value;
+    }
+    internal static void            setOCDableLink(PaymentCenterViewModel * ptr, char * displayText, char * url)
+    {
+        // Both strings must be valid zero-terminated pointers; each one is copied before it is
+        // assigned.
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OCDableLinkDisplayText = new String(displayText);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OCDableLinkURL = new String(url);
+    }
+    internal static void            doPaymentViewRefresh(PaymentCenterViewModel * ptr)
+    {
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.DoViewRefresh();
+    }
+
+    internal static void            setBetaID(PaymentCenterViewModel * ptr, char * value)
+    {
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.BetaID = new String(value);
+    }
+    internal static void            setReminderEmails(PaymentCenterViewModel * ptr, char * fromEmail, char * overdueSubText, char * overdueTextBody, char * almostDueSubText, char * almostDueTextBody)
+    {
+        // Each of the five pointers is copied into its own managed string, so native buffers can
+        // be freed after this returns.
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailFrom = new String(fromEmail);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailSubject = new String(overdueSubText);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailText = new String(overdueTextBody);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailSubject = new String(almostDueSubText);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailText = new String(almostDueTextBody);
+    }
+}
