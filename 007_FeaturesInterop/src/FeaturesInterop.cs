@@ -1,9 +1,7 @@
 using System.Windows;
 
 using QBFormNavBar.ViewModel;
-using QBFormNavBar.Commands;
 
-using QBFeatureCommon;
 
 class QBFormNavBarViewModelEvents
 {

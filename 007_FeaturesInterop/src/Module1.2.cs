@@ -106,7 +106,7 @@ internal unsafe partial class Module1
         // A new setup window is made on every call, and QBParent is set before Show so the window
         // opens with its owner already set.
         SetupWindowMain setupMainWnd = null;
-        setupMainWnd = new SetupWindowMain(false);
+        setupMainWnd = new SetupWindowMain(false, false);
         IntPtr parentPtr = new IntPtr(parent);
         setupMainWnd.QBParent = parentPtr;
         setupMainWnd.Show();
@@ -359,97 +359,97 @@ internal unsafe partial class Module1
         // The model is read through the handle in the native object's first field; a freed handle
         // makes this fail. The text is built by GetReturnString, so who frees it depends on that
         // function.
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Name);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Name);
         return result;
     }
     internal static char *         getFirstName(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).FirstName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).FirstName);
         return result;
     }
     internal static char *         getCompanyName(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).CompanyName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).CompanyName);
         return result;
     }
     internal static char *         getPhone(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Phone);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Phone);
         return result;
     }
     internal static char *         getAltPhone(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltPhone);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltPhone);
         return result;
     }
     internal static char *         getFax(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Fax);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Fax);
         return result;
     }
     internal static char *         getEmail(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Email);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Email);
         return result;
     }
     internal static char *         getMiddleName(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).MiddleName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).MiddleName);
         return result;
     }
     internal static char *         getSalutation(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Salutation);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Salutation);
         return result;
     }
     internal static char *         getLastName(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).LastName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).LastName);
         return result;
     }
     internal static char *         getContact(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Contact);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Contact);
         return result;
     }
     internal static char *         getAltContact(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltContact);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltContact);
         return result;
     }
     internal static char *         getAddrLine1(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine1);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine1);
         return result;
     }
     internal static char *         getAddrLine2(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine2);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine2);
         return result;
     }
     internal static char *         getAddrLine3(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine3);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine3);
         return result;
     }
     internal static char *         getAddrLine4(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine4);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine4);
         return result;
     }
     internal static char *         getAddrLine5(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine5);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine5);
         return result;
     }
     internal static char *         getCity(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).City);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).City);
         return result;
     }
     internal static char *         getNotes(ConvertedLeadModel * ptr)
     {
-        char* result = GetReturnString(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Notes);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Notes);
         return result;
     }
     internal static void           setCustomerRecNum(ConvertCustomerCommandEventArgs * ptr, int recNum)
@@ -556,7 +556,7 @@ internal unsafe partial class Module1
 
     internal static void           deleteLeadItemCollectionWrapper(LeadItemCollectionWrapper * ptr)
     {
-        deleteLeadItemCollectionHandle((LeadItemCollectionHandle*)ptr);
+        DestroyList((LeadItemListHandle*)ptr);
     }
 
     internal static void            addLeadItem(LeadItemCollection * ptr, LeadItem * pItem)
@@ -564,11 +564,11 @@ internal unsafe partial class Module1
         // The item is reached through two layers, the native lead object and its wrapper's handle,
         // and is then added by reference, so the collection and the native item share one managed
         // object.
-        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Add(getImplLeadItemModel((LeadItemHandle*)(getNativeLeadItemModel(pItem))));
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Add(getImplLeadItemModel((LeadItemHandle*)(get_LeadModelItem(pItem))));
     }
     internal static void            removeLeadItem(LeadItemCollection * ptr, LeadItem * pItem)
     {
-        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Remove(getImplLeadItemModel((LeadItemHandle*)(getNativeLeadItemModel(pItem))));
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Remove(getImplLeadItemModel((LeadItemHandle*)(get_LeadModelItem(pItem))));
     }
     internal static void            removeLeadItemAt(LeadItemCollection * ptr, int index)
     {
@@ -739,7 +739,7 @@ internal unsafe partial class Module1
 
     internal static void *        deleteDocRecommendation(DocRecommendation * ptr, uint deleteFlags)
     {
-        deleteDocRecommendation(ptr);
+        DisposeRecommendationWrapper(ptr);
         if ((deleteFlags & 0x0001) != 0)
         {
             delete((void*)ptr);
@@ -771,7 +771,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getIsSignInVisible(DocCenterCommonState * ptr)
     {
-        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsSignInVisible);
+        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsSignInVisible);
         return result;
     }
     internal static void            setIsSignInVisible(DocCenterCommonState * ptr, char * text)
@@ -784,12 +784,12 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationStatusBarText(DocCenterCommonState * ptr)
     {
-        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationStatusBarText);
+        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationStatusBarText);
         return result;
     }
     internal static char *         getMigrationCurrentFile(DocCenterCommonState * ptr)
     {
-        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationCurrentFile);
+        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationCurrentFile);
         return result;
     }
     internal static void            setMigrationCurrentFile(DocCenterCommonState * ptr, char * text)
@@ -798,7 +798,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationProgressTotalFileCount(DocCenterCommonState * ptr)
     {
-        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressTotalFileCount);
+        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressTotalFileCount);
         return result;
     }
     internal static void            setMigrationProgressTotalFileCount(DocCenterCommonState * ptr, char * text)
@@ -807,7 +807,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationFilesFailedCount(DocCenterCommonState * ptr)
     {
-        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationFilesFailedCount);
+        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationFilesFailedCount);
         return result;
     }
     internal static void            setMigrationFilesFailedCount(DocCenterCommonState * ptr, char * text)
@@ -816,7 +816,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationProgressPercentageBytes(DocCenterCommonState * ptr)
     {
-        char* result = GetReturnString(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressPercentageBytes);
+        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressPercentageBytes);
         return result;
     }
     internal static void            setMigrationProgressPercentageBytes(DocCenterCommonState * ptr, char * text)
@@ -883,7 +883,7 @@ internal unsafe partial class Module1
         DocItemCollection * l_Handle = (DocItemCollection*)*(int*)ptr;
         if (l_Handle != null)
         {
-            deleteDocItemCollection(l_Handle, 1);
+            Dispose(l_Handle, 1);
         }
 
     }
@@ -978,7 +978,7 @@ internal unsafe partial class Module1
     }
     internal static PaymentItemCollectionWrapper *   getPaymentItemCollectionWrapper(PaymentItemCollectionWrapper * ret)
     {
-        createPaymentItemCollectionHandle((PaymentItemCollectionHandle*)ret);
+        PaymentItemCollectionReferenceClassCtorWorker((PaymentItemCollectionReferenceClass*)ret);
         return ret;
     }
 
@@ -995,7 +995,7 @@ internal unsafe partial class Module1
     }
     internal static void *         deletePaymentItemCollection(PaymentItemCollection * ptr, uint deleteFlags)
     {
-        deletePaymentItemCollection(ptr);
+        PaymentItemCollectionDtor(ptr);
         if ((deleteFlags & 0x0001) != 0)
         {
             delete((void*)ptr);

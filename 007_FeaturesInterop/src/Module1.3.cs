@@ -35,7 +35,7 @@ internal partial class Module1
     {
         // The returned buffer comes from MarshalToNative, and the native caller owns it from here
         // on.
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailFrom);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailFrom);
         return retValue;
     }
     #endregion
@@ -43,7 +43,7 @@ internal partial class Module1
     #region Class Members for PaymentCenterViewModel.EmailCc attribute
     internal static unsafe char* PaymentCenter_EmailCc_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailCc);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailCc);
         return retValue;
     }
     #endregion
@@ -51,7 +51,7 @@ internal partial class Module1
     #region Class Members for PaymentCenterViewModel.EmailBcc attribute
     internal static unsafe char* PaymentCenter_EmailBcc_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailBcc);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailBcc);
         return retValue;
     }
     #endregion
@@ -59,7 +59,7 @@ internal partial class Module1
     #region Class Members for PaymentCenterViewModel.OverdueEmailSubject attribute
     internal static unsafe char* PaymentCenter_OverdueEmailSubject_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailSubject);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailSubject);
         return retValue;
     }
     #endregion
@@ -67,7 +67,7 @@ internal partial class Module1
     #region Class Members for PaymentCenterViewModel.OverdueEmailText attribute
     internal static unsafe char* PaymentCenter_OverdueEmailText_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailText);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailText);
         return retValue;
     }
     #endregion
@@ -75,7 +75,7 @@ internal partial class Module1
     #region Class Members for PaymentCenterViewModel.AlmostOverdueEmailSubject attribute
     internal static unsafe char* PaymentCenter_AlmostOverdueEmailSubject_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailSubject);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailSubject);
         return retValue;
     }
     #endregion
@@ -83,7 +83,7 @@ internal partial class Module1
     #region Class Members for PaymentCenterViewModel.AlmostOverdueEmailText attribute
     internal static unsafe char* PaymentCenter_AlmostOverdueEmailText_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = MarshalToNative(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailText);
+        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailText);
         return retValue;
     }
     #endregion
@@ -330,7 +330,7 @@ internal partial class Module1
     {
         // All PaymentItem getters dereference the wrapper pointer and then the GCHandle. If the
         // handle's target was never set, the property access fails on a null target.
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Title);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Title);
         return retValue;
     }
     #endregion
@@ -345,7 +345,7 @@ internal partial class Module1
     // Get GroupTitle
     internal static unsafe char* PaymentItem_GroupTitle_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GroupTitle);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GroupTitle);
         return retValue;
     }
     #endregion
@@ -360,7 +360,7 @@ internal partial class Module1
     // Get SubGroupTitle
     internal static unsafe char* PaymentItem_SubGroupTitle_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).SubGroupTitle);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).SubGroupTitle);
         return retValue;
     }
     #endregion
@@ -375,7 +375,7 @@ internal partial class Module1
     // Get Name
     internal static unsafe char* PaymentItem_Name_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Name);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Name);
         return retValue;
     }
     #endregion
@@ -390,7 +390,7 @@ internal partial class Module1
     // Get Phone
     internal static unsafe char* PaymentItem_Phone_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Phone);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Phone);
         return retValue;
     }
     #endregion
@@ -405,7 +405,7 @@ internal partial class Module1
     // Get Email
     internal static unsafe char* PaymentItem_Email_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Email);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Email);
         return retValue;
     }
     #endregion
@@ -420,7 +420,7 @@ internal partial class Module1
     // Get TotalAmount
     internal static unsafe char* PaymentItem_TotalAmount_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TotalAmount);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TotalAmount);
         return retValue;
     }
     #endregion
@@ -453,7 +453,7 @@ internal partial class Module1
     // Get TxnNotes
     internal static unsafe char* PaymentItem_TxnNotes_GET(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TxnNotes);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TxnNotes);
         return retValue;
     }
     #endregion
@@ -464,14 +464,14 @@ internal partial class Module1
     {
         // Builds the argument string for the send-email command on the managed side. Native code
         // only receives the marshalled copy.
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GetQBCommandSendEmailArgStr());
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GetQBCommandSendEmailArgStr());
         return retValue;
     }
 
     // Get QBCommandSendTextMessageArgStr
     internal static unsafe char* PaymentItem_GetQBCommandSendTextMessageArgStr(PaymentItem* ___instance)
     {
-        char* retValue = MarshalToNative(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GetQBCommandSendTextMessageArgStr());
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GetQBCommandSendTextMessageArgStr());
         return retValue;
     }
     #endregion
@@ -582,7 +582,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PaymentItemCollectionAdd(PaymentItemCollection* ___instance, PaymentItem* pItem)
     {
-        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Add(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)ToManaged(pItem)));
+        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Add(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)getPaymentItemWrapper(pItem)));
     }
     #endregion
 
@@ -593,7 +593,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PaymentItemCollectionRemove(PaymentItemCollection* ___instance, PaymentItem* pItem)
     {
-        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Remove(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)ToManaged(pItem)));
+        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Remove(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)getPaymentItemWrapper(pItem)));
     }
 
     /// <summary>
@@ -830,7 +830,7 @@ internal partial class Module1
     // Get Name
     internal static unsafe char* QBVendor_Name_GET(QBVendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Name);
+        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Name);
         return retValue;
     }
 
@@ -869,7 +869,7 @@ internal partial class Module1
     // Get Accounts
     internal static unsafe char* QBVendor_Accounts_GET(QBVendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Accounts);
+        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Accounts);
         return retValue;
     }
     #endregion
@@ -930,7 +930,7 @@ internal partial class Module1
     // Get Name
     internal static unsafe char* QB1099Vendor_Name_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Name);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Name);
         return retValue;
     }
 
@@ -943,7 +943,7 @@ internal partial class Module1
     // Get TaxID
     internal static unsafe char* QB1099Vendor_TaxID_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).TaxID);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).TaxID);
         return retValue;
     }
 
@@ -956,7 +956,7 @@ internal partial class Module1
     // Get CompanyName
     internal static unsafe char* QB1099Vendor_CompanyName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).CompanyName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).CompanyName);
         return retValue;
     }
 
@@ -969,7 +969,7 @@ internal partial class Module1
     // Get Salutation
     internal static unsafe char* QB1099Vendor_Salutation_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Salutation);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Salutation);
         return retValue;
     }
 
@@ -982,7 +982,7 @@ internal partial class Module1
     // Get FirstName
     internal static unsafe char* QB1099Vendor_FirstName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).FirstName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).FirstName);
         return retValue;
     }
 
@@ -995,7 +995,7 @@ internal partial class Module1
     // Get MiddleName
     internal static unsafe char* QB1099Vendor_MiddleName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).MiddleName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).MiddleName);
         return retValue;
     }
 
@@ -1008,7 +1008,7 @@ internal partial class Module1
     // Get LastName
     internal static unsafe char* QB1099Vendor_LastName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).LastName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).LastName);
         return retValue;
     }
 
@@ -1021,7 +1021,7 @@ internal partial class Module1
     // Get Address1
     internal static unsafe char* QB1099Vendor_Address1_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address1);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address1);
         return retValue;
     }
 
@@ -1034,7 +1034,7 @@ internal partial class Module1
     // Get Address2
     internal static unsafe char* QB1099Vendor_Address2_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address2);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address2);
         return retValue;
     }
 
@@ -1047,7 +1047,7 @@ internal partial class Module1
     // Get Address3
     internal static unsafe char* QB1099Vendor_Address3_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address3);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address3);
         return retValue;
     }
 
@@ -1060,7 +1060,7 @@ internal partial class Module1
     // Get Address4
     internal static unsafe char* QB1099Vendor_Address4_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address4);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address4);
         return retValue;
     }
 
@@ -1073,7 +1073,7 @@ internal partial class Module1
     // Get Address5
     internal static unsafe char* QB1099Vendor_Address5_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address5);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address5);
         return retValue;
     }
 
@@ -1086,7 +1086,7 @@ internal partial class Module1
     // Get Phone
     internal static unsafe char* QB1099Vendor_Phone_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Phone);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Phone);
         return retValue;
     }
     #endregion
@@ -1130,7 +1130,7 @@ internal partial class Module1
     // Get Box
     internal static unsafe char* QB1099Threshold_Box_GET(QB1099Threshold* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(int*)___instance)).Box);
+        char* retValue = StringToChar(GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(int*)___instance)).Box);
         return retValue;
     }
 
@@ -1202,7 +1202,7 @@ internal partial class Module1
     // Get Box
     internal static unsafe char* QB1099Account_Box_GET(QB1099Account* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Box);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Box);
         return retValue;
     }
 
@@ -1215,7 +1215,7 @@ internal partial class Module1
     // Get Account
     internal static unsafe char* QB1099Account_Account_GET(QB1099Account* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Account);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Account);
         return retValue;
     }
 
@@ -1228,7 +1228,7 @@ internal partial class Module1
     // Get AccountNumber
     internal static unsafe char* QB1099Account_AccountNumber_GET(QB1099Account* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountNumber);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountNumber);
         return retValue;
     }
 
@@ -1241,7 +1241,7 @@ internal partial class Module1
     // Get AccountType
     internal static unsafe char* QB1099Account_AccountType_GET(QB1099Account* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountType);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountType);
         return retValue;
     }
 
@@ -1254,7 +1254,7 @@ internal partial class Module1
     // Get AccountTooltip
     internal static unsafe char* QB1099Account_AccountTooltip_GET(QB1099Account* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountTooltip);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountTooltip);
         return retValue;
     }
 
@@ -1267,7 +1267,7 @@ internal partial class Module1
     // Get AccountDisplayName
     internal static unsafe char* QB1099Account_AccountDisplayName_GET(QB1099Account* ___instance)
     {
-        char* retValue = MarshalToNative(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountDisplayName);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountDisplayName);
         return retValue;
     }
     #endregion
@@ -1535,7 +1535,7 @@ internal partial class Module1
 
     internal static unsafe void QBVendorCollectionWrapperCleanupDestructor(QBVendorCollectionWrapper* _this)
     {
-        QBVendorCollectionCleanupDestructor((QBVendorCollectionReferenceClass*)_this);
+        FreeSelectVendorListRoot((SelectVendorListRoot*)_this);
     }
     #endregion
 }

@@ -7,6 +7,9 @@ using ToDoCenter.DataAccess;
 using System.Windows.Interop;
 using System.Windows;
 using ATL;
+using static ATL.Atl;
+using static Win32;
+using static stlp_std.Strings;
 
 unsafe internal partial class Module1
 {
@@ -236,7 +239,7 @@ unsafe internal partial class Module1
 	/// </summary>
 	internal static unsafe char* TransactionGetIsValid( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).IsValidStr );
+		return StringToChar( TransactionRootTarget( *(at**)h ).IsValidStr );
 	}
 
 	/// <summary>
@@ -247,11 +250,11 @@ unsafe internal partial class Module1
 	{
 		if( *(void**)h == null )
 		{
-			return aai( "FALSE" );
+			return StringToChar( "FALSE" );
 		}
 		else
 		{
-			return aai( TransactionRootTarget( *(at**)h ).ObjectConstructedStr );
+			return StringToChar( TransactionRootTarget( *(at**)h ).ObjectConstructedStr );
 		}
 	}
 
@@ -266,7 +269,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetTxnType( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).TxnTypeStr );
+		return StringToChar( TransactionRootTarget( *(at**)h ).TxnTypeStr );
 	}
 
 	internal static unsafe void TransactionSetUniqueID( QBTransaction* h, char* value )
@@ -276,7 +279,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetUniqueID( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).QBUniqueID );
+		return StringToChar( TransactionRootTarget( *(at**)h ).QBUniqueID );
 	}
 
 	internal static unsafe void TransactionSetReferenceNumber( QBTransaction* h, char* value )
@@ -286,7 +289,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetReferenceNumber( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).ReferenceNumber );
+		return StringToChar( TransactionRootTarget( *(at**)h ).ReferenceNumber );
 	}
 
 	internal static unsafe void TransactionSetFullName( QBTransaction* h, char* value )
@@ -296,7 +299,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetFullName( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).FullName );
+		return StringToChar( TransactionRootTarget( *(at**)h ).FullName );
 	}
 
 	internal static unsafe void TransactionSetNotes( QBTransaction* h, char* value )
@@ -306,7 +309,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetNotes( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).Notes );
+		return StringToChar( TransactionRootTarget( *(at**)h ).Notes );
 	}
 
 	internal static unsafe void TransactionSetAmount( QBTransaction* h, char* value )
@@ -316,7 +319,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetAmount( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).Amount );
+		return StringToChar( TransactionRootTarget( *(at**)h ).Amount );
 	}
 
 	internal static unsafe void TransactionSetBalanceRemaining( QBTransaction* h, char* value )
@@ -326,7 +329,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetBalanceRemaining( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).BalanceRemaining );
+		return StringToChar( TransactionRootTarget( *(at**)h ).BalanceRemaining );
 	}
 
 	internal static unsafe void TransactionSetContact( QBTransaction* h, char* value )
@@ -336,7 +339,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetContact( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).Contact );
+		return StringToChar( TransactionRootTarget( *(at**)h ).Contact );
 	}
 
 	internal static unsafe void TransactionSetTxnDate( QBTransaction* h, char* value )
@@ -346,7 +349,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetTxnDate( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).TxnDateStr );
+		return StringToChar( TransactionRootTarget( *(at**)h ).TxnDateStr );
 	}
 
 	internal static unsafe void TransactionSetDueDate( QBTransaction* h, char* value )
@@ -356,7 +359,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetDueDate( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).DueDateStr );
+		return StringToChar( TransactionRootTarget( *(at**)h ).DueDateStr );
 	}
 	
 	internal static unsafe void TransactionSetPaid( QBTransaction* h, char* value )
@@ -366,7 +369,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetPaid( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).PaidStr );
+		return StringToChar( TransactionRootTarget( *(at**)h ).PaidStr );
 	}
 
 	internal static unsafe void TransactionSetMemo( QBTransaction* h, char* value )
@@ -376,7 +379,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetMemo( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).MemoString );
+		return StringToChar( TransactionRootTarget( *(at**)h ).MemoString );
 	}
 	
 	internal static unsafe void TransactionSetQtyBuilt( QBTransaction* h, char* value )
@@ -386,7 +389,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetQtyBuilt( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).QtyBuiltString );
+		return StringToChar( TransactionRootTarget( *(at**)h ).QtyBuiltString );
 	}
 	internal static unsafe void TransactionSetAccountName( QBTransaction* h, char* value )
 	{
@@ -395,7 +398,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetAccountName( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).AccountName );
+		return StringToChar( TransactionRootTarget( *(at**)h ).AccountName );
 	}
 
 	internal static unsafe void TransactionSetAccountTo( QBTransaction* h, char* value )
@@ -405,7 +408,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe char* TransactionGetAccountTo( QBTransaction* h )
 	{
-		return aai( TransactionRootTarget( *(at**)h ).AccountTo );
+		return StringToChar( TransactionRootTarget( *(at**)h ).AccountTo );
 	}
 	/// <summary>
 	/// Transaction roots follow the same Init / Assign / Free life cycle as the event roots. Free
@@ -980,7 +983,7 @@ unsafe internal partial class Module1
 	{
 		if( tr != null )
 		{
-			System.IDisposable disposeObj = bex( (bf*)tr );
+			System.IDisposable disposeObj = BGetCurHandler( (ToDoViewModelEventsRoot*)tr );
 			if( disposeObj != null )
 			{
 				disposeObj.Dispose();

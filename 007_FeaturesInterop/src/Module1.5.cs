@@ -7,47 +7,27 @@ using System.Windows.Threading;
 using ToDoCenter.Commands;
 using ToDoCenter.DataAccess;
 using ToDoCenter.Model;
-using ToDoCenter.QMergeHelper;
 using ToDoCenter.ViewModel;
 using PaymentCenter.Commands;
-using PaymentCenter.DataAccess;
-using PaymentCenter.Model;
-using PaymentCenter.QMergeHelper;
 using PaymentCenter.ViewModel;
 using SetUp;
 using SetUp.Commands;
 using SetUp.ViewModel;
 using QBStickyNotes.Commands;
-using QBStickyNotes.PositionPersistance;
-using QBStickyNotes.Views;
 using LeadCenter.Commands;
-using LeadCenter.DataAccess;
 using LeadCenter.Model;
 using LeadCenter.ViewModel;
-using LeadCenter.QMergeHelper;
 using QBCalendar.Commands;
 using QBCalendar.DataAccess;
-using QBCalendar.Entities;
 using QBCalendar.ViewModel;
-using QBSearchUI.Commands;
-using QBSearchUI.DataAccess;
-using QBSearchUI.Model;
-using QBSearchUI.QMergeHelper;
-using QBSearchUI.ViewModel;
 using DocCenterUI.Commands;
-using DocCenterUI.DataAccess;
-using DocCenterUI.Model;
-using DocCenterUI.QMergeHelper;
 using DocCenterUI.ViewModel;
-using IPNReconcileForm.Commands;
-using IPNReconcileForm.ViewModel;
-using IPNReconcileForm.Views;
 using QB1099Wizard;
 using QB1099Wizard.DataAccess;
 using QB1099Wizard.Model;
-using QB1099Wizard.ViewModel;
-using QB1099Wizard.Commands;
 using ATL;
+using static ATL.Atl;
+using static Win32;
 
 
 // *****************************************************************************
@@ -147,7 +127,7 @@ internal unsafe partial class Module1
     {
         string entityType = null;
         IToDoRequest todoRequest = null;
-        ToDoCenterViewModel pViewModel = null;
+        ToDoCenter.ViewModel.ToDoCenterViewModel pViewModel = null;
         // Stays -1 when native code passes no entity id.
         int id = -1;
 
@@ -407,7 +387,7 @@ internal unsafe partial class Module1
   {
        char* ret;
 
-       ret = GetCChar(BGetModel(*(ToDoModelWrapper**)unnamed).ToDoDetails);
+       ret = StringToChar(BGetModel(*(ToDoModelWrapper**)unnamed).ToDoDetails);
        return ret;
   }
 
@@ -448,7 +428,7 @@ internal unsafe partial class Module1
        char* ret;
        // Formatted with the current culture. The setter parses with DateTime.Parse, so a round
        // trip holds only while both sides use the same culture.
-       ret = GetCChar(BGetModel(*(ToDoModelWrapper**)unnamed).DateTime.ToDoDueDateName.ToString());
+       ret = StringToChar(BGetModel(*(ToDoModelWrapper**)unnamed).DateTime.ToDoDueDateName.ToString());
        return ret;
    }
 
@@ -596,7 +576,7 @@ internal unsafe partial class Module1
   {
        char* ret;
 
-       ret = GetCChar(BGetModel(*(ToDoQbEntityWrapper**)unnamed).QbEntityName);
+       ret = StringToChar(BGetModel(*(ToDoQbEntityWrapper**)unnamed).QbEntityName);
        return ret;
   }
 
@@ -710,7 +690,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void BAddToModelCollection(ToDoQbEntityCollection* unnamed, ToDoQbEntity* pItem)
   {
-       ToDoQbEntityWrapper* wrapper = BGetModelWrapper(pItem);
+       ToDoQbEntityWrapper* wrapper = ToDoQbEntityGetWrapper(pItem);
        QbEntity item = BGetModel(wrapper);
 
        // Adds the same QbEntity instance the native item wraps, without checking for duplicates.
@@ -725,7 +705,7 @@ internal unsafe partial class Module1
     internal static unsafe bool BIsItemInModelCollection(ToDoQbEntityCollection* unnamed, ToDoQbEntity* pItem)
   {
       bool ret;
-       ToDoQbEntityWrapper* wrapper = BGetModelWrapper(pItem);
+       ToDoQbEntityWrapper* wrapper = ToDoQbEntityGetWrapper(pItem);
        QbEntity item = BGetModel(wrapper);
 
        // Uses QbEntity's equality through List.Contains.
@@ -791,7 +771,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void* BDestructModelWrapper(PaymentItem* unnamed, uint __flags)
     {
-       BFinalizeModelWrapper(unnamed);
+       PaymentItemDtor(unnamed);
        if ((__flags & 1) != 0)
        {
           delete((void*)unnamed);
@@ -827,7 +807,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void* BDestructModelWrapper(DocItem* unnamed, uint __flags)
   {
-       BFinalizeModelWrapper(unnamed);
+       DisposeDocItemWrapper(unnamed);
        if((__flags & 1) != 0)
        {
           delete((void*)unnamed);
@@ -1052,7 +1032,7 @@ internal unsafe partial class Module1
           *(char**)unnamed = SysAllocString(pSrc);
           // SysAllocString returns null only when allocation fails, and that case is raised as
           // E_OUTOFMEMORY.
-          if (BIsNullBSTR(unnamed))
+          if (BstrIsNull(unnamed))
              _AtlRaiseException(E_OUTOFMEMORY);
        }
 
@@ -1072,10 +1052,10 @@ partial class ViewModelEvents
     {
         // Each instance adds its own handlers to the shared singleton. Constructing a second
         // instance makes every event run both sets.
-        PaymentCenterViewModel.Instance.PaymentItemCommandExecuted += new System.EventHandler<PaymentCenter.Commands.ExecutedCommandEventArgs>(OnCommandExecuted);
-        PaymentCenterViewModel.Instance.PaymentItemPropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyChanged);
-        PaymentCenterViewModel.Instance.PaymentLoadDataExecuted += new System.Windows.RoutedEventHandler(OnLoadData);
-        PaymentCenterViewModel.Instance.PaymentLoadRestDataExecuted += new System.Windows.RoutedEventHandler(OnLoadRestData);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.PaymentItemCommandExecuted += new System.EventHandler<PaymentCenter.Commands.ExecutedCommandEventArgs>(OnCommandExecuted);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.PaymentItemPropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(OnPropertyChanged);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.PaymentLoadDataExecuted += new System.Windows.RoutedEventHandler(OnLoadData);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.PaymentLoadRestDataExecuted += new System.Windows.RoutedEventHandler(OnLoadRestData);
     }
 }
 
@@ -1115,8 +1095,8 @@ partial class PaymentViewModelEvents
     {
         // Subscribes only to commands and data loading, and no property-change event is attached
         // here.
-        PaymentCenterViewModel.Instance.PaymentItemCommandExecuted += new System.EventHandler<PaymentCenter.Commands.ExecutedCommandEventArgs>(OnCommandExecuted);
-        PaymentCenterViewModel.Instance.PaymentLoadDataExecuted += new System.Windows.RoutedEventHandler(OnLoadData);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.PaymentItemCommandExecuted += new System.EventHandler<PaymentCenter.Commands.ExecutedCommandEventArgs>(OnCommandExecuted);
+        PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.PaymentLoadDataExecuted += new System.Windows.RoutedEventHandler(OnLoadData);
     }
 
     /// <summary>
@@ -1134,9 +1114,9 @@ partial class LeadViewModelEvents
 {
     public LeadViewModelEvents()
     {
-        LeadCenterViewModel.Instance.LeadItemCommandExecuted +=
+        LeadCenter.ViewModel.LeadCenterViewModel.Instance.LeadItemCommandExecuted +=
             new System.EventHandler<LeadCenter.Commands.ExecutedLeadCommandEventArgs>(OnCommandExecuted);
-        LeadCenterViewModel.Instance.ConvertLeadCommandExecuted +=
+        LeadCenter.ViewModel.LeadCenterViewModel.Instance.ConvertLeadCommandExecuted +=
             new System.EventHandler<LeadCenter.Commands.ConvertCustomerCommandEventArgs>(OnConvertLead);
     }
 }
@@ -1226,12 +1206,12 @@ partial class DocCenterViewModelEvents
 {
     public DocCenterViewModelEvents()
     {
-        DocCenterViewModel.Instance.DocCenterLoadDataExecuted += 
+        DocCenterUI.ViewModel.DocCenterViewModel.Instance.DocCenterLoadDataExecuted += 
                 new System.Windows.RoutedEventHandler(OnLoadData);
         // Screen commands and item commands both go to the same handler.
-        DocCenterViewModel.Instance.DocCenterUICommandExecuted += 
+        DocCenterUI.ViewModel.DocCenterViewModel.Instance.DocCenterUICommandExecuted += 
                 new System.EventHandler<DocCenterUI.Commands.ExecutedCommandEventArgs>(OnCommandExecuted);
-        DocCenterViewModel.Instance.DocItemCommandExecuted += 
+        DocCenterUI.ViewModel.DocCenterViewModel.Instance.DocItemCommandExecuted += 
                 new System.EventHandler<DocCenterUI.Commands.ExecutedCommandEventArgs>(OnCommandExecuted);
     }
 }
@@ -1243,9 +1223,9 @@ partial class AttachDialogViewModelEvents
 {
     public AttachDialogViewModelEvents()
     {
-        AttachDialogViewModel.Instance.LoadDataExecuted += 
+        DocCenterUI.ViewModel.AttachDialogViewModel.Instance.LoadDataExecuted += 
                 new System.Windows.RoutedEventHandler(OnLoadData);
-        AttachDialogViewModel.Instance.UICommandExecuted += 
+        DocCenterUI.ViewModel.AttachDialogViewModel.Instance.UICommandExecuted += 
                 new System.EventHandler<DocCenterUI.Commands.ExecutedCommandEventArgs>(OnCommandExecuted); 
     }
 }
@@ -1257,9 +1237,9 @@ partial class MiniDocCenterViewModelEvents
 {
     public MiniDocCenterViewModelEvents()
     {
-        MiniDocCenterViewModel.Instance.LoadDataExecuted +=
+        DocCenterUI.ViewModel.MiniDocCenterViewModel.Instance.LoadDataExecuted +=
                 new System.Windows.RoutedEventHandler(OnLoadData);
-        MiniDocCenterViewModel.Instance.UICommandExecuted +=
+        DocCenterUI.ViewModel.MiniDocCenterViewModel.Instance.UICommandExecuted +=
                 new System.EventHandler<DocCenterUI.Commands.ExecutedCommandEventArgs>(OnCommandExecuted); 
     }
 }

@@ -1,19 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Features.ViewModel;
 
 internal partial class Module1
 {
     // ///////////////////////////
     // Interop Code
     // ///////////////////////////
-    internal static unsafe global::Features.ViewModel.DocItemCollection* get_AttachedItems(global::Features.ViewModel.AttachDialogViewModel* @__instance)
+    internal static unsafe DocItemCollection* get_AttachedItems(AttachDialogViewModel* @__instance)
     {
         // The first pointer-sized field of the native AttachDialogViewModel holds its
         // DocItemCollection pointer, so the read is a plain dereference with no offset. The result
         // is null if native code has not stored a collection yet.
-        global::Features.ViewModel.DocItemCollection* __ret = (global::Features.ViewModel.DocItemCollection*)*(global::System.IntPtr*)@__instance;
+        DocItemCollection* __ret = (DocItemCollection*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
@@ -22,9 +21,9 @@ internal partial class Module1
     /// Other code casts that wrapper to a DocItemHandle*, because the wrapper begins with the
     /// GCHandle.
     /// </summary>
-    internal static unsafe global::Features.ViewModel.DocItemWrapper* get_DocItemWrapper(global::Features.ViewModel.DocItem* @__instance)
+    internal static unsafe DocItemWrapper* get_DocItemWrapper(DocItem* @__instance)
     {
-        global::Features.ViewModel.DocItemWrapper* __ret = (global::Features.ViewModel.DocItemWrapper*)*(global::System.IntPtr*)@__instance;
+        DocItemWrapper* __ret = (DocItemWrapper*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
@@ -82,7 +81,7 @@ internal partial class Module1
     /// A new collection wrapper starts with an empty GCHandle. SetManagedList must give it a list
     /// before Add, Remove, Clear or get_Count is called, or those calls get a null target.
     /// </summary>
-    internal static unsafe global::Features.ViewModel.DocItemCollectionWrapper* DocItemCollectionWrapper(global::Features.ViewModel.DocItemCollectionWrapper* @__instance)
+    internal static unsafe DocItemCollectionWrapper* DocItemCollectionWrapper(DocItemCollectionWrapper* @__instance)
     {
         AllocDocItemListHandle((DocItemListHandle*)@__instance);
         return @__instance;
@@ -92,9 +91,9 @@ internal partial class Module1
     /// A null collection pointer is skipped, so calling this on a view model that has no collection
     /// does nothing.
     /// </summary>
-    internal static unsafe void DisposeAttachItemsVector(global::Features.ViewModel.AttachDialogViewModel* @__instance)
+    internal static unsafe void DisposeAttachItemsVector(AttachDialogViewModel* @__instance)
     {
-        global::Features.ViewModel.DocItemCollection* __ret = (global::Features.ViewModel.DocItemCollection*)*(global::System.IntPtr*)@__instance;
+        DocItemCollection* __ret = (DocItemCollection*)*(global::System.IntPtr*)@__instance;
         if (__ret != null) Dispose(__ret, 1);
     }
 
@@ -104,7 +103,7 @@ internal partial class Module1
     /// decides whether the memory itself is deleted. For example, 1 destroys and deletes, while 0
     /// only frees the handle and leaves the block to its owner.
     /// </summary>
-    internal static unsafe void* Dispose(global::Features.ViewModel.DocItemCollection* @__instance, uint __delete = 1)
+    internal static unsafe void* Dispose(DocItemCollection* @__instance, uint __delete = 1)
     {
         DestroyDocItemCollection(@__instance);
         if ((__delete & 1) != 0) delete((void*)@__instance);
@@ -115,7 +114,7 @@ internal partial class Module1
     /// The instance pointer is ignored here. The value always goes to the single managed
     /// AttachDialogViewModel.Instance.
     /// </summary>
-    internal static unsafe void set_PermissionToAddDocs(global::Features.ViewModel.AttachDialogViewModel* @__instance, bool @aValue)
+    internal static unsafe void set_PermissionToAddDocs(AttachDialogViewModel* @__instance, bool @aValue)
     {
         global::DocCenterUI.ViewModel.AttachDialogViewModel.Instance.PermissionToAddDocs = aValue;
     }
@@ -124,9 +123,9 @@ internal partial class Module1
     /// The events wrapper pointer sits in the first field of the event wrapper, and a null pointer
     /// is skipped.
     /// </summary>
-    internal static unsafe void DisposeAttachViewModelDelegate(global::Features.ViewModel.AttachDialogViewModelEventWrapper* @__instance)
+    internal static unsafe void DisposeAttachViewModelDelegate(AttachDialogViewModelEventWrapper* @__instance)
     {
-        global::Features.ViewModel.AttachDialogViewModelEventsWrapper* __ret = (global::Features.ViewModel.AttachDialogViewModelEventsWrapper*)*(global::System.IntPtr*)@__instance;
+        AttachDialogViewModelEventsWrapper* __ret = (AttachDialogViewModelEventsWrapper*)*(global::System.IntPtr*)@__instance;
         if (__ret != null) Dispose(__ret, 1);
     }
 
@@ -134,7 +133,7 @@ internal partial class Module1
     /// This follows the same order as the collection Dispose: free the GCHandle first, then delete
     /// the block when bit 1 of __delete is set.
     /// </summary>
-    internal static unsafe void* Dispose(global::Features.ViewModel.AttachDialogViewModelEventsWrapper* @__instance, uint __delete = 1)
+    internal static unsafe void* Dispose(AttachDialogViewModelEventsWrapper* @__instance, uint __delete = 1)
     {
         DestroyAttachModelEventsWrapper(@__instance);
         if ((__delete & 1) != 0) delete((void*)@__instance);
@@ -218,14 +217,14 @@ internal partial class Module1
     }
 
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe AttachDialogViewModelEventsHandle* SetAttachModelEvents(AttachDialogViewModelEventsHandle* @__instance, global::Features.ViewModel.AttachDialogViewModelEvents @value)
+    internal static unsafe AttachDialogViewModelEventsHandle* SetAttachModelEvents(AttachDialogViewModelEventsHandle* @__instance, AttachDialogViewModelEvents @value)
     {
         {
             // Setting Target roots the events object until DestroyAttachViewModelDelegate frees
             // the handle.
             global::System.IntPtr _handle = *(global::System.IntPtr*)@__instance;
             global::System.Runtime.InteropServices.GCHandle _ptr = (global::System.Runtime.InteropServices.GCHandle)_handle;
-            _ptr.Target = (global::Features.ViewModel.AttachDialogViewModelEvents)@value;
+            _ptr.Target = (AttachDialogViewModelEvents)@value;
         }
         return @__instance;
     }
@@ -235,14 +234,14 @@ internal partial class Module1
     // Attach Form Native code
     //=================================
 
-    internal static unsafe global::Features.ViewModel.AttachDialogWindow* set_Instance(global::Features.ViewModel.AttachDialogWindow* @__instance, global::Features.ViewModel.AttachDialogWindow* @s)
+    internal static unsafe AttachDialogWindow* set_Instance(AttachDialogWindow* @__instance, AttachDialogWindow* @s)
     {
         // This returns the pointer it was passed and does not use s.
-        global::Features.ViewModel.AttachDialogWindow* __ret = (global::Features.ViewModel.AttachDialogWindow*)@__instance;
+        AttachDialogWindow* __ret = (AttachDialogWindow*)@__instance;
         return __ret;
     }
 
-    internal static unsafe global::Features.ViewModel.AttachDialogWindow* get_Instance(global::Features.ViewModel.AttachDialogWindow* @__instance)
+    internal static unsafe AttachDialogWindow* get_Instance(AttachDialogWindow* @__instance)
     {
         return @__instance;
     }
@@ -303,18 +302,18 @@ internal partial class Module1
     /// This is the same first-field layout as the attach dialog's collection, read from the native
     /// DocCenterViewModel.
     /// </summary>
-    internal static unsafe global::Features.ViewModel.DocItemCollection* get_AttachedItems(global::Features.ViewModel.DocCenterViewModel* @__instance)
+    internal static unsafe DocItemCollection* get_AttachedItems(DocCenterViewModel* @__instance)
     {
-        global::Features.ViewModel.DocItemCollection* __ret = (global::Features.ViewModel.DocItemCollection*)*(global::System.IntPtr*)@__instance;
+        DocItemCollection* __ret = (DocItemCollection*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
     /// <summary>
     /// A null collection pointer is skipped, so the call is a no-op when no list was ever attached.
     /// </summary>
-    internal static unsafe void DisposeAttachedItemsPointer(global::Features.ViewModel.DocCenterViewModel* @__instance)
+    internal static unsafe void DisposeAttachedItemsPointer(DocCenterViewModel* @__instance)
     {
-        global::Features.ViewModel.DocItemCollection* __ret = (global::Features.ViewModel.DocItemCollection*)*(global::System.IntPtr*)@__instance;
+        DocItemCollection* __ret = (DocItemCollection*)*(global::System.IntPtr*)@__instance;
         if (__ret != null) Dispose(__ret, 1);
     }
 
@@ -322,13 +321,13 @@ internal partial class Module1
     /// This reads from the single managed DocCenterViewModel.Instance, whatever instance pointer is
     /// passed in.
     /// </summary>
-    internal static unsafe char* get_FTUBarTipsState(global::Features.ViewModel.DocCenterViewModel* @__instance)
+    internal static unsafe char* get_FTUBarTipsState(DocCenterViewModel* @__instance)
     {
         char* __ret = StringToChar(global::DocCenterUI.ViewModel.DocCenterViewModel.Instance.FTUBarTipsState);
         return __ret;
     }
 
-    internal static unsafe void set_FTUBarTipsState(global::Features.ViewModel.DocCenterViewModel* @__instance, char* text)
+    internal static unsafe void set_FTUBarTipsState(DocCenterViewModel* @__instance, char* text)
     {
         // The text is read up to its null terminator and copied into a new managed string. The
         // native buffer is not kept.
@@ -339,9 +338,9 @@ internal partial class Module1
     /// The events wrapper pointer is stored in the first field of the native event wrapper, and a
     /// null pointer is skipped.
     /// </summary>
-    internal static unsafe void DisposeMyVMDelegate(global::Features.ViewModel.DocCenterViewModelEventWrapper* @__instance)
+    internal static unsafe void DisposeMyVMDelegate(DocCenterViewModelEventWrapper* @__instance)
     {
-        global::Features.ViewModel.DocCenterViewModelEventsWrapper* __ret = (global::Features.ViewModel.DocCenterViewModelEventsWrapper*)*(global::System.IntPtr*)@__instance;
+        DocCenterViewModelEventsWrapper* __ret = (DocCenterViewModelEventsWrapper*)*(global::System.IntPtr*)@__instance;
         if (__ret != null) Dispose(__ret, 1);
     }
 
@@ -349,7 +348,7 @@ internal partial class Module1
     /// The handle is freed before the block is deleted, and deletion happens only when bit 1 of
     /// __delete is set.
     /// </summary>
-    internal static unsafe void* Dispose(global::Features.ViewModel.DocCenterViewModelEventsWrapper* @__instance, uint __delete = 1)
+    internal static unsafe void* Dispose(DocCenterViewModelEventsWrapper* @__instance, uint __delete = 1)
     {
         DestroyDocModelEventsWrapper(@__instance);
         if ((__delete & 1) != 0) delete((void*)@__instance);
@@ -389,14 +388,14 @@ internal partial class Module1
     }
 
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe DocCenterViewModelEventsHandle* SetDocModelEvents(DocCenterViewModelEventsHandle* @__instance, global::Features.ViewModel.DocCenterViewModelEvents @value)
+    internal static unsafe DocCenterViewModelEventsHandle* SetDocModelEvents(DocCenterViewModelEventsHandle* @__instance, DocCenterViewModelEvents @value)
     {
         {
             // Assigning Target keeps the events object alive until DestroyMyVMDelegate frees the
             // handle.
             global::System.IntPtr _handle = *(global::System.IntPtr*)@__instance;
             global::System.Runtime.InteropServices.GCHandle _ptr = (global::System.Runtime.InteropServices.GCHandle)_handle;
-            _ptr.Target = (global::Features.ViewModel.DocCenterViewModelEvents)@value;
+            _ptr.Target = (DocCenterViewModelEvents)@value;
         }
         return @__instance ;
     }
@@ -404,14 +403,14 @@ internal partial class Module1
     //
     // DocCenter Commands //
     // ====================
-    internal static unsafe global::Features.ViewModel.DocCenterWindow* set_Instance(global::Features.ViewModel.DocCenterWindow* @__instance, global::Features.ViewModel.DocCenterWindow* @s)
+    internal static unsafe DocCenterWindow* set_Instance(DocCenterWindow* @__instance, DocCenterWindow* @s)
     {
         // This returns the pointer it was passed and does not use s.
-        global::Features.ViewModel.DocCenterWindow* __ret = (global::Features.ViewModel.DocCenterWindow*)@__instance;
+        DocCenterWindow* __ret = (DocCenterWindow*)@__instance;
         return __ret;
     }
 
-    internal static unsafe global::Features.ViewModel.DocCenterWindow* get_Instance(global::Features.ViewModel.DocCenterWindow* @__instance)
+    internal static unsafe DocCenterWindow* get_Instance(DocCenterWindow* @__instance)
     {
         return @__instance;
     }
@@ -1205,14 +1204,14 @@ internal partial class Module1
     //
     // IPN Reconcile //
     // ====================
-    internal static unsafe global::HWND__* get_MainWindow(global::Features.ViewModel.IPNReconcileFormWindow* @__instance)
+    internal static unsafe global::HWND__* get_MainWindow(IPNReconcileFormWindow* @__instance)
     {
         // The first field of the native reconcile form holds the window handle of its main window.
         global::HWND__* __ret = (global::HWND__*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
-    internal static unsafe global::Features.ViewModel.IPNReconcileFormWindow* get_Instance(global::Features.ViewModel.IPNReconcileFormWindow* @__instance)
+    internal static unsafe IPNReconcileFormWindow* get_Instance(IPNReconcileFormWindow* @__instance)
     {
         return @__instance;
     }
@@ -1252,40 +1251,40 @@ internal partial class Module1
 
     // LeadCenterFormWndHelpers //
     // =========================
-    internal static unsafe global::Features.ViewModel.LeadItemCollection* set_LeadItems(global::Features.ViewModel.LeadItemCollection* @__instance, global::Features.ViewModel.LeadItemCollectionWrapper* @pWrapper)
+    internal static unsafe LeadItemCollection* set_LeadItems(LeadItemCollection* @__instance, LeadItemCollectionWrapper* @pWrapper)
     {
         *(global::System.IntPtr*)@__instance = new global::System.IntPtr(pWrapper);
         return @__instance;
     }
 
-    internal static unsafe global::Features.ViewModel.LeadItemWrapper* get_LeadModelItem(global::Features.ViewModel.LeadItem* @__instance)
+    internal static unsafe LeadItemWrapper* get_LeadModelItem(LeadItem* @__instance)
     {
-        global::Features.ViewModel.LeadItemWrapper* __ret = (global::Features.ViewModel.LeadItemWrapper*)*(global::System.IntPtr*)@__instance;
+        LeadItemWrapper* __ret = (LeadItemWrapper*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
-    internal static unsafe global::Features.ViewModel.ConvertedLeadItemWrapper* get_ConvertedLeadModelItem(global::Features.ViewModel.ConvertedLeadModel* @__instance)
+    internal static unsafe ConvertedLeadItemWrapper* get_ConvertedLeadModelItem(ConvertedLeadModel* @__instance)
     {
-        global::Features.ViewModel.ConvertedLeadItemWrapper* __ret = (global::Features.ViewModel.ConvertedLeadItemWrapper*)*(global::System.IntPtr*)@__instance;
+        ConvertedLeadItemWrapper* __ret = (ConvertedLeadItemWrapper*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
-    internal static unsafe global::Features.ViewModel.ConvertCustomerCommandEventArgsWrapper* get_handler(global::Features.ViewModel.ConvertCustomerCommandEventArgs* @__instance)
+    internal static unsafe ConvertCustomerCommandEventArgsWrapper* get_handler(ConvertCustomerCommandEventArgs* @__instance)
     {
-        global::Features.ViewModel.ConvertCustomerCommandEventArgsWrapper* __ret = (global::Features.ViewModel.ConvertCustomerCommandEventArgsWrapper*)*(global::System.IntPtr*)@__instance;
+        ConvertCustomerCommandEventArgsWrapper* __ret = (ConvertCustomerCommandEventArgsWrapper*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
-    internal static unsafe global::Features.ViewModel.LeadItemCollection* get_LeadItems(global::Features.ViewModel.LeadCenterViewModel* @__instance)
+    internal static unsafe LeadItemCollection* get_LeadItems(LeadCenterViewModel* @__instance)
     {
-        global::Features.ViewModel.LeadItemCollection* __ret = (global::Features.ViewModel.LeadItemCollection*)*(global::System.IntPtr*)@__instance;
+        LeadItemCollection* __ret = (LeadItemCollection*)*(global::System.IntPtr*)@__instance;
         return __ret;
     }
 
     /// <summary>
     /// The lead list handle starts empty and must receive a list before it is used.
     /// </summary>
-    internal static unsafe global::Features.ViewModel.LeadItemCollectionWrapper* LeadItemCollectionWrapper(global::Features.ViewModel.LeadItemCollectionWrapper* @__instance)
+    internal static unsafe LeadItemCollectionWrapper* LeadItemCollectionWrapper(LeadItemCollectionWrapper* @__instance)
     {
         AllocLeadItemListHandle((LeadItemListHandle*)@__instance);
         return @__instance;
@@ -1294,9 +1293,9 @@ internal partial class Module1
     /// <summary>
     /// A null collection pointer is skipped.
     /// </summary>
-    internal static unsafe void DisposeLeadItemsVector(global::Features.ViewModel.LeadCenterViewModel* @__instance)
+    internal static unsafe void DisposeLeadItemsVector(LeadCenterViewModel* @__instance)
     {
-        global::Features.ViewModel.LeadItemCollection* __ret = (global::Features.ViewModel.LeadItemCollection*)*(global::System.IntPtr*)@__instance;
+        LeadItemCollection* __ret = (LeadItemCollection*)*(global::System.IntPtr*)@__instance;
         if (__ret != null) Dispose(__ret, 1);
     }
 
@@ -1304,9 +1303,9 @@ internal partial class Module1
     /// The list handle is released before the collection memory is deleted, and deletion happens
     /// only when bit 1 of __delete is set.
     /// </summary>
-    internal static unsafe void* Dispose(global::Features.ViewModel.LeadItemCollection* @__instance, uint __delete = 1)
+    internal static unsafe void* Dispose(LeadItemCollection* @__instance, uint __delete = 1)
     {
-        DestroyLeadItemCollection(@__instance);
+        deleteLeadItemCollection(@__instance);
         if ((__delete & 1) != 0) delete((void*)@__instance);
         return @__instance;
     }
@@ -1315,18 +1314,18 @@ internal partial class Module1
     /// This always refreshes the single managed LeadCenterViewModel.Instance and ignores the
     /// pointer.
     /// </summary>
-    internal static unsafe void DoViewRefreshWrapper(global::Features.ViewModel.LeadCenterViewModel* @__instance)
+    internal static unsafe void DoViewRefreshWrapper(LeadCenterViewModel* @__instance)
     {
         global::LeadCenter.ViewModel.LeadCenterViewModel.Instance.DoViewRefresh();
     }
 
-    internal static unsafe void DisposeLeadViewModelDelegate(global::Features.ViewModel.LeadCenterViewModelEventWrapper* @__instance)
+    internal static unsafe void DisposeLeadViewModelDelegate(LeadCenterViewModelEventWrapper* @__instance)
     {
-        global::Features.ViewModel.LeadViewModelEventsWrapper* __ret = (global::Features.ViewModel.LeadViewModelEventsWrapper*)*(global::System.IntPtr*)@__instance;
+        LeadViewModelEventsWrapper* __ret = (LeadViewModelEventsWrapper*)*(global::System.IntPtr*)@__instance;
         if (__ret != null) Dispose(__ret, 1);
     }
 
-    internal static unsafe void* Dispose(global::Features.ViewModel.LeadViewModelEventsWrapper* @__instance, uint __delete = 1)
+    internal static unsafe void* Dispose(LeadViewModelEventsWrapper* @__instance, uint __delete = 1)
     {
         DestroyLeadViewModelEventsWrapper(@__instance);
         if ((__delete & 1) != 0) delete((void*)@__instance);
@@ -1335,7 +1334,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyLeadViewModelEventsWrapper(LeadViewModelEventsWrapper* @__instance)
     {
-        DestroyLeadViewModelDelegate((LeadViewModelEventsHandle*)@__instance);
+        deleteMetaDataCommandEventHandle((MetaDataCommandEventHandlerHandle*)@__instance);
     }
 
     [global::System.Diagnostics.DebuggerStepThrough]

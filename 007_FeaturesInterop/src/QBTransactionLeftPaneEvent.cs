@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 
-using QBFeatureCommon;
 
 using TransactionLeftPane;
 

@@ -3,21 +3,17 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using QB2WPFBridge;
 using QB1099Wizard.Model;
 using QB1099Wizard.DataAccess;
-using QBSearchUI;
 using QBCalendar.ViewModel;
 using DocCenterUI;
 
-namespace FeaturesInterop
-{
     partial class Module1
     {
         #region "1099 WizardVendorCollection wrapper"
 
-        unsafe internal static void AddSelectVendor(QBVendorCollection* h, QBVendor* pItem){GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Add(GetSelectVendor((SelectVendorRoot*)apn(pItem)));}
-        unsafe internal static bool ContainsSelectVendor(QBVendorCollection* h, QBVendor* pItem){bool ret = GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Contains(GetSelectVendor((SelectVendorRoot*)apn(pItem)));return ret;}
+        unsafe internal static void AddSelectVendor(QBVendorCollection* h, QBVendor* pItem){GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Add(GetSelectVendor((SelectVendorRoot*)QBVendorGetWrapper(pItem)));}
+        unsafe internal static bool ContainsSelectVendor(QBVendorCollection* h, QBVendor* pItem){bool ret = GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Contains(GetSelectVendor((SelectVendorRoot*)QBVendorGetWrapper(pItem)));return ret;}
         unsafe internal static int GetSelectVendorCount(QBVendorCollection* h) { int ret = GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Count;return ret;}
 
         #endregion
@@ -48,9 +44,9 @@ namespace FeaturesInterop
             FreeVendorListRoot((VendorListRoot*) h);
         }
         unsafe internal static void AddVendor1099(QB1099VendorCollection* h, QB1099Vendor* pItem)
-        {GetVendorList((VendorListRoot*)h->m_pHandle).Add(GetVendor((VendorRoot*)apl(pItem)));}
+        {GetVendorList((VendorListRoot*)h->m_pHandle).Add(GetVendor((VendorRoot*)QB1099VendorGetWrapper(pItem)));}
         unsafe internal static bool ContainsVendor1099(QB1099VendorCollection* h, QB1099Vendor* pItem) 
-        {bool ret = GetVendorList((VendorListRoot*)h->m_pHandle).Contains(GetVendor((VendorRoot*)apl(pItem)));return ret;}
+        {bool ret = GetVendorList((VendorListRoot*)h->m_pHandle).Contains(GetVendor((VendorRoot*)QB1099VendorGetWrapper(pItem)));return ret;}
         unsafe internal static int GetVendor1099Count(QB1099VendorCollection* h) 
         {int ret = GetVendorList((VendorListRoot*)h->m_pHandle).Count;return ret;}
 
@@ -77,9 +73,9 @@ namespace FeaturesInterop
             FreeThresholdListRoot((ThresholdListRoot*) h);
         }
         unsafe internal static void AddThreshold(QB1099ThresholdCollection* h, QB1099Threshold* pItem)
-        {GetThresholdList((ThresholdListRoot*)h->m_pHandle).Add(GetThreshold((ThresholdRoot*)app(pItem)));}
+        {GetThresholdList((ThresholdListRoot*)h->m_pHandle).Add(GetThreshold((ThresholdRoot*)QB1099ThresholdGetWrapper(pItem)));}
         unsafe internal static bool ContainsThreshold(QB1099ThresholdCollection* h, QB1099Threshold* pItem) 
-        {bool ret = GetThresholdList((ThresholdListRoot*)h->m_pHandle).Contains(GetThreshold((ThresholdRoot*)app(pItem)));return ret;}
+        {bool ret = GetThresholdList((ThresholdListRoot*)h->m_pHandle).Contains(GetThreshold((ThresholdRoot*)QB1099ThresholdGetWrapper(pItem)));return ret;}
         unsafe internal static int GetThresholdCount(QB1099ThresholdCollection* h) 
         {int ret = GetThresholdList((ThresholdListRoot*)h->m_pHandle).Count;return ret;}
 
@@ -106,9 +102,9 @@ namespace FeaturesInterop
             FreeAccountListRoot((AccountListRoot*) h);
         }
         unsafe internal static void Add1099Account(QB1099AccountCollection* h, QB1099Account* pItem)
-        {GetAccountList((AccountListRoot*)h->m_pHandle).Add(GetAccount((AccountRoot*)apr(pItem)));}
+        {GetAccountList((AccountListRoot*)h->m_pHandle).Add(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));}
         unsafe internal static bool Contains1099Account(QB1099AccountCollection* h, QB1099Account* pItem) 
-        {bool ret = GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)apr(pItem)));return ret;}
+        {bool ret = GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));return ret;}
         unsafe internal static int Get1099AccountCount(QB1099AccountCollection* h) 
         {int ret = GetAccountList((AccountListRoot*)h->m_pHandle).Count;return ret;}
 
@@ -131,9 +127,9 @@ namespace FeaturesInterop
             }
         }
         unsafe internal static void AddAccount(QBAccountCollection* h, QB1099Account* pItem)
-        {GetAccountList((AccountListRoot*)h->m_pHandle).Add(GetAccount((AccountRoot*)apr(pItem)));}
+        {GetAccountList((AccountListRoot*)h->m_pHandle).Add(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));}
         unsafe internal static bool ContainsAccount(QBAccountCollection* h, QB1099Account* pItem) 
-        {bool ret = GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)apr(pItem)));return ret;}
+        {bool ret = GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));return ret;}
         unsafe internal static int GetAccountCount(QBAccountCollection* h) 
         {int ret = GetAccountList((AccountListRoot*)h->m_pHandle).Count;return ret;}
         unsafe internal static void ClearAccounts(QBAccountCollection* h)
@@ -458,7 +454,7 @@ namespace FeaturesInterop
             bool result = false;
             if (CalendarViewModel.Instance != null)
             {
-                result = (CalendarViewModel.Instance.AddEnteredTxn(axj((TransactionRoot*)ze(pQBTransaction))));
+                result = (CalendarViewModel.Instance.AddEnteredTxn(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction))));
             }
             return result;
             
@@ -468,7 +464,7 @@ namespace FeaturesInterop
             bool result = false;
             if (CalendarViewModel.Instance != null)
             {
-                result = (CalendarViewModel.Instance.AddDueTxn(axj((TransactionRoot*)ze(pQBTransaction))));
+                result = (CalendarViewModel.Instance.AddDueTxn(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction))));
             }
             return result;
 
@@ -531,7 +527,7 @@ namespace FeaturesInterop
             {
                 // Returns true as soon as the notification has been passed on. A failure inside
                 // the calendar only surfaces as an exception.
-                CalendarViewModel.Instance.NotifyTransactionAdded(axj((TransactionRoot*)ze(pQBTransaction)));
+                CalendarViewModel.Instance.NotifyTransactionAdded(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction)));
                 return true;
             }
         }
@@ -544,7 +540,7 @@ namespace FeaturesInterop
             }
             else
             {
-                CalendarViewModel.Instance.NotifyTransactionModified(axj((TransactionRoot*)ze(pQBTransaction)));
+                CalendarViewModel.Instance.NotifyTransactionModified(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction)));
                 return true;
             }
         }
@@ -557,7 +553,7 @@ namespace FeaturesInterop
             }
             else
             {
-                CalendarViewModel.Instance.NotifyTransactionDeleted(axj((TransactionRoot*)ze(pQBTransaction)));
+                CalendarViewModel.Instance.NotifyTransactionDeleted(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction)));
                 return true;
             }
         }
@@ -653,4 +649,3 @@ namespace FeaturesInterop
 
         #endregion
     }
-}
