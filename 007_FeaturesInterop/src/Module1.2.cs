@@ -690,9 +690,9 @@ internal unsafe partial class Module1
 
     internal static DocRecommendation *   getDocRecommendation(DocCenterCommonState * ptr)
     {
-        // The recommendation pointer sits at byte offset 4, right after the 4-byte state wrapper
-        // pointer at offset 0, which again assumes 32-bit pointers.
-        DocRecommendation * retVal = (DocRecommendation*)*(int*)((byte*)ptr + 4);
+        // The recommendation pointer sits in the slot right after the state wrapper pointer at
+        // offset 0.
+        DocRecommendation * retVal = (DocRecommendation*)*(IntPtr*)((byte*)ptr + IntPtr.Size);
         return retVal;
     }
     [DebuggerStepThrough]
@@ -712,7 +712,7 @@ internal unsafe partial class Module1
     }
     internal static void            deleteDocCenterCommonState(DocCenterCommonState * ptr)
     {
-        DocCenterCommonStateWrapper * l_Handle = (DocCenterCommonStateWrapper*)*(int*)ptr;
+        DocCenterCommonStateWrapper * l_Handle = (DocCenterCommonStateWrapper*)*(IntPtr*)ptr;
         // Both slots are checked separately, so a state object that has only one of the two parts
         // attached can still be deleted.
         if (l_Handle != null)
@@ -720,7 +720,7 @@ internal unsafe partial class Module1
             deleteDocCenterCommonStateWrapper(l_Handle, 1);
         }
 
-        DocRecommendation * l_Handle1 = (DocRecommendation*)*(int*)((byte*)ptr + 4);
+        DocRecommendation * l_Handle1 = (DocRecommendation*)*(IntPtr*)((byte*)ptr + IntPtr.Size);
         if (l_Handle1 != null)
         {
             deleteDocRecommendation(l_Handle1, 1);

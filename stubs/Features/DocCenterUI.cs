@@ -16,7 +16,8 @@ namespace DocCenterUI.ViewModel
     {
         public static AttachDialogViewModel Instance { get; } = new AttachDialogViewModel();
         public bool PermissionToAddDocs { get; set; }
-        public event RoutedEventHandler LoadDataExecuted;
+        private Delegate loadDataExecuted;
+        public event RoutedEventHandler LoadDataExecuted { add => loadDataExecuted = Delegate.Combine(loadDataExecuted, value); remove => loadDataExecuted = Delegate.Remove(loadDataExecuted, value); }
         public event EventHandler<ExecutedCommandEventArgs> UICommandExecuted;
         public string GetHapID() => "AttachDocuments";
     }
@@ -25,7 +26,8 @@ namespace DocCenterUI.ViewModel
     {
         public static DocCenterViewModel Instance { get; } = new DocCenterViewModel();
         public string FTUBarTipsState { get; set; }
-        public event RoutedEventHandler DocCenterLoadDataExecuted;
+        private Delegate docCenterLoadDataExecuted;
+        public event RoutedEventHandler DocCenterLoadDataExecuted { add => docCenterLoadDataExecuted = Delegate.Combine(docCenterLoadDataExecuted, value); remove => docCenterLoadDataExecuted = Delegate.Remove(docCenterLoadDataExecuted, value); }
         public event EventHandler<ExecutedCommandEventArgs> DocCenterUICommandExecuted;
         public event EventHandler<ExecutedCommandEventArgs> DocItemCommandExecuted;
         public string GetHapID() => "DocCenter";
@@ -34,7 +36,8 @@ namespace DocCenterUI.ViewModel
     public class MiniDocCenterViewModel
     {
         public static MiniDocCenterViewModel Instance { get; } = new MiniDocCenterViewModel();
-        public event RoutedEventHandler LoadDataExecuted;
+        private Delegate loadDataExecuted;
+        public event RoutedEventHandler LoadDataExecuted { add => loadDataExecuted = Delegate.Combine(loadDataExecuted, value); remove => loadDataExecuted = Delegate.Remove(loadDataExecuted, value); }
         public event EventHandler<ExecutedCommandEventArgs> UICommandExecuted;
         public string GetHapID() => "MiniDocCenter";
     }

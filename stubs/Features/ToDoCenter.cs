@@ -43,7 +43,8 @@ namespace ToDoCenter.Model
         public string CompanyFile { get; private set; }
         public List<ToDoModel> ToDos { get; } = new List<ToDoModel>();
         public event EventHandler<ExecutedToDoCommandEventArgs> ToDoItemCommandExecuted;
-        public event RoutedEventHandler LoadQbInformation;
+        private Delegate loadQbInformation;
+        public event RoutedEventHandler LoadQbInformation { add => loadQbInformation = Delegate.Combine(loadQbInformation, value); remove => loadQbInformation = Delegate.Remove(loadQbInformation, value); }
 
         public string GetHapId() => "ToDoCenter";
 
@@ -51,8 +52,12 @@ namespace ToDoCenter.Model
         public void CoFileOpened(string fileName)
         {
             CompanyFile = fileName;
-            LoadQbInformation?.Invoke(this, new RoutedEventArgs());
+            if (loadQbInformation != null)
+                Raise(loadQbInformation);
         }
+
+        // Apart, so that only a subscriber makes the WPF types load.
+        private void Raise(Delegate handler) => ((RoutedEventHandler)handler)(this, new RoutedEventArgs());
 
         public static void CoFileClosed()
         {

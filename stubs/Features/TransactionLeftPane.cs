@@ -21,6 +21,7 @@ namespace TransactionLeftPane.ViewModel
     public class TransactionLeftPaneViewModel
     {
         public static TransactionLeftPaneViewModel Instance { get; } = new TransactionLeftPaneViewModel();
-        public event RoutedEventHandler LoadInvoiceDataExecuted;
+        private Delegate loadInvoiceDataExecuted;
+        public event RoutedEventHandler LoadInvoiceDataExecuted { add => loadInvoiceDataExecuted = Delegate.Combine(loadInvoiceDataExecuted, value); remove => loadInvoiceDataExecuted = Delegate.Remove(loadInvoiceDataExecuted, value); }
     }
 }

@@ -1,0 +1,118 @@
+// The host's part of 007's jobs (features bridge). As the native half of each feature it allocates the
+// native objects (zeroed blocks of the process heap; slot 0 holds the wrapper or collection pointer),
+// links each wrapper to its managed object, calls Module1's functions as the host does, prints what they
+// hand back and frees what it allocated. What reaches the host is in the FeaturesBridge log.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace Host
+{
+    internal static unsafe partial class Program
+    {
+        private static readonly List<IntPtr> hostStrings = new List<IntPtr>();
+
+        /// <summary>A new native object of the host: a zeroed block of four slots.</summary>
+        private static T* New<T>() where T : unmanaged
+        {
+            var block = Marshal.AllocHGlobal(4 * IntPtr.Size);
+            for (var i = 0; i < 4; i++)
+                Marshal.WriteIntPtr(block, i * IntPtr.Size, IntPtr.Zero);
+            return (T*)block;
+        }
+
+        private static void Free(void* block) => Marshal.FreeHGlobal((IntPtr)block);
+
+        /// <summary>Stores a pointer in slot 0 (or another slot) of a native object.</summary>
+        private static void Link(void* native, void* value, int slot = 0) => ((IntPtr*)native)[slot] = (IntPtr)value;
+
+        /// <summary>A host string (UTF-16), freed when the job ends.</summary>
+        private static char* In(string text)
+        {
+            var p = Marshal.StringToHGlobalUni(text);
+            hostStrings.Add(p);
+            return (char*)p;
+        }
+
+        /// <summary>A string the bridge handed to the host: read, then freed.</summary>
+        private static string Out(char* text)
+        {
+            var value = text == null ? null : new string(text);
+            Marshal.FreeHGlobal((IntPtr)text);
+            return value;
+        }
+
+        private static string FreeHostStrings(StringBuilder output)
+        {
+            hostStrings.ForEach(Marshal.FreeHGlobal);
+            hostStrings.Clear();
+            return output.ToString().TrimEnd();
+        }
+
+        /// <summary>The window's hook as the window calls it: the registered help message, then WM_DESTROY.</summary>
+        private static string HelpId(HwndHook hook, int helpMessage)
+        {
+            var buffer = stackalloc char[64];
+            buffer[0] = '\0';
+            var handled = false;
+            hook(IntPtr.Zero, helpMessage, IntPtr.Zero, (IntPtr)buffer, ref handled);
+            for (var i = 0; i < 63 && buffer[i] != 0; i++) { }
+            var id = new string(buffer);
+            hook(IntPtr.Zero, 2, IntPtr.Zero, IntPtr.Zero, ref handled);
+            return id;
+        }
+
+        private delegate IntPtr HwndHook(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled);
+
+        [Job("docs", "NAME TITLE (a document item in the attach dialog's list, a recommendation, the common state, the help id)")]
+        private static string Docs(string[] args)
+        {
+            var output = new StringBuilder();
+            var item = New<DocItem>();
+            var itemWrapper = New<DocItemWrapper>();
+            Module1.AllocDocItemHandle((DocItemHandle*)itemWrapper);
+            Module1.SetDocItem((DocItemHandle*)itemWrapper, new DocCenterUI.ViewModel.DocItem());
+            Module1.set_DocItemWrapper(item, itemWrapper);
+            Module1.set_Name(item, In(args[0]));
+            Module1.set_Title(item, In(args[1]));
+            Module1.set_IsAttached(item, true);
+            output.AppendLine($"item: {Out(Module1.get_Name(item))}, {Out(Module1.get_Title(item))}, attached {Module1.get_IsAttached(item)}");
+
+            var list = new List<DocCenterUI.ViewModel.DocItem>();
+            var dialog = New<AttachDialogViewModel>();
+            var items = New<DocItemCollection>();
+            var itemsWrapper = Module1.DocItemCollectionWrapper(New<DocItemCollectionWrapper>());
+            Module1.SetManagedList((DocItemListHandle*)itemsWrapper, list);
+            Link(items, itemsWrapper);
+            Link(dialog, items);
+            Module1.Add(Module1.get_AttachedItems(dialog), item);
+            Module1.set_PermissionToAddDocs(dialog, true);
+            output.AppendLine($"attach dialog: {Module1.get_Count(Module1.get_AttachedItems(dialog))} item(s), first {list[0].Name}, may add {DocCenterUI.ViewModel.AttachDialogViewModel.Instance.PermissionToAddDocs}");
+
+            var recommendation = New<DocRecommendation>();
+            var recommendationWrapper = Module1.getDocRecommendation(New<DocRecommendationWrapper>());
+            Module1.fromDocRecommendation((DocRecommendationHandle*)recommendationWrapper, new DocCenterUI.ViewModel.DocRecommendation());
+            Module1.set_RecommendationWrapper(recommendation, recommendationWrapper);
+            Module1.set_RTitle(recommendation, In("Attach " + args[1]));
+            var state = New<DocCenterCommonState>();
+            var stateWrapper = Module1.getDocCenterCommonState(New<DocCenterCommonStateWrapper>());
+            Module1.fromDocCenterCommonState((DocCenterCommonStateHandle*)stateWrapper, DocCenterUI.ViewModel.DocCenterCommonState.Instance);
+            Link(state, stateWrapper);
+            Link(state, recommendation, 1);
+            Module1.setMigrationStatusBarText(state, In("Moving " + args[0]));
+            output.AppendLine($"recommendation: {Out(Module1.get_RTitle(Module1.getDocRecommendation(state)))}; status bar: {Out(Module1.getMigrationStatusBarText(state))}");
+
+            Module1.set_DocFileCenterOpen(true);
+            output.AppendLine($"doc center help id: {HelpId(Module1.WinMssageHookDocCenter, Module1.GetDocWindowsHapIdMessage())}, open after close: {Module1.get_DocFileCenterOpen()}");
+
+            Module1.DisposeAttachItemsVector(dialog);
+            Module1.DisposeDocItemWrapper(item);
+            Module1.deleteDocCenterCommonState(state);
+            Free(dialog);
+            Free(item);
+            Free(state);
+            return FreeHostStrings(output);
+        }
+    }
+}
