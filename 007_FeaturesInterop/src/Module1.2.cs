@@ -271,12 +271,12 @@ internal unsafe partial class Module1
     }
     internal static LeadItem *   getLeadItem(LeadItem * ret, LeadItemWrapper * pItem)
     {
-        *(int*)ret = (int)pItem;
+        *(IntPtr*)ret = (IntPtr)pItem;
         return ret;
     }
     internal static void            deleteLeadItem(LeadItem * ptr)
     {
-        LeadItemWrapper * l_Handle = (LeadItemWrapper*)*(int*)ptr;
+        LeadItemWrapper * l_Handle = (LeadItemWrapper*)*(IntPtr*)ptr;
         // A zero field means no wrapper was attached, so there is nothing to free.
         if (l_Handle != null)
         {
@@ -304,12 +304,12 @@ internal unsafe partial class Module1
     }
     internal static ConvertedLeadModel * getConvertedLeadModel(ConvertedLeadModel * ret, ConvertedLeadItemWrapper * pItem)
     {
-        *(int*)ret = (int)pItem;
+        *(IntPtr*)ret = (IntPtr)pItem;
         return ret;
     }
     internal static void            deleteConvertedLeadModel(ConvertedLeadModel * ptr)
     {
-        ConvertedLeadItemWrapper * l_Handle = (ConvertedLeadItemWrapper*)*(int*)ptr;
+        ConvertedLeadItemWrapper * l_Handle = (ConvertedLeadItemWrapper*)*(IntPtr*)ptr;
         if (l_Handle != null)
         {
             deleteConvertedLeadItemWrapper(l_Handle, 1);
@@ -330,12 +330,12 @@ internal unsafe partial class Module1
     }
     internal static ConvertCustomerCommandEventArgs *   getConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgs * ret, ConvertCustomerCommandEventArgsWrapper * args)
     {
-        *(int*)ret = (int)args;
+        *(IntPtr*)ret = (IntPtr)args;
         return ret;
     }
     internal static void            deleteConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgs * ptr)
     {
-        ConvertCustomerCommandEventArgsWrapper * l_Handle = (ConvertCustomerCommandEventArgsWrapper*)*(int*)ptr;
+        ConvertCustomerCommandEventArgsWrapper * l_Handle = (ConvertCustomerCommandEventArgsWrapper*)*(IntPtr*)ptr;
         if (l_Handle != null)
         {
             deleteConvertCustomerCommandEventArgsWrapper(l_Handle, 1);
@@ -359,7 +359,7 @@ internal unsafe partial class Module1
         // The model is read through the handle in the native object's first field; a freed handle
         // makes this fail. The text is built by GetReturnString, so who frees it depends on that
         // function.
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Name);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Name);
         return result;
     }
     internal static char *         getFirstName(ConvertedLeadModel * ptr)
@@ -444,7 +444,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getCity(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).City);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).City);
         return result;
     }
     internal static char *         getNotes(ConvertedLeadModel * ptr)
@@ -456,7 +456,7 @@ internal unsafe partial class Module1
     {
         // Values written here go on the managed event args that native code received, so the
         // command sender can read the result after the call returns.
-        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(int*)ptr).CustomerRecNum = recNum;
+        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(IntPtr*)ptr).CustomerRecNum = recNum;
     }
     internal static void           setErrorType(ConvertCustomerCommandEventArgs * ptr, int errorType)
     {
@@ -466,7 +466,7 @@ internal unsafe partial class Module1
     {
         // errorParam must be a valid zero-terminated string; it is copied into a new managed
         // string.
-        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(int*)ptr).ErrorParam = new String(errorParam);
+        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(IntPtr*)ptr).ErrorParam = new String(errorParam);
     }
 
     [DebuggerStepThrough]
@@ -537,7 +537,7 @@ internal unsafe partial class Module1
 
     internal static void            deleteLeadItemCollection(LeadItemCollection * ptr)
     {
-        LeadItemCollectionWrapper * l_Handle = (LeadItemCollectionWrapper*)*(int*)ptr;
+        LeadItemCollectionWrapper * l_Handle = (LeadItemCollectionWrapper*)*(IntPtr*)ptr;
         if (l_Handle != null)
         {
             deleteLeadItemCollectionWrapper(l_Handle, 1);
@@ -564,7 +564,7 @@ internal unsafe partial class Module1
         // The item is reached through two layers, the native lead object and its wrapper's handle,
         // and is then added by reference, so the collection and the native item share one managed
         // object.
-        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Add(getImplLeadItemModel((LeadItemHandle*)(get_LeadModelItem(pItem))));
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).Add(getImplLeadItemModel((LeadItemHandle*)(get_LeadModelItem(pItem))));
     }
     internal static void            removeLeadItem(LeadItemCollection * ptr, LeadItem * pItem)
     {
@@ -588,7 +588,7 @@ internal unsafe partial class Module1
     }
     internal static int               getLeadItemCount(LeadItemCollection * ptr)
     {
-        int result = getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Count;
+        int result = getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).Count;
         return result;
     }
     internal static IList<LeadCenter.ViewModel.LeadItem>  getImplLeadItemCollection(LeadItemCollectionHandle * ptr)

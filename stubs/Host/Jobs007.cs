@@ -114,5 +114,65 @@ namespace Host
             Free(state);
             return FreeHostStrings(output);
         }
+
+        [Job("leads", "RECNUM NAME (a lead in the Lead Center's list, converted to a customer; lead count, Salesforce button, hooks)")]
+        private static string Leads(string[] args)
+        {
+            var output = new StringBuilder();
+            var repository = New<LeadRepository>();
+            Module1.CoFileOpened(repository);
+            var recNum = int.Parse(args[0]);
+            var item = New<LeadItem>();
+            var itemWrapper = New<LeadItemWrapper>();
+            Module1.createLeadItemHandle((LeadItemHandle*)itemWrapper);
+            Module1.fromLeadItem((LeadItemHandle*)itemWrapper, new LeadCenter.ViewModel.LeadItem { RecNum = recNum, IsConverted = true });
+            Module1.getLeadItem(item, itemWrapper);
+
+            var viewModel = New<LeadCenterViewModel>();
+            var items = New<LeadItemCollection>();
+            var itemsWrapper = Module1.LeadItemCollectionWrapper(New<LeadItemCollectionWrapper>());
+            Module1.fromLeadItemCollection((LeadItemCollectionHandle*)itemsWrapper, LeadCenter.Model.LeadRepository.Instance.Leads);
+            Module1.set_LeadItems(items, itemsWrapper);
+            Link(viewModel, items);
+            Module1.addLeadItem(Module1.get_LeadItems(viewModel), item);
+            Module1.UnConvertLead(recNum);
+            output.AppendLine($"leads: {Module1.getLeadItemCount(items)} in the list, {Module1.GetNumberOfLeads()} in the company file; lead {recNum} converted {LeadCenter.Model.LeadRepository.Instance.Leads[0].IsConverted}");
+            output.AppendLine($"data verified {Module1.Rebuild(repository, true)}, rebuilt {Module1.Rebuild(repository, false)}");
+
+            var converted = New<ConvertedLeadModel>();
+            var convertedWrapper = New<ConvertedLeadItemWrapper>();
+            Module1.createConvertedLeadModelHandle((ConvertedLeadModelHandle*)convertedWrapper);
+            Module1.fromConvertedLeadModel((ConvertedLeadModelHandle*)convertedWrapper, new LeadCenter.Model.ConvertedLeadModel { Name = args[1], City = "Reno" });
+            Module1.getConvertedLeadModel(converted, convertedWrapper);
+            var convertArgs = new LeadCenter.Commands.ConvertCustomerCommandEventArgs();
+            var command = New<ConvertCustomerCommandEventArgs>();
+            var commandWrapper = New<ConvertCustomerCommandEventArgsWrapper>();
+            Module1.createConvertCustomerCommandEventArgsHandle((ConvertCustomerCommandEventArgsHandle*)commandWrapper);
+            Module1.fromConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)commandWrapper, convertArgs);
+            Module1.getConvertCustomerCommandEventArgs(command, commandWrapper);
+            Module1.setCustomerRecNum(command, recNum + 1000);
+            Module1.setErrorParam(command, In(""));
+            output.AppendLine($"convert {Out(Module1.getName(converted))} of {Out(Module1.getCity(converted))}: customer {convertArgs.CustomerRecNum}");
+
+            Module1.SetSalesForceData(In("Sync"), In("http://127.0.0.1/sf"), true);
+            var salesforce = LeadCenter.ViewModel.LeadCenterViewModel.GetSalesForce();
+            output.AppendLine($"salesforce button: {salesforce.SfButtonText} {salesforce.SfButtonURL} shown {salesforce.SfShowButton}");
+            Module1.SetLeadCenterState(true);
+            output.AppendLine($"lead center help id: {HelpId(Module1.HandleCopyData, Module1.GetLeadWindowsHapIdMessage())}, running after close: {Module1.GetLeadCenterState()}");
+            var handled = false;
+            Module1.HandleClose(IntPtr.Zero, 0x0010, IntPtr.Zero, IntPtr.Zero, ref handled);
+
+            Module1.DisposeLeadItemsVector(viewModel);
+            Module1.deleteLeadItem(item);
+            Module1.deleteConvertedLeadModel(converted);
+            Module1.deleteConvertCustomerCommandEventArgs(command);
+            Module1.CoFileClosed(repository);
+            Free(viewModel);
+            Free(item);
+            Free(converted);
+            Free(command);
+            Free(repository);
+            return FreeHostStrings(output);
+        }
     }
 }
