@@ -973,7 +973,7 @@ internal unsafe partial class Module1
 
     internal static PaymentItemWrapper *   getPaymentItemWrapper(PaymentItem * ret)
     {
-        PaymentItemWrapper * h = (PaymentItemWrapper*)*(int*)ret;
+        PaymentItemWrapper * h = (PaymentItemWrapper*)*(IntPtr*)ret;
         return h;
     }
     internal static PaymentItemCollectionWrapper *   getPaymentItemCollectionWrapper(PaymentItemCollectionWrapper * ret)
@@ -986,7 +986,7 @@ internal unsafe partial class Module1
     {
         // The payment collection pointer is read from the first field of the native view model, as
         // for the other view models.
-        PaymentItemCollection * l_Handle = (PaymentItemCollection*)*(int*)ptr;
+        PaymentItemCollection * l_Handle = (PaymentItemCollection*)*(IntPtr*)ptr;
         if (l_Handle != null)
         {
             deletePaymentItemCollection(l_Handle, 1);

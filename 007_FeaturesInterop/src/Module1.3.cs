@@ -278,13 +278,13 @@ internal partial class Module1
 
     #region Class Members for PaymentItem* attribute
     /// <summary>
-    /// Stores the native wrapper pointer, not a GCHandle, in the first int of the PaymentItem. The
+    /// Stores the native wrapper pointer, not a GCHandle, in the first slot of the PaymentItem. The
     /// accessors below cast this value back to a PaymentItemReferenceClass*, so the wrapper must
     /// begin with its reference class.
     /// </summary>
     internal static unsafe PaymentItem* PaymentItemCtorWithPItem(PaymentItem* ___instance, PaymentItemWrapper* pItem)
     {
-        *(int*)___instance = (int)pItem;
+        *(IntPtr*)___instance = (IntPtr)pItem;
         return ___instance;
     }
     #endregion
@@ -369,13 +369,13 @@ internal partial class Module1
     // Set Name
     internal static unsafe void PaymentItem_Name_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Name = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Name = new String(value);
     }
 
     // Get Name
     internal static unsafe char* PaymentItem_Name_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Name);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Name);
         return retValue;
     }
     #endregion
@@ -430,7 +430,7 @@ internal partial class Module1
     internal static unsafe void PaymentItem_CustRecNum_SET(PaymentItem* ___instance, int value)
     {
         // The native int is widened to the managed long, so every int value fits.
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).CustRecNum = (long)value;
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).CustRecNum = (long)value;
     }
 
     // Get CustRecNum
@@ -464,7 +464,7 @@ internal partial class Module1
     {
         // Builds the argument string for the send-email command on the managed side. Native code
         // only receives the marshalled copy.
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GetQBCommandSendEmailArgStr());
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GetQBCommandSendEmailArgStr());
         return retValue;
     }
 
@@ -484,7 +484,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PaymentItem_AddInvoiceItem(PaymentItem* ___instance, char* id, char* txnType, char* createDate, char* dueDate, char* aging, char* openBalance, char* strNumber)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).AddInvoiceItem(new String(id), new String(txnType), new String(createDate), new String(dueDate), new String(aging), new String(openBalance), new String(strNumber));
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).AddInvoiceItem(new String(id), new String(txnType), new String(createDate), new String(dueDate), new String(aging), new String(openBalance), new String(strNumber));
     }
 
     /// <summary>
@@ -495,7 +495,7 @@ internal partial class Module1
     {
         // The record number is passed as text, so "0012" and "12" match only if the managed side
         // compares them that way.
-        bool retValue = GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).DoesContainInvoiceItemByRecNum(new String(recNumStr));
+        bool retValue = GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).DoesContainInvoiceItemByRecNum(new String(recNumStr));
         return retValue;
     }
     #endregion
@@ -582,7 +582,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PaymentItemCollectionAdd(PaymentItemCollection* ___instance, PaymentItem* pItem)
     {
-        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Add(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)getPaymentItemWrapper(pItem)));
+        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(IntPtr*)___instance)).Add(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)getPaymentItemWrapper(pItem)));
     }
     #endregion
 
@@ -616,7 +616,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int PaymentItemCollection_Count_GET(PaymentItemCollection* ___instance)
     {
-        int retValue = GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Count;
+        int retValue = GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(IntPtr*)___instance)).Count;
         return retValue;
     }
     #endregion

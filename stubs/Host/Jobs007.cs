@@ -174,5 +174,46 @@ namespace Host
             Free(repository);
             return FreeHostStrings(output);
         }
+
+        [Job("payments", "FROM CUSTREC NAME INVOICE (reminder e-mails and settings; a payment item with an invoice in the list; hooks)")]
+        private static string Payments(string[] args)
+        {
+            var output = new StringBuilder();
+            var viewModel = New<PaymentCenterViewModel>();
+            Module1.setReminderEmails(viewModel, In(args[0]), In("Overdue"), In("Your invoice is overdue."), In("Almost due"), In("Your invoice is almost due."));
+            Module1.setTotalPaymentItems(viewModel, 1);
+            Module1.setOCDableLink(viewModel, In("Get paid online"), In("http://127.0.0.1/ocd"));
+            Module1.setBetaID(viewModel, In("beta-7"));
+            var center = PaymentCenter.ViewModel.PaymentCenterViewModel.Instance;
+            output.AppendLine($"reminders from {Out(Module1.PaymentCenter_EmailFrom_GET(viewModel))}: {Out(Module1.PaymentCenter_OverdueEmailSubject_GET(viewModel))} / {Out(Module1.PaymentCenter_AlmostOverdueEmailText_GET(viewModel))}");
+            output.AppendLine($"items {center.TotalPaymentItems}, link {center.OCDableLinkDisplayText} {center.OCDableLinkURL}, beta {center.BetaID}");
+
+            var item = New<PaymentItem>();
+            var itemWrapper = New<PaymentItemWrapper>();
+            Module1.PaymentItemReferenceClassCtorWorker((PaymentItemReferenceClass*)itemWrapper);
+            Module1.PaymentItemReferenceClassSetReferenceWorker((PaymentItemReferenceClass*)itemWrapper, new PaymentCenter.ViewModel.PaymentItem());
+            Module1.PaymentItemCtorWithPItem(item, itemWrapper);
+            Module1.PaymentItem_Name_SET(item, In(args[2]));
+            Module1.PaymentItem_CustRecNum_SET(item, int.Parse(args[1]));
+            Module1.PaymentItem_AddInvoiceItem(item, In(args[3]), In("Invoice"), In("2026-11-01"), In("2026-12-01"), In("13"), In("250.00"), In("1001"));
+            var list = new List<PaymentCenter.ViewModel.PaymentItem>();
+            var items = New<PaymentItemCollection>();
+            var itemsWrapper = Module1.getPaymentItemCollectionWrapper(New<PaymentItemCollectionWrapper>());
+            Module1.PaymentItemCollectionReferenceClassSetReferenceWorker((PaymentItemCollectionReferenceClass*)itemsWrapper, list);
+            Module1.set_PaymentItems(items, itemsWrapper);
+            Link(viewModel, items);
+            Module1.PaymentItemCollectionAdd(Module1.get_PaymentItems(viewModel), item);
+            output.AppendLine($"payment items: {Module1.PaymentItemCollection_Count_GET(items)}, {Out(Module1.PaymentItem_Name_GET(item))} has invoice {args[3]}: {Module1.PaymentItem_DoesContainInvoiceItemByRecNum(item, In(args[3]))}; e-mail command: {Out(Module1.PaymentItem_GetQBCommandSendEmailArgStr(item))}");
+
+            Module1.doPaymentViewRefresh(viewModel);
+            Module1.PaymentCenterWindow_IsRunningSET(true);
+            output.AppendLine($"payment center help id: {HelpId(Module1.WndProc, Module1.GetWindowsHapIdMessage())}, running after close: {Module1.PaymentCenterWindow_IsRunningGET()}");
+
+            Module1.deletePaymentCenterViewModel(viewModel);
+            Module1.PaymentItemDtor(item);
+            Free(viewModel);
+            Free(item);
+            return FreeHostStrings(output);
+        }
     }
 }
