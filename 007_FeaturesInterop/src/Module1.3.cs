@@ -878,7 +878,7 @@ internal partial class Module1
 
     internal static unsafe QB1099Vendor* QB1099VendorCtorWithPItem(QB1099Vendor* ___instance, QB1099VendorWrapper* pItem)
     {
-        *(int*)___instance = (int)pItem;
+        *(IntPtr*)___instance = (IntPtr)pItem;
         return ___instance;
     }
 
@@ -909,13 +909,13 @@ internal partial class Module1
     internal static unsafe void QB1099Vendor_Id_SET(QB1099Vendor* ___instance, int Id)
     {
         // The native Id maps onto the managed property named ID.
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).ID = Id;
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).ID = Id;
     }
     
     // Get Id
     internal static unsafe int QB1099Vendor_Id_GET(QB1099Vendor* ___instance)
     {
-        int retValue = GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).ID;
+        int retValue = GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).ID;
         return retValue;
     }
 
@@ -924,13 +924,13 @@ internal partial class Module1
     {
         // As with PaymentItem, a null char* becomes an empty string on the managed side, and a
         // null target fails on access.
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Name = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Name = new String(value);
     }
 
     // Get Name
     internal static unsafe char* QB1099Vendor_Name_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Name);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Name);
         return retValue;
     }
 
@@ -1094,7 +1094,7 @@ internal partial class Module1
     #region Class Members for QB1099Threshold* attribute
     internal static unsafe QB1099Threshold* QB1099ThresholdCtorWithPItem(QB1099Threshold* ___instance, QB1099ThresholdWrapper* pItem)
     {
-        *(int*)___instance = (int)pItem;
+        *(IntPtr*)___instance = (IntPtr)pItem;
         return ___instance;
     }
 
@@ -1124,13 +1124,13 @@ internal partial class Module1
     // Set Box
     internal static unsafe void QB1099Threshold_Box_SET(QB1099Threshold* ___instance, char* value)
     {
-        GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(int*)___instance)).Box = new String(value);
+        GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Box = new String(value);
     }
 
     // Get Box
     internal static unsafe char* QB1099Threshold_Box_GET(QB1099Threshold* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(int*)___instance)).Box);
+        char* retValue = StringToChar(GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Box);
         return retValue;
     }
 
@@ -1138,13 +1138,13 @@ internal partial class Module1
     internal static unsafe void QB1099Threshold_Threshold_SET(QB1099Threshold* ___instance, double threshold)
     {
         // The double is passed through unchanged, with no rounding or range check.
-        GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(int*)___instance)).Threshold = threshold;
+        GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Threshold = threshold;
     }
 
     // Get Threshold
     internal static unsafe double QB1099Threshold_Threshold_GET(QB1099Threshold* ___instance)
     {
-        double retValue = GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(int*)___instance)).Threshold;
+        double retValue = GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Threshold;
         return retValue;
     }
     #endregion
@@ -1153,7 +1153,7 @@ internal partial class Module1
 
     internal static unsafe QB1099Account* QB1099AccountCtorWithPItem(QB1099Account* ___instance, QB1099AccountWrapper* pItem)
     {
-        *(int*)___instance = (int)pItem;
+        *(IntPtr*)___instance = (IntPtr)pItem;
         return ___instance;
     }
 
@@ -1183,7 +1183,7 @@ internal partial class Module1
     // Set Id
     internal static unsafe void QB1099Account_Id_SET(QB1099Account* ___instance, int Id)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Id = Id;
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Id = Id;
     }
 
     // Get Id
@@ -1196,13 +1196,13 @@ internal partial class Module1
     // Set Box
     internal static unsafe void QB1099Account_Box_SET(QB1099Account* ___instance, char* value)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Box = new String(value);
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Box = new String(value);
     }
 
     // Get Box
     internal static unsafe char* QB1099Account_Box_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Box);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Box);
         return retValue;
     }
 
@@ -1481,13 +1481,13 @@ internal partial class Module1
 
     internal static unsafe QB1099VendorCollection* QB1099VendorCollectionCtorWithPItem(QB1099VendorCollection* ___instance, QB1099VendorCollectionWrapper* pWrapper)
     {
-        *(int*)___instance = (int)pWrapper;
+        *(IntPtr*)___instance = (IntPtr)pWrapper;
         return ___instance;
     }
 
     internal static unsafe QB1099ThresholdCollection* QB1099ThresholdCollectionCtorWithPItem(QB1099ThresholdCollection* ___instance, QB1099ThresholdCollectionWrapper* pWrapper)
     {
-        *(int*)___instance = (int)pWrapper;
+        *(IntPtr*)___instance = (IntPtr)pWrapper;
         return ___instance;
     }
 
@@ -1499,7 +1499,7 @@ internal partial class Module1
 
     internal static unsafe QBAccountCollection* QBAccountCollectionCtorWithPItem(QBAccountCollection* ___instance, QB1099AccountCollectionWrapper* pWrapper)
     {
-        *(int*)___instance = (int)pWrapper;
+        *(IntPtr*)___instance = (IntPtr)pWrapper;
         return ___instance;
     }
 

@@ -215,5 +215,80 @@ namespace Host
             Free(item);
             return FreeHostStrings(output);
         }
+
+        [Job("wizard1099", "VENDORID NAME BOX THRESHOLD (a 1099 vendor, threshold and account in their lists; add, delete and reload notifications; hooks)")]
+        private static string Wizard1099(string[] args)
+        {
+            var output = new StringBuilder();
+            var viewModel = New<QB1099ViewModel>();
+            var events = New<QB1099ModelEventWrapper>();
+            var eventsRoot = Module1.InitViewModelEventRoot(New<ViewModelEventRoot>());
+            Module1.SetViewModelEventTarget(eventsRoot, new QB1099ViewModelEvent());
+            events->m_pHandle = eventsRoot;
+
+            var vendorId = int.Parse(args[0]);
+            var vendor = New<QB1099Vendor>();
+            var vendorWrapper = New<QB1099VendorWrapper>();
+            Module1.QB1099VendorReferenceClassCtorWorker((QB1099VendorReferenceClass*)vendorWrapper);
+            Module1.QB1099VendorReferenceClassSetReferenceWorker((QB1099VendorReferenceClass*)vendorWrapper, new QB1099Wizard.Model.QBVendorEntity());
+            Module1.QB1099VendorCtorWithPItem(vendor, vendorWrapper);
+            Module1.QB1099Vendor_Id_SET(vendor, vendorId);
+            Module1.QB1099Vendor_Name_SET(vendor, In(args[1]));
+            var vendors = New<QB1099VendorCollection>();
+            var vendorsWrapper = Module1.ConstructHandle(New<QB1099VendorCollectionWrapper>());
+            Module1.BSetModels(vendorsWrapper, new List<QB1099Wizard.Model.QBVendorEntity>());
+            Module1.QB1099VendorCollectionCtorWithPItem(vendors, vendorsWrapper);
+            Module1.AddVendor1099(vendors, vendor);
+            output.AppendLine($"1099 vendors: {Module1.GetVendor1099Count(vendors)}, {Module1.QB1099Vendor_Id_GET(vendor)} {Out(Module1.QB1099Vendor_Name_GET(vendor))} listed {Module1.ContainsVendor1099(vendors, vendor)}");
+
+            var threshold = New<QB1099Threshold>();
+            var thresholdWrapper = New<QB1099ThresholdWrapper>();
+            Module1.QB1099ThresholdReferenceClassCtorWorker((QB1099ThresholdReferenceClass*)thresholdWrapper);
+            Module1.QB1099ThresholdReferenceClassSetReferenceWorker((QB1099ThresholdReferenceClass*)thresholdWrapper, new QB1099Wizard.Model.QBThresholdEntity());
+            Module1.QB1099ThresholdCtorWithPItem(threshold, thresholdWrapper);
+            Module1.QB1099Threshold_Box_SET(threshold, In(args[2]));
+            Module1.QB1099Threshold_Threshold_SET(threshold, double.Parse(args[3], System.Globalization.CultureInfo.InvariantCulture));
+            var thresholds = New<QB1099ThresholdCollection>();
+            var thresholdsWrapper = Module1.ConstructHandle(New<QB1099ThresholdCollectionWrapper>());
+            Module1.BSetModels(thresholdsWrapper, new List<QB1099Wizard.Model.QBThresholdEntity>());
+            Module1.QB1099ThresholdCollectionCtorWithPItem(thresholds, thresholdsWrapper);
+            Module1.AddThreshold(thresholds, threshold);
+            output.AppendLine($"thresholds: {Module1.GetThresholdCount(thresholds)}, box {Out(Module1.QB1099Threshold_Box_GET(threshold))} from {Module1.QB1099Threshold_Threshold_GET(threshold).ToString(System.Globalization.CultureInfo.InvariantCulture)}");
+
+            var account = New<QB1099Account>();
+            var accountWrapper = New<QB1099AccountWrapper>();
+            Module1.QB1099AccountReferenceClassCtorWorker((QB1099AccountReferenceClass*)accountWrapper);
+            Module1.QB1099AccountReferenceClassSetReferenceWorker((QB1099AccountReferenceClass*)accountWrapper, new QB1099Wizard.Model.QBAccountEntity());
+            Module1.QB1099AccountCtorWithPItem(account, accountWrapper);
+            Module1.QB1099Account_Id_SET(account, 80);
+            Module1.QB1099Account_Box_SET(account, In(args[2]));
+            var accounts = New<QBAccountCollection>();
+            var accountsWrapper = Module1.ConstructHandle(New<QB1099AccountCollectionWrapper>());
+            Module1.BSetModels(accountsWrapper, new List<QB1099Wizard.Model.QBAccountEntity>());
+            Module1.QBAccountCollectionCtorWithPItem(accounts, accountsWrapper);
+            Module1.AddAccount(accounts, account);
+            output.AppendLine($"accounts: {Module1.GetAccountCount(accounts)}, box {Out(Module1.QB1099Account_Box_GET(account))}");
+
+            Module1.AddNewVendor(viewModel, vendorWrapper);
+            Module1.AddNew1099Account(viewModel, accountWrapper);
+            var data = QB1099Wizard.DataAccess.QB1099EntityFactory.QB1099VendorEntityData.Entities.Count;
+            Module1.DeleteVendor(viewModel, vendorId);
+            Module1.Reload1099Accounts(viewModel);
+            output.AppendLine($"wizard data: {data} vendor(s) after add, {QB1099Wizard.DataAccess.QB1099EntityFactory.QB1099VendorEntityData.Entities.Count} after delete, {QB1099Wizard.DataAccess.QB1099EntityFactory.QB1099AccountEntityData.Entities.Count} account(s) after reload");
+            Module1.RaiseDataRefreshComplete(viewModel);
+            Module1.SetWizardRunning(true);
+            output.AppendLine($"wizard help id: {HelpId(Module1.WizardWindowHook, Module1.Get1099WindowsHapIdMsg())}, running after close: {Module1.IsWizardRunning()}");
+
+            Module1.ReleaseVendor1099Collection(vendors);
+            Module1.ReleaseThresholdCollection(thresholds);
+            Module1.ReleaseAccountCollection(accounts);
+            Module1.QB1099VendorDtor(vendor);
+            Module1.QB1099ThresholdDtor(threshold);
+            Module1.QB1099AccountDtor(account);
+            Module1.ReleaseModelEventWrapper(events);
+            foreach (var block in new void*[] { viewModel, events, vendor, vendors, threshold, thresholds, account, accounts })
+                Free(block);
+            return FreeHostStrings(output);
+        }
     }
 }
