@@ -290,5 +290,41 @@ namespace Host
                 Free(block);
             return FreeHostStrings(output);
         }
+
+        [Job("calendar", "DATE TXNID AMOUNT (preferences; the month's data asked for and fed in: a transaction entered, due and modified; hooks)")]
+        private static string Calendar(string[] args)
+        {
+            var output = new StringBuilder();
+            var viewModel = New<QBCalendarViewModel>();
+            var events = New<QBCalendarViewModelEventWrapper>();
+            var eventsWrapper = New<QBCalendarViewModelEventsWrapper>();
+            Module1.CalendarEventsRootInit((ay*)eventsWrapper);
+            Module1.CalendarEventsRootAssign((ay*)eventsWrapper, new QBCalendarViewModelEvents());
+            Link(events, eventsWrapper);
+            output.AppendLine($"preferences set: upcoming {Module1.CalendarSetUpcomingRange(viewModel, 2)}, past due {Module1.CalendarSetPastDueRange(viewModel, 3)}, view {Module1.SetCalendarView(viewModel, 1, 0)}, days in week {Module1.SetDaysInWeek(viewModel, 5)} (8: {Module1.SetDaysInWeek(viewModel, 8)}), panel {Module1.SetPanelState(viewModel, 1, 0)}, filter {Module1.SetFilterSelected(viewModel, 4)}");
+            output.AppendLine($"system date {args[0]} taken: {Module1.SetCalendarSystemDate(viewModel, In(args[0]))}");
+
+            var txn = New<QBTransaction>();
+            var txnWrapper = New<QBTransactionWrapper>();
+            Module1.TransactionRootInit((at*)txnWrapper);
+            Module1.TransactionRootAssign((at*)txnWrapper, new QBCalendar.Model.QBTransaction());
+            Module1.TransactionInit(txn, txnWrapper);
+            Module1.TransactionSetUniqueID(txn, In(args[1]));
+            Module1.TransactionSetTxnType(txn, In("Invoice"));
+            Module1.TransactionSetAmount(txn, In(args[2]));
+            Module1.TransactionSetDueDate(txn, In(args[0]));
+            output.AppendLine($"transaction {Out(Module1.TransactionGetUniqueID(txn))} {Out(Module1.TransactionGetTxnType(txn))} {Out(Module1.TransactionGetAmount(txn))}: valid {Out(Module1.TransactionGetIsValid(txn))}, constructed {Out(Module1.TransactionGetObjectConstructed(txn))}");
+            output.AppendLine($"entered {Module1.AddEnteredTransaction(viewModel, txn)}, again {Module1.AddEnteredTransaction(viewModel, txn)}, due {Module1.AddDueTransaction(viewModel, txn)}, modified {Module1.NotifyTransactionModified(viewModel, txn)}, loaded {Module1.RaiseLoadCalendarDataCompleted(viewModel)}");
+
+            Module1.SetCalendarRunning(true);
+            output.AppendLine($"calendar help id: {HelpId(Module1.CalendarWndProc, Module1.GetCalendarWindowsHapIdMessage())}, running after close: {Module1.IsCalendarRunning()}");
+
+            Module1.TransactionRelease(txn);
+            Module1.CalendarEventWrapperRelease(events);
+            Free(viewModel);
+            Free(events);
+            Free(txn);
+            return FreeHostStrings(output);
+        }
     }
 }
