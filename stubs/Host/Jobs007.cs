@@ -4,6 +4,7 @@
 // hand back and frees what it allocated. What reaches the host is in the FeaturesBridge log.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -324,6 +325,60 @@ namespace Host
             Free(viewModel);
             Free(events);
             Free(txn);
+            return FreeHostStrings(output);
+        }
+
+        [Job("todo", "ENTITYID NAME DETAILS DUEDATE (company file opened; an entity and a to-do from the host; the entity's name; a new to-do; the To-Do Center opened; hooks)")]
+        private static string ToDo(string[] args)
+        {
+            var output = new StringBuilder();
+            var repository = ToDoCenter.Model.ToDoRepository.Instance;
+            var viewModel = New<ToDoCenterViewModel>();
+            Module1.ToDoSetConnectionString(viewModel, In("Data Source=company.todo"));
+            Module1.ToDoCompanyFileOpened(viewModel, In("company.qbw"));
+            output.AppendLine($"company file {repository.CompanyFile}, database {repository.DbConnectionString}");
+
+            var entityId = int.Parse(args[0]);
+            var entity = New<ToDoQbEntity>();
+            var entityWrapper = Module1.BConstructHandle(New<ToDoQbEntityWrapper>());
+            Module1.BSetModel(entityWrapper, new ToDoCenter.Model.QbEntity());
+            Module1.BSetModelWrapper(entity, entityWrapper);
+            Module1.BSetQbEntityId(entity, entityId);
+            Module1.BSetQbEntityName(entity, In(args[1]));
+            Module1.ToDoAddEntityType1(viewModel, entityWrapper);
+            var name = Module1.BGetEntityDisplayName(entityId);
+            output.AppendLine($"entity {Module1.BGetQbEntityId(entity)} {Out(Module1.BGetQbEntityName(entity))}: {new string(name)}");
+            Marshal.FreeHGlobal((IntPtr)name);
+
+            var toDo = New<ToDoModel>();
+            var toDoWrapper = Module1.BConstructHandle(New<ToDoModelWrapper>());
+            Module1.BSetModel(toDoWrapper, new ToDoCenter.Model.ToDoModel());
+            Module1.BSetModelWrapper(toDo, toDoWrapper);
+            Module1.BSetToDoId(toDo, 1);
+            Module1.BSetToDoDetails(toDo, In(args[2]));
+            Module1.BSetToDoDueDateTime(toDo, In(args[3]));
+            Module1.BSetToDoStatus(toDo, false, false);
+            Module1.ToDoNotifyModel(viewModel, toDoWrapper);
+            output.AppendLine($"to-do {Module1.BGetToDoId(toDo)} {Out(Module1.BGetToDoDetails(toDo))} due {DateTime.Parse(Out(Module1.BGetToDoDueDateTime(toDo))):yyyy-MM-dd} status {Module1.BGetToDoStatus(toDo)}; repository holds {repository.ToDos.Count}");
+            output.AppendLine($"created: {Module1.BCreateToDo(1, 2, In("Call " + args[1]), In(args[3]), null)}; repository holds {repository.ToDos.Count}");
+            Module1.ToDoNotifyModelFlagged(viewModel, toDoWrapper);
+            output.AppendLine($"after the flagged notification: {repository.ToDos.Count}");
+
+            var ansi = Marshal.StringToHGlobalAnsi("1");
+            var id = Marshal.StringToHGlobalAnsi(args[0]);
+            var zero = Marshal.StringToHGlobalAnsi("0");
+            Module1.BShowToDoCenter(null, (sbyte*)ansi, (sbyte*)id, (sbyte*)zero);
+            new[] { ansi, id, zero }.ToList().ForEach(Marshal.FreeHGlobal);
+            Module1.BSetIsRunning(true);
+            output.AppendLine($"to-do help id: {HelpId(Module1.BToDoWindowHook, Module1.GetToDoWindowsHapIdMessage())}, running after close: {Module1.BGetIsRunning()}");
+
+            Module1.ToDoDeleteEntityType1(viewModel, entityWrapper);
+            Module1.ToDoCompanyFileClosed(viewModel);
+            Module1.BFinalizeModelWrapper(toDo);
+            Module1.BFinalizeModelWrapper(entity);
+            Free(viewModel);
+            Free(toDo);
+            Free(entity);
             return FreeHostStrings(output);
         }
     }
