@@ -381,5 +381,82 @@ namespace Host
             Free(entity);
             return FreeHostStrings(output);
         }
+
+        /// <summary>Opens a feature's WPF window as the host does; where WPF is missing (Mono) says so.</summary>
+        private static string Window(Action open)
+        {
+            try
+            {
+                open();
+                return "shown";
+            }
+            catch (Exception ex) when (ex is TypeLoadException || ex is System.IO.FileNotFoundException || ex is MissingMethodException)
+            {
+                return "not shown, WPF is missing here (" + ex.GetType().Name + ")";
+            }
+        }
+
+        private static stlp_std.ch* StdString(string text)
+        {
+            var value = New<stlp_std.ch>();
+            value->_M_start = (sbyte*)Marshal.StringToHGlobalAnsi(text);
+            hostStrings.Add((IntPtr)value->_M_start);
+            return value;
+        }
+
+        [Job("setup", "SKU COUNTRY (quick set-up options and the set-up tasks' counts, names and bounds; the set-up windows)")]
+        private static string SetUp(string[] args)
+        {
+            var output = new StringBuilder();
+            var quick = New<QuickSetupTasksViewModel>();
+            var strings = new[] { StdString(args[0]), StdString("pro"), StdString("/company"), StdString(args[1]), StdString("<adr/>") };
+            Module1.QuickSetupSetOptions(quick, strings[0], strings[1], strings[2], strings[3], true);
+            Module1.QuickSetupSetAdrContent(quick, strings[4]);
+            var options = global::SetUp.ViewModel.QuickSetupViewModel.Instance;
+            output.AppendLine($"quick set-up: {options.SKU} {options.flavor} {options.defaultFilePath} {options.defaultCountry}, content {options.ADRContent}, warn {Module1.QuickSetupGetShowWarning(quick)}");
+
+            var tasks = New<SetUpTasksViewModel>();
+            Module1.SetUpTasksSetContacts(tasks, 3, 2, 1);
+            Module1.SetUpTasksSetAccounts(tasks, 2, 1);
+            Module1.SetUpTasksSetItems(tasks, 4, 0, 6);
+            Module1.SetUpTasksSetContactNames(tasks, In("<contacts/>"));
+            Module1.SetUpTasksSetBounds(tasks, 10, 20, 640, 480);
+            var model = global::SetUp.ViewModel.SetUpTasksWPFViewModel.Instance;
+            output.AppendLine($"set-up tasks: {model.Customers} customers, {model.BankAccounts} bank accounts, {model.InventoryItems} inventory items, {model.contactNameXML}, at {model.StartX},{model.StartY} {model.SWidth}x{model.SHeight}");
+            output.AppendLine($"quick set-up window: {Window(() => Module1.ShowQuickSetupWindow(null, 10, 20, 640, 480))}");
+            output.AppendLine($"set-up tasks window: {Window(() => Module1.ShowSetUpTasksWindow(null, 10, 20, 640, 480, false, true))}");
+            Module1.SetUpTasksSaveState();
+
+            foreach (var block in new void*[] { quick, tasks, strings[0], strings[1], strings[2], strings[3], strings[4] })
+                Free(block);
+            return FreeHostStrings(output);
+        }
+
+        [Job("stickynote", "NOTE (the note and its bounds; the note window)")]
+        private static string StickyNote(string[] args)
+        {
+            var output = new StringBuilder();
+            var viewModel = New<StickyNoteViewModel>();
+            Module1.StickyNoteSetNote(viewModel, In(args[0]));
+            Module1.StickyNoteSetBounds(viewModel, 40, 60, 200, 150);
+            var note = QBStickyNotes.ViewModel.StickyNoteViewModel.Instance;
+            output.AppendLine($"note: {note.Note} at {note.StartX},{note.StartY} {note.SWidth}x{note.SHeight}");
+            output.AppendLine($"note window: {Window(() => Module1.ShowStickyNoteWindow(null, 40, 60, 200, 150))}");
+            Module1.StickyNoteSaveState();
+            Free(viewModel);
+            return FreeHostStrings(output);
+        }
+
+        [Job("ipn", "URL (the IPN reconcile form on the host's URL)")]
+        private static string Ipn(string[] args)
+        {
+            var output = new StringBuilder();
+            var form = New<IPNReconcileFormWindow>();
+            Link(form, (void*)0x1234);
+            output.AppendLine($"form window handle: 0x{(long)Module1.get_MainWindow(Module1.get_Instance(form)):x}");
+            output.AppendLine($"reconcile form on {args[0]}: {Window(() => Module1.DisplyIPNReconcileForm(null, 0, 0, 800, 600, In(args[0])))}");
+            Free(form);
+            return FreeHostStrings(output);
+        }
     }
 }
