@@ -10,12 +10,9 @@ using System.Windows.Media.Animation;
 using System.Collections.Generic;
 using System.Windows.Threading;
 using System.Windows.Interop;
-using RibbonControlsLibrary;
 using QBFormNavBar;
 using QBFormNavBar.Properties;
 using QBFormNavBar.Model;
-using IntuitPlugin.Contracts;
-using IntuitPlugin.PluginCore;
 #endregion
 
 namespace QBFormNavBar.Model {

@@ -2,7 +2,6 @@ namespace QBFormNavBar.Model
 {
     using System.Windows;
     using Properties;
-    using Enums;
 
     /// <summary>
     /// Ribbon controls data for General Journal entries

@@ -27,6 +27,11 @@ namespace QBFormNavBar.ViewModel
         private bool _isSuperMaxMode;
         private bool _isSuperMaxModeVisible;
         protected Wpf2QBForms _proxyToQBFormOnRibbonExCol;
+        /// <summary>
+        /// The separators of the host's "name=value;name=value" strings.
+        /// </summary>
+        protected readonly char Delimiter = ';';
+        protected readonly char EqualTo = '=';
 
         #region Properties for ribbon controls
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 
 using QBFormNavBar.Model;
 using QBFormNavBar.Properties;
-using QBFormNavBar.View;
 
 namespace QBFormNavBar.ViewModel
 {

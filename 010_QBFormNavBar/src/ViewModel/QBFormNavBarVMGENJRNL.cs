@@ -4,7 +4,6 @@ using System.Windows.Controls;
 
 using QBFormNavBar.Model;
 using QBFormNavBar.ViewModel;
-using QBFormNavBar.View;
 using QBFormNavBar.Properties;
 
 namespace QBFormNavBar.ViewModel

@@ -1,6 +1,5 @@
 using QBFormNavBar.Model;
 using QBFormNavBar.Properties;
-using QBFormNavBar.Utilities;
 using System;
 using System.Windows;
 

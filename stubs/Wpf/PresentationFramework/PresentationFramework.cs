@@ -1,0 +1,24 @@
+// Stands in, under Mono only, for WPF's PresentationFramework (not in Mono): MessageBox, which the
+// parts' non-visual logic calls to show an error. Without a screen it writes the text to standard error.
+// Same name, version and public key as the real one (public key only: Mono does not check signatures).
+using System.Reflection;
+
+[assembly: AssemblyVersion("4.0.0.0")]
+
+namespace System.Windows
+{
+    public enum MessageBoxResult
+    {
+        None = 0,
+        OK = 1,
+    }
+
+    public static class MessageBox
+    {
+        public static MessageBoxResult Show(string messageBoxText)
+        {
+            Console.Error.WriteLine(messageBoxText);
+            return MessageBoxResult.OK;
+        }
+    }
+}
