@@ -73,7 +73,7 @@ namespace QBFormNavBar.Model
             ((MenuItemData)_dataCollection[StringResources.KeyPrintButton]).Header = StringResources.LabelPrintEmailSOMenuItem;
             ((MenuItemData)_dataCollection[StringResources.KeyEmailButton]).Header = StringResources.LabelPrintEmailSOMenuItem;
             ((ButtonData)_dataCollection[StringResources.KeyCreateInvButton]).ToolTipDescription = StringResources.CreateInvoiceFromSalesOrderTooltip;
-            ((ButtonData)_dataCollection[StringResources.KeyPreviousButton]).ToolTipDescription = StringResources.PrevButtonCreditMemoTooltip;
+            ((ButtonData)_dataCollection[StringResources.KeyPreviousButton]).ToolTipDescription = StringResources.PrevButtonSOTooltip;
             ((ButtonData)_dataCollection[StringResources.KeyNextButton]).ToolTipDescription = StringResources.NextButtonSOTooltip;
             ((ButtonData)_dataCollection[StringResources.KeyFindButton]).ToolTipDescription = StringResources.FindSOButtonTooltip;
             ((ButtonData)_dataCollection[StringResources.KeyNewButton]).ToolTipDescription = StringResources.NewSOTooltip;

@@ -522,6 +522,7 @@ namespace QBFormNavBar.Properties
         public static string PrevButtonInvoiceTooltip => ResourceManager.GetString("PrevButtonInvoiceTooltip", Culture);
         public static string PrevButtonJournalEntryTooltip => ResourceManager.GetString("PrevButtonJournalEntryTooltip", Culture);
         public static string PrevButtonPOTooltip => ResourceManager.GetString("PrevButtonPOTooltip", Culture);
+        public static string PrevButtonSOTooltip => ResourceManager.GetString("PrevButtonSOTooltip", Culture);
         public static string PrevButtonSalesReceiptTooltip => ResourceManager.GetString("PrevButtonSalesReceiptTooltip", Culture);
         public static string PrevButtonTitle => ResourceManager.GetString("PrevButtonTitle", Culture);
         public static string PrevButtonTooltip => ResourceManager.GetString("PrevButtonTooltip", Culture);

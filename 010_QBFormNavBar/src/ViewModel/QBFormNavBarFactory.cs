@@ -100,9 +100,10 @@ namespace QBFormNavBar.ViewModel
                     break;
             }
 
-            // The view model is built with getRibbonModel(form), which uses the unmapped form
-            // value rather than the mapped key. When no view model type matches, null is stored
-            // under the key and returned on every later call for that kind.
+            // The view model is built with getRibbonModel(form) for the mapped key, as the
+            // folded kinds have no model of their own. When no view model type matches, null is
+            // stored under the key and returned on every later call for that kind.
+            form = (int)currForm;
             if (!this._vmCollection.ContainsKey(currForm))
             {
                 switch (currForm)
