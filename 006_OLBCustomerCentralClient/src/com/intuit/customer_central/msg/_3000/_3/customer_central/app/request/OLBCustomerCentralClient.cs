@@ -1,3 +1,4 @@
+using CustomerCentral;
 #pragma warning disable 1591
 
 namespace com.intuit.customer_central.msg._3000._3.customer_central.app.request {

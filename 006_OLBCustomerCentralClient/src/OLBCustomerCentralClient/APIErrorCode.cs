@@ -1,0 +1,13 @@
+namespace OLBCustomerCentralClient
+{
+	/// <summary>
+	/// The client call that failed, as CustomerCentralException.CallErrorCode names it.
+	/// </summary>
+	public enum APIErrorCode
+	{
+		None,
+		SetupCustomer,
+		RefreshAccount,
+		GetAllTransactions,
+	}
+}
