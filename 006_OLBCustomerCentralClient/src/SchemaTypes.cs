@@ -15,9 +15,12 @@ public enum ItemsChoiceType
 	userId,
 }
 
+/// <remarks>The digest a hashed password was made with (the serializer needs the enum's members).</remarks>
 [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.intuit.com/CustomerCentral")]
 public enum digest_algorithm
 {
+	MD5,
+	SHA1,
 }
 
 /// <remarks>The schema's true/false flag.</remarks>
