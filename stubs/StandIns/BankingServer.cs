@@ -3,7 +3,8 @@
 // customers, accounts and transactions in memory: AddCustomer adds a customer; the bank's side (accounts
 // of a logon id and the transactions posted to them) is loaded from a ledger; a refresh brings an
 // account's posted transactions into the service, and GetAccountTransactions answers from those.
-// An unknown customer or account, or a request it doesn't serve, gets a status other than "ok".
+// An unknown customer or account, or a request it doesn't serve, gets a status other than "ok". The SOAP
+// reply uses the namespaces of the client's message (Mono's client writes its body member unqualified).
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
