@@ -643,7 +643,7 @@ namespace OnBoardingServiceAccess.CDM {
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Id", IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Xml.Serialization.XmlArrayAttribute(Order=6)]
+        [System.Xml.Serialization.XmlArrayAttribute()]
         public System.Collections.Generic.List<string> ObjectIdSet {
             get {
                 return this.objectIdSetField;
@@ -1448,7 +1448,7 @@ namespace OnBoardingServiceAccess.CDM {
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [System.Xml.Serialization.XmlArrayItemAttribute("Id", IsNullable=false)]
-        [System.Xml.Serialization.XmlArrayAttribute(Order=7)]
+        [System.Xml.Serialization.XmlArrayAttribute()]
         public System.Collections.Generic.List<string> ObjectIdSet {
             get {
                 return this.objectIdSetField;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Threading;
 using System.Linq;
+using ManagedCommon.Utils.Tracing;
 
 namespace OnBoardingServiceAccess.Utils {
     /// <summary>
@@ -188,6 +189,20 @@ namespace OnBoardingServiceAccess.Utils {
             serviceUriMap[SyncService.FindAccountById]      = BuildUri(syncEnv.OnBoardingServiceBase, "v1/accounts");
             serviceUriMap[SyncService.GetAutoLogin]         = BuildUri(syncEnv.PAAFServiceBase, "paaf/v1/autologin");
             serviceUriMap[SyncService.RecoverAutoLogin]     = BuildUri(syncEnv.PAAFServiceBase, "paaf/v1/recoverlogin");
+
+            // Sign-in, app and help services of the other parts. The template upload URI is the
+            // bare base, which its caller extends; the hydrate URI ends in the query value that
+            // its callers append the token to.
+            serviceUriMap[SyncService.SYNC_TEMPLATE_UPLOAD]  = BuildUri(syncEnv.IPPServiceBase, "");
+            serviceUriMap[SyncService.MyAppsUrl]             = BuildUri(syncEnv.IPPServiceBase, "myapps/v1/apps");
+            serviceUriMap[SyncService.MyAppsTokenUrl]        = BuildUri(syncEnv.IPPServiceBase, "myapps/v1/token");
+            serviceUriMap[SyncService.MyAppsHydrateUrl]      = BuildUri(syncEnv.IPPServiceBase, "myapps/v1/hydrate", "token=");
+            serviceUriMap[SyncService.MyAppsTrackUrl]        = BuildUri(syncEnv.IPPServiceBase, "myapps/v1/track");
+            serviceUriMap[SyncService.V1_USER_CURRENT]       = BuildUri(syncEnv.IPPServiceBase, "v1/user/current");
+            serviceUriMap[SyncService.Directory_Anon_Resetpassword]    = BuildUri(syncEnv.IPPServiceBase, "directory/anon/resetpassword");
+            serviceUriMap[SyncService.Environment_WorksForgotPassword] = BuildUri(syncEnv.IPPServiceBase, "works/forgotpassword");
+            serviceUriMap[SyncService.QBSync_LearnMore]      = BuildUri(syncEnv.IPPServiceBase, "qbsync/learnmore");
+            serviceUriMap[SyncService.Environment_WorksLearnMoreOnlinebackupSync] = BuildUri(syncEnv.IPPServiceBase, "works/learnmore/onlinebackupsync");
         }
 
         private static Uri BuildUri(string baseUri, string path) {
@@ -215,6 +230,8 @@ namespace OnBoardingServiceAccess.Utils {
             foreach (var syncService in serviceUriMap.Keys) {
                 sb.AppendFormat("Service:{0} Uri:{1}{2}", syncService, serviceUriMap[syncService], Environment.NewLine);
             }
+
+            TraceMessage.Info(sb.ToString());
         }
     }
 
@@ -224,6 +241,7 @@ namespace OnBoardingServiceAccess.Utils {
     public class OnBoardingServiceEnvironment {
         public const string OnBoardingServiceBaseDefault 	                    = "https://onboarding-service.example";
         public const string PAAFServiceBaseDefault                                    = "https://autologin-service.example";
+        public const string IPPServiceBaseDefault                                     = "https://ipp-service.example";
 
 
         /// <summary>
@@ -241,16 +259,22 @@ namespace OnBoardingServiceAccess.Utils {
         /// </summary>
         public string PAAFServiceBase                   { get; set; }
 
+        /// <summary>
+        /// Resource Uri for the sign-in, app and help services
+        /// </summary>
+        public string IPPServiceBase                    { get; set; }
+
         public bool IsBuiltIn { get; private set; }
 
         /// <summary>
-        /// True only when both bases equal the built-in defaults exactly, with an ordinal,
+        /// True only when all bases equal the built-in defaults exactly, with an ordinal,
         /// case-sensitive compare. A trailing slash makes this false.
         /// </summary>
         public bool IsProduction {
             get {
                 if( (string.Compare( OnBoardingServiceBase, OnBoardingServiceBaseDefault) == 0 )
-                    && (string.Compare(PAAFServiceBase, PAAFServiceBaseDefault) == 0 )  ) {
+                    && (string.Compare(PAAFServiceBase, PAAFServiceBaseDefault) == 0 )
+                    && (string.Compare(IPPServiceBase, IPPServiceBaseDefault) == 0 )  ) {
                     return true;
                 }
 
@@ -265,6 +289,7 @@ namespace OnBoardingServiceAccess.Utils {
             Name = name;
             OnBoardingServiceBase = OnBoardingServiceBaseDefault;
             PAAFServiceBase = PAAFServiceBaseDefault;
+            IPPServiceBase = IPPServiceBaseDefault;
             IsBuiltIn = false;
         }
 
@@ -276,6 +301,7 @@ namespace OnBoardingServiceAccess.Utils {
             Name = name;
             OnBoardingServiceBase = OnBoardingServiceBaseDefault;
             PAAFServiceBase = PAAFServiceBaseDefault;
+            IPPServiceBase = IPPServiceBaseDefault;
             IsBuiltIn = isBuiltIn;
         }
 
@@ -428,6 +454,10 @@ namespace OnBoardingServiceAccess.Utils {
                         XmlElement PAAFServiceBaseElem          = xmldoc.CreateElement("PAAFServiceBase");
                         PAAFServiceBaseElem.InnerText           = env.PAAFServiceBase;
                         envElem.AppendChild(PAAFServiceBaseElem);
+
+                        XmlElement IPPServiceBaseElem           = xmldoc.CreateElement("IPPServiceBase");
+                        IPPServiceBaseElem.InnerText            = env.IPPServiceBase;
+                        envElem.AppendChild(IPPServiceBaseElem);
                     }
                 }
 
@@ -508,6 +538,13 @@ namespace OnBoardingServiceAccess.Utils {
                     if (!string.IsNullOrEmpty(PAAFServiceBaseNodeValue))
                     {
                         env.PAAFServiceBase               = PAAFServiceBaseNodeValue;
+                    }
+
+                    // set the sign-in, app and help services root path
+                    string IPPServiceBaseNodeValue = GetChildNodeText(node, "IPPServiceBase");
+                    if (!string.IsNullOrEmpty(IPPServiceBaseNodeValue))
+                    {
+                        env.IPPServiceBase                = IPPServiceBaseNodeValue;
                     }
 
                     // remove existing environments
