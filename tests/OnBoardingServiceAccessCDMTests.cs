@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using OnBoardingServiceAccess.CDM;
+using OnBoardingServiceAccess.Utils;
+using Xunit;
+
+namespace Tests
+{
+    // EnvConfig is one instance per process: tests that set its file run in this collection.
+    [Collection("EnvConfig")]
+    public class OnBoardingServiceAccessCDMTests
+    {
+        private const string Psd = "http://www.intuit.com/psd/cdm/v1";
+
+        private static string Write<T>(T value)
+        {
+            var text = new StringWriter();
+            new XmlSerializer(typeof(T)).Serialize(text, value);
+            return text.ToString();
+        }
+
+        private static T Read<T>(string xml) => (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
+
+        // Reads a path as the merchant client does: "//psd:" + path in the wire namespace.
+        private static string At(string xml, string path)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml(xml);
+            var ns = new XmlNamespaceManager(doc.NameTable);
+            ns.AddNamespace("psd", Psd);
+            return doc.SelectSingleNode("//psd:" + path.Replace("/", "/psd:"), ns)?.InnerText;
+        }
+
+        private static string Environments(string current, string body) =>
+            "<OnBoardingServiceEnvironmentConfig><Current>" + current + "</Current><OnBoardingServiceEnvironments>"
+            + body + "</OnBoardingServiceEnvironments></OnBoardingServiceEnvironmentConfig>";
+
+        [Fact]
+        public void OrderIsWrittenWithTheElementsTheClientReadsAndReadsBack()
+        {
+            var address = new PhysicalAddress { Line1 = "1 Main St", City = "Springfield", PostalCode = "62701", CountrySubDivisionCode = "IL" };
+            var order = new MerchantOrder
+            {
+                Id = "17", MasterAccountId = "m1", RealmId = "r1",
+                AttachUserType = AttachUserType.Upgrador, AttachUserTypeSpecified = true, Status = DecisionEnum.INREVIEW,
+                OfferDetail = new OfferDetail { OfferingProgramId = "offer", BrandId = "brand" },
+                BusinessInfo = new BusinessInfo
+                {
+                    LegalName = "Ann's Bakery", DBA = "Bakery", EIN = "12-345", IndustryName = "Food", OwnershipType = "LLC",
+                    BusinessAddress = address,
+                    BusinessPhone = new TelephoneNumber { CountryCode = "1", AreaCode = "217", ExchangeCode = "555", Extension = "9", FreeFormNumber = "2175550100" },
+                    BusinessEmail = new EmailAddress { Address = "ann@example.com" },
+                    BusinessWebSite = new WebSiteAddress { URI = "http://bakery.example" },
+                    BusinessOwner = new List<BusinessOwner> { new BusinessOwner { FirstName = "Ann", MiddleName = "B", LastName = "Lee", SSN = "078", DOB = "1970-01-02", OwnerAddress = address } }
+                },
+                DepositAccount = new DepositAccount { AccountNumber = "12345", RoutingNumber = "021000021" }
+            };
+
+            var xml = Write(order);
+
+            var expected = new Dictionary<string, string>
+            {
+                ["MerchantOrder/Id"] = "17", ["MerchantOrder/MasterAccountId"] = "m1", ["MerchantOrder/RealmId"] = "r1",
+                ["MerchantOrder/Status"] = "InReview", ["MerchantOrder/AttachUserType"] = "Upgrador",
+                ["MerchantOrder/OfferDetail/OfferId"] = "offer", ["MerchantOrder/OfferDetail/BrandId"] = "brand",
+                ["MerchantOrder/BusinessInfo/LegalName"] = "Ann's Bakery", ["MerchantOrder/BusinessInfo/DBA"] = "Bakery",
+                ["MerchantOrder/BusinessInfo/EIN"] = "12-345", ["MerchantOrder/BusinessInfo/IndustryName"] = "Food",
+                ["MerchantOrder/BusinessInfo/OwnershipType"] = "LLC",
+                ["MerchantOrder/BusinessInfo/BusinessAddress/CountrySubDivisionCode"] = "IL",
+                ["MerchantOrder/BusinessInfo/BusinessPhone/ExchangeCode"] = "555",
+                ["MerchantOrder/BusinessInfo/BusinessPhone/FreeFormNumber"] = "2175550100",
+                ["MerchantOrder/BusinessInfo/BusinessEmail/Address"] = "ann@example.com",
+                ["MerchantOrder/BusinessInfo/BusinessWebSite/URI"] = "http://bakery.example",
+                ["MerchantOrder/BusinessInfo/BusinessOwner/FirstName"] = "Ann",
+                ["MerchantOrder/BusinessInfo/BusinessOwner/DOB"] = "1970-01-02",
+                ["MerchantOrder/BusinessInfo/BusinessOwner/OwnerAddress/PostalCode"] = "62701",
+                ["MerchantOrder/DepositAccount/AccountNumber"] = "12345", ["MerchantOrder/DepositAccount/RoutingNumber"] = "021000021",
+            };
+            var again = Write(Read<MerchantOrder>(xml));
+            foreach (var path in expected)
+            {
+                Assert.True(path.Value == At(xml, path.Key), path.Key);
+                Assert.True(path.Value == At(again, path.Key), "read back: " + path.Key);
+            }
+
+            var back = Read<MerchantOrder>(xml);
+            Assert.Equal("Lee", back.BusinessInfo.BusinessOwner[0].LastName);
+        }
+
+        [Fact]
+        public void EnvConfigGivesTheSelectedEnvironmentsUrisAndTheDefaultsWithoutAFile()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, Environments("Local",
+                    "<OnBoardingServiceEnvironment Name='Other'><OnBoardingServiceBase>http://127.0.0.1:1</OnBoardingServiceBase></OnBoardingServiceEnvironment>"
+                    + "<OnBoardingServiceEnvironment Name='Local'><OnBoardingServiceBase>http://127.0.0.1:2</OnBoardingServiceBase>"
+                    + "<PAAFServiceBase>http://127.0.0.1:3</PAAFServiceBase><IPPServiceBase>http://127.0.0.1:4</IPPServiceBase></OnBoardingServiceEnvironment>"));
+                EnvConfig.FilenameInternal = file;
+                EnvConfig.Reset();
+                var local = EnvConfig.Current;
+                Assert.Equal("Local", local.ConfigurationName);
+                Assert.False(local.IsProduction);
+                Assert.Equal("http://127.0.0.1:2/v1/orders", local[SyncService.CreateOrder].ToString());
+                Assert.Equal("http://127.0.0.1:3/paaf/v1/recoverlogin", local[SyncService.RecoverAutoLogin].ToString());
+                Assert.Equal("http://127.0.0.1:4/v1/user/current", local[SyncService.V1_USER_CURRENT].ToString());
+                Assert.Same(local, EnvConfig.Current);
+
+                EnvConfig.FilenameInternal = file + ".missing";
+                EnvConfig.Reset();
+                var production = EnvConfig.Current;
+                Assert.Equal("Production", production.ConfigurationName);
+                Assert.True(production.IsProduction);
+                Assert.Equal(OnBoardingServiceEnvironment.OnBoardingServiceBaseDefault + "/v1/accounts", production[SyncService.FindAccountById].ToString());
+                // Every service has a URI; the callers append the template path and the token to these two.
+                foreach (SyncService service in Enum.GetValues(typeof(SyncService)))
+                    Assert.NotNull(production[service]);
+                Assert.Equal(OnBoardingServiceEnvironment.IPPServiceBaseDefault + "/", production[SyncService.SYNC_TEMPLATE_UPLOAD].ToString());
+                Assert.EndsWith("/myapps/v1/hydrate?token=", production[SyncService.MyAppsHydrateUrl].ToString());
+            }
+            finally
+            {
+                EnvConfig.FilenameInternal = null;
+                EnvConfig.Reset();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EnumsUseTheWireSpellingsWhicheverNameTheCallerWrites()
+        {
+            var order = Read<MerchantOrder>("<MerchantOrder xmlns='" + Psd + "'><AttachUserType>Upgrador</AttachUserType><Status>Approved</Status></MerchantOrder>");
+            Assert.Equal(DecisionEnum.APPROVED, order.Status);
+            Assert.Equal(DecisionEnum.Approved, order.Status);
+            Assert.Equal(AttachUserType.UPGRADOR, order.AttachUserType);
+            Assert.True(order.AttachUserTypeSpecified);
+
+            // A new order is not approved (the upgrade reads an empty order as not boarded) and sends
+            // its user type only when it is marked as given.
+            var fresh = new MerchantOrder { AttachUserType = AttachUserType.Upgrador };
+            Assert.NotEqual(DecisionEnum.Approved, fresh.Status);
+            Assert.Null(At(Write(fresh), "MerchantOrder/AttachUserType"));
+            Assert.Equal("Created", At(Write(fresh), "MerchantOrder/Status"));
+        }
+
+        [Fact]
+        public void SubscriptionsAreWrittenUnderTheElementOfTheirKind()
+        {
+            var account = new MasterAccount
+            {
+                Id = "m1",
+                SubscriptionService = new List<SubAccount>
+                {
+                    new CreditCardSubAccount { AccountNumber = "c1", Status = SubscriptionAccountStatusEnum.SUBSCRIBED, StatusSpecified = true },
+                    new CheckSubAccount { AccountNumber = "k1" },
+                    new IPNSubAccount { AccountNumber = "i1", Status = SubscriptionAccountStatusEnum.PENDING, StatusSpecified = true },
+                }
+            };
+
+            var xml = Write(account);
+
+            Assert.Equal("m1", At(xml, "MasterAccount/Id"));
+            Assert.Equal("SUBSCRIBED", At(xml, "MasterAccount/CreditCard/Status"));
+            Assert.Equal("k1", At(xml, "MasterAccount/Check/AccountNumber"));
+            Assert.Equal("PENDING", At(xml, "MasterAccount/IPN/Status"));
+            var back = Read<MasterAccount>(xml);
+            Assert.IsType<CheckSubAccount>(back.SubscriptionService[1]);
+            Assert.Equal("i1", back.SubscriptionService[2].AccountNumber);
+        }
+
+        [Fact]
+        public void QueriesWithAnIdSetAreSerializable()
+        {
+            var query = new OrderQuery { ObjectIdSet = new List<string> { "17", "18" } };
+            var xml = Write(query);
+            Assert.Equal(new List<string> { "17", "18" }, Read<OrderQuery>(xml).ObjectIdSet);
+
+            var parameter = new TransactionQuery { TransactionParameter = new TransactionParameter { ObjectIdSet = new List<string> { "t1" } } };
+            Assert.Equal("t1", Read<TransactionQuery>(Write(parameter)).TransactionParameter.ObjectIdSet[0]);
+        }
+
+        [Fact]
+        public void EnvironmentsFileFaultsKeepProductionOrTheDefaults()
+        {
+            Assert.Equal("Production", new EnvConfigParser("<OnBoardingServiceEnvironmentConfig>").SelectedEnvironmentName);
+            Assert.Equal("Production", new EnvConfigParser(Environments("Nowhere",
+                "<OnBoardingServiceEnvironment Name='Local' />")).SelectedEnvironmentName);
+
+            // An entry named Production never replaces the built-in one; a missing base keeps its default.
+            var parser = new EnvConfigParser(Environments("Local",
+                "<OnBoardingServiceEnvironment Name='production'><OnBoardingServiceBase>http://127.0.0.1:1</OnBoardingServiceBase></OnBoardingServiceEnvironment>"
+                + "<OnBoardingServiceEnvironment Name='Local'><IPPServiceBase> http://127.0.0.1:4 </IPPServiceBase></OnBoardingServiceEnvironment>"));
+            Assert.Equal(2, parser.Environments.Count);
+            Assert.Equal(OnBoardingServiceEnvironment.OnBoardingServiceBaseDefault, parser.Environments.Find("Production").OnBoardingServiceBase);
+            var local = parser.SelectedEnvironment;
+            Assert.Equal("Local", local.Name);
+            Assert.Equal(OnBoardingServiceEnvironment.PAAFServiceBaseDefault, local.PAAFServiceBase);
+            Assert.Equal("http://127.0.0.1:4", local.IPPServiceBase);
+            Assert.False(local.IsProduction);
+
+            // The file the parser writes reads back to the same selection and bases.
+            var again = new EnvConfigParser(parser.GetSerializedEnvConfig()).SelectedEnvironment;
+            Assert.Equal("Local", again.Name);
+            Assert.Equal("http://127.0.0.1:4", again.IPPServiceBase);
+        }
+    }
+}
