@@ -1,5 +1,7 @@
 // Stands in, under Mono only, for WPF's PresentationFramework (not in Mono): MessageBox, which the
-// parts' non-visual logic calls to show an error. Without a screen it writes the text to standard error.
+// parts' non-visual logic calls to show an error (without a screen it writes the text to standard error),
+// and UserControl, the views' base type, so that their assemblies' types load (Mono's WCF reads the types
+// of every loaded assembly); a view itself can't be made here.
 // Same name, version and public key as the real one (public key only: Mono does not check signatures).
 using System.Reflection;
 
@@ -20,5 +22,12 @@ namespace System.Windows
             Console.Error.WriteLine(messageBoxText);
             return MessageBoxResult.OK;
         }
+    }
+}
+
+namespace System.Windows.Controls
+{
+    public class UserControl
+    {
     }
 }
