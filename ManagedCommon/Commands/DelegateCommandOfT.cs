@@ -12,10 +12,15 @@ namespace ManagedCommon.Commands
 
         public DelegateCommand(Action<T> execute)
         {
-            _execute = execute ?? throw new ArgumentNullException(nameof(execute));
+            _execute = execute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        /// <summary>Never raised: the command can always execute.</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
+        }
 
         public bool CanExecute(object parameter)
         {

@@ -12,10 +12,6 @@ namespace QBFormNavBar
     {
         private readonly QBFormNavBarVMBase _viewModel;
 
-        public RibbonUserControl()
-        {
-        }
-
         public RibbonUserControl(QBFormNavBarVMBase viewModel)
         {
             _viewModel = viewModel;
