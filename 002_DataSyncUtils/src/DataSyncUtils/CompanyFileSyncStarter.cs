@@ -2,7 +2,7 @@ using Intuit.CynoRen.SyncManagerServiceCommonTypes;
 
 namespace DataSyncUtils
 {
-    public class CompanyFileSyncStarter
+    public partial class CompanyFileSyncStarter
     {
         private static readonly CompanyFileSyncStarter m_instance = new CompanyFileSyncStarter();
         private static readonly string UPGRADEFLOW = "FileUpgrade";

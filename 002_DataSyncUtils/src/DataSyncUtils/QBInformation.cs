@@ -4,7 +4,7 @@ using System.Diagnostics.Contracts;
 
 namespace DataSyncUtils
 {
-    public class QBInformation
+    public partial class QBInformation
     {
         /// <summary>
         /// Opens a retriever only for this call and disposes it straight after, so each call opens

@@ -16,11 +16,18 @@ namespace EcoSystemConfiguration
 		bool m_ecoSystemEnableInUpgrade;
         bool m_ecoSystemEnableInCatchAll;
 
-
+        /// <summary>
+        /// Each switch holds the value the host's configuration gives it.
+        /// </summary>
+        private QBEcoSystemConfiguration()
+        {
+            EcoSystemEnableInESI = NativeMethods.IsEcoSystemEnabled("EcoSystemEnableInESI") != 0;
+            EcoSystemEnableInUpgrade = NativeMethods.IsEcoSystemEnabled("EcoSystemEnableInUpgrade") != 0;
+            EcoSystemEnableInCatchAll = NativeMethods.IsEcoSystemEnabled("EcoSystemEnableInCatchAll") != 0;
+        }
 
         /// <summary>
-        /// All three switches have private setters and no shown code sets them, so each reads
-        /// false.
+        /// All three switches have private setters; only the constructor sets them.
         /// </summary>
         public bool EcoSystemEnableInESI
 		{
