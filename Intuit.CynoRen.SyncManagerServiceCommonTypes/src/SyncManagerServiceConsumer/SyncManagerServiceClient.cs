@@ -1,4 +1,3 @@
-using System;
 using System.ServiceModel;
 using Intuit.CynoRen.SyncManagerServiceCommonTypes;
 
@@ -6,10 +5,9 @@ namespace Intuit.CynoRen.SyncManagerServiceConsumer
 {
     /// <summary>
     /// The client of the sync-manager service; its endpoint is the one for ISyncManagerService in the
-    /// application's configuration file (system.serviceModel/client). Disposing a client whose call
-    /// failed aborts the channel, so the call's own exception is the one the caller sees.
+    /// application's configuration file (system.serviceModel/client).
     /// </summary>
-    public class SyncManagerServiceClient : ClientBase<ISyncManagerService>, ISyncManagerService, IDisposable
+    public class SyncManagerServiceClient : ClientBase<ISyncManagerService>, ISyncManagerService
     {
         public SyncManagerServiceClient()
         {
@@ -28,14 +26,6 @@ namespace Intuit.CynoRen.SyncManagerServiceConsumer
         public IPPUserInfo GetSyncUserInformation(string companyFilePath)
         {
             return Channel.GetSyncUserInformation(companyFilePath);
-        }
-
-        void IDisposable.Dispose()
-        {
-            if (State == CommunicationState.Faulted)
-                Abort();
-            else
-                Close();
         }
     }
 }
