@@ -1,4 +1,3 @@
-using Intuit.CynoRen.SyncManagerServiceCommonTypes;
 using ManagedCommon.Utils.Tracing;
 
 namespace DataSyncUtils
@@ -32,9 +31,9 @@ namespace DataSyncUtils
             using (var cfInfoRetriever = new CompanyInformationRetriever())
             {
                 string flow = cfInfoRetriever.GetUpgradeFlagInCFSysInfo() ? UPGRADEFLOW : string.Empty;
-                OAuthCredentials creds = m_oAuthTokens ?? new OAuthCredentials();
                 if (NativeMethods.StartDataSyncSetup(atFileOpen, cfInfoRetriever.GetActiveFileManager(), m_realmID,
-                        creds.ConsumerKey, creds.ConsumerKeySecret, creds.AccessKey, creds.AccessKeySecret, flow) == 0)
+                        m_oAuthTokens?.ConsumerKey, m_oAuthTokens?.ConsumerKeySecret, m_oAuthTokens?.AccessKey,
+                        m_oAuthTokens?.AccessKeySecret, flow) == 0)
                 {
                     TraceMessage.Error("Data sync set-up was not started for realm " + m_realmID);
                 }
