@@ -1,7 +1,7 @@
 // Stands in, under Mono only, for WPF's PresentationFramework (not in Mono): MessageBox, which the
 // parts' non-visual logic calls to show an error (without a screen it writes the text to standard error),
-// and UserControl, the views' base type, so that their assemblies' types load (Mono's WCF reads the types
-// of every loaded assembly); a view itself can't be made here.
+// and UserControl and Window, the views' and windows' base types, so that their assemblies' types load
+// (Mono's WCF reads the types of every loaded assembly); a view or window itself can't be shown here.
 // Same name, version and public key as the real one (public key only: Mono does not check signatures).
 using System.Reflection;
 
@@ -13,6 +13,10 @@ namespace System.Windows
     {
         None = 0,
         OK = 1,
+    }
+
+    public class Window
+    {
     }
 
     public static class MessageBox
