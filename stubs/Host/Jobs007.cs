@@ -54,11 +54,9 @@ namespace Host
         /// <summary>The window's hook as the window calls it: the registered help message, then WM_DESTROY.</summary>
         private static string HelpId(HwndHook hook, int helpMessage)
         {
-            var buffer = stackalloc char[64];
-            buffer[0] = '\0';
+            var buffer = stackalloc char[64]; // zeroed: the hook copies the id without a terminator
             var handled = false;
             hook(IntPtr.Zero, helpMessage, IntPtr.Zero, (IntPtr)buffer, ref handled);
-            for (var i = 0; i < 63 && buffer[i] != 0; i++) { }
             var id = new string(buffer);
             hook(IntPtr.Zero, 2, IntPtr.Zero, IntPtr.Zero, ref handled);
             return id;

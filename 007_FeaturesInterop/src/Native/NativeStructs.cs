@@ -1,6 +1,6 @@
 // The native half of the bridge: the host's C++ classes that Module1's functions take by pointer.
 // Plain declarations; each is a distinct type. The host lays them out: slot 0 holds the wrapper,
-// handle or collection pointer the functions read (see Module1), m_pHandle and p are read by name.
+// handle or collection pointer the functions read (see Module1); m_pHandle is read by name.
 
 internal unsafe struct AccountListRoot { public void* m_pHandle; }
 internal unsafe struct AccountRoot { public void* m_pHandle; }
