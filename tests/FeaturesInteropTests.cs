@@ -159,6 +159,12 @@ namespace Tests
             Assert.Equal("Bo", list[0].Name);
             Assert.True(Module1.PaymentItem_DoesContainInvoiceItemByRecNum(item, In("9")));
             Assert.False(Module1.PaymentItem_DoesContainInvoiceItemByRecNum(item, In("8")));
+            var events = New<ViewModelEventsReferenceClass>(false);
+            Module1.ViewModelEventsReferenceClassCtorWorker(events);
+            Module1.ViewModelEventsReferenceClassSetReferenceWorker(events, new ViewModelEvents());
+            Module1.doPaymentViewRefresh(viewModel);
+            Assert.Contains("event ViewModelEvents.OnLoadData", Log);
+            Module1.ViewModelEventsWrapperDeleteWorker((ViewModelEventsWrapper*)events, 1);
             Module1.PaymentItemCollectionDtor(items);
             Module1.PaymentItemDtor(item);
         }
@@ -245,7 +251,14 @@ namespace Tests
             Assert.True(Module1.BGetEntityDisplayName(404) == null);
 
             var toDos = ToDoCenter.Model.ToDoRepository.Instance.ToDos;
+            Module1.tr = New<ToDoViewModelEventsWrapper>(false);
+            Module1.ToDoEventsRootInit((bf*)Module1.tr);
+            Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.tr, new ToDoViewModelEvents());
             Module1.ToDoCompanyFileOpened(null, In("a.qbw"));
+            Module1.ToDoReleaseEvents();
+            Module1.ToDoReleaseEvents();
+            Module1.ToDoCompanyFileOpened(null, In("a.qbw"));
+            Assert.Single(Log.Split('\n'), l => l.StartsWith("event ToDoViewModelEvents.OnLoadQBInformation"));
             var toDo = New<ToDoModel>();
             var toDoWrapper = Module1.BConstructHandle(New<ToDoModelWrapper>(false));
             Module1.BSetModel(toDoWrapper, new ToDoCenter.Model.ToDoModel());

@@ -16,8 +16,7 @@ namespace DocCenterUI.ViewModel
     {
         public static AttachDialogViewModel Instance { get; } = new AttachDialogViewModel();
         public bool PermissionToAddDocs { get; set; }
-        private Delegate loadDataExecuted;
-        public event RoutedEventHandler LoadDataExecuted { add => loadDataExecuted = Delegate.Combine(loadDataExecuted, value); remove => loadDataExecuted = Delegate.Remove(loadDataExecuted, value); }
+        public event RoutedEventHandler LoadDataExecuted;
         public event EventHandler<ExecutedCommandEventArgs> UICommandExecuted;
         public string GetHapID() => "AttachDocuments";
     }
@@ -26,8 +25,7 @@ namespace DocCenterUI.ViewModel
     {
         public static DocCenterViewModel Instance { get; } = new DocCenterViewModel();
         public string FTUBarTipsState { get; set; }
-        private Delegate docCenterLoadDataExecuted;
-        public event RoutedEventHandler DocCenterLoadDataExecuted { add => docCenterLoadDataExecuted = Delegate.Combine(docCenterLoadDataExecuted, value); remove => docCenterLoadDataExecuted = Delegate.Remove(docCenterLoadDataExecuted, value); }
+        public event RoutedEventHandler DocCenterLoadDataExecuted;
         public event EventHandler<ExecutedCommandEventArgs> DocCenterUICommandExecuted;
         public event EventHandler<ExecutedCommandEventArgs> DocItemCommandExecuted;
         public string GetHapID() => "DocCenter";
@@ -36,8 +34,7 @@ namespace DocCenterUI.ViewModel
     public class MiniDocCenterViewModel
     {
         public static MiniDocCenterViewModel Instance { get; } = new MiniDocCenterViewModel();
-        private Delegate loadDataExecuted;
-        public event RoutedEventHandler LoadDataExecuted { add => loadDataExecuted = Delegate.Combine(loadDataExecuted, value); remove => loadDataExecuted = Delegate.Remove(loadDataExecuted, value); }
+        public event RoutedEventHandler LoadDataExecuted;
         public event EventHandler<ExecutedCommandEventArgs> UICommandExecuted;
         public string GetHapID() => "MiniDocCenter";
     }

@@ -31,21 +31,12 @@ namespace PaymentCenter.ViewModel
         public string BetaID { get; set; }
         public event EventHandler<ExecutedCommandEventArgs> PaymentItemCommandExecuted;
         public event PropertyChangedEventHandler PaymentItemPropertyChanged;
-        private Delegate paymentLoadDataExecuted;
-        public event RoutedEventHandler PaymentLoadDataExecuted { add => paymentLoadDataExecuted = Delegate.Combine(paymentLoadDataExecuted, value); remove => paymentLoadDataExecuted = Delegate.Remove(paymentLoadDataExecuted, value); }
-        private Delegate paymentLoadRestDataExecuted;
-        public event RoutedEventHandler PaymentLoadRestDataExecuted { add => paymentLoadRestDataExecuted = Delegate.Combine(paymentLoadRestDataExecuted, value); remove => paymentLoadRestDataExecuted = Delegate.Remove(paymentLoadRestDataExecuted, value); }
+        public event RoutedEventHandler PaymentLoadDataExecuted;
+        public event RoutedEventHandler PaymentLoadRestDataExecuted;
         public string getHapID() => "PaymentCenter";
 
         /// <summary>The view reloads: it asks the host for the payment items again.</summary>
-        public void DoViewRefresh()
-        {
-            if (paymentLoadDataExecuted != null)
-                Raise(paymentLoadDataExecuted);
-        }
-
-        // Apart, so that only a subscriber makes the WPF types load.
-        private void Raise(Delegate handler) => ((RoutedEventHandler)handler)(this, new RoutedEventArgs());
+        public void DoViewRefresh() => PaymentLoadDataExecuted?.Invoke(this, new RoutedEventArgs());
     }
 
     public class PaymentItem

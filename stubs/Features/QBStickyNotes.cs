@@ -24,10 +24,8 @@ namespace QBStickyNotes.ViewModel
     {
         public static StickyNoteViewModel Instance { get; } = new StickyNoteViewModel();
         public event EventHandler<ExecutedCommandEventArgs> StickyNoteCommandExecuted;
-        private Delegate stickyNoteLoadDataExecuted;
-        public event RoutedEventHandler StickyNoteLoadDataExecuted { add => stickyNoteLoadDataExecuted = Delegate.Combine(stickyNoteLoadDataExecuted, value); remove => stickyNoteLoadDataExecuted = Delegate.Remove(stickyNoteLoadDataExecuted, value); }
-        private Delegate setupInitPositionExecuted;
-        public event RoutedEventHandler SetupInitPositionExecuted { add => setupInitPositionExecuted = Delegate.Combine(setupInitPositionExecuted, value); remove => setupInitPositionExecuted = Delegate.Remove(setupInitPositionExecuted, value); }
+        public event RoutedEventHandler StickyNoteLoadDataExecuted;
+        public event RoutedEventHandler SetupInitPositionExecuted;
         public string Note { get; set; }
         public int StartX { get; set; }
         public int StartY { get; set; }

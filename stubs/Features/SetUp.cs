@@ -52,10 +52,8 @@ namespace SetUp.ViewModel
     {
         public static SetUpTasksWPFViewModel Instance { get; } = new SetUpTasksWPFViewModel();
         public event EventHandler<ExecutedCommandEventArgs> SetUpTasksWPFCommandExecuted;
-        private Delegate setupTasksLoadDataExecuted;
-        public event RoutedEventHandler SetupTasksLoadDataExecuted { add => setupTasksLoadDataExecuted = Delegate.Combine(setupTasksLoadDataExecuted, value); remove => setupTasksLoadDataExecuted = Delegate.Remove(setupTasksLoadDataExecuted, value); }
-        private Delegate setupInitPositionExecuted;
-        public event RoutedEventHandler SetupInitPositionExecuted { add => setupInitPositionExecuted = Delegate.Combine(setupInitPositionExecuted, value); remove => setupInitPositionExecuted = Delegate.Remove(setupInitPositionExecuted, value); }
+        public event RoutedEventHandler SetupTasksLoadDataExecuted;
+        public event RoutedEventHandler SetupInitPositionExecuted;
         public int Customers { get; private set; }
         public int Vendors { get; private set; }
         public int Employees { get; private set; }

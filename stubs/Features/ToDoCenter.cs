@@ -43,8 +43,7 @@ namespace ToDoCenter.Model
         public string CompanyFile { get; private set; }
         public List<ToDoModel> ToDos { get; } = new List<ToDoModel>();
         public event EventHandler<ExecutedToDoCommandEventArgs> ToDoItemCommandExecuted;
-        private Delegate loadQbInformation;
-        public event RoutedEventHandler LoadQbInformation { add => loadQbInformation = Delegate.Combine(loadQbInformation, value); remove => loadQbInformation = Delegate.Remove(loadQbInformation, value); }
+        public event RoutedEventHandler LoadQbInformation;
 
         public string GetHapId() => "ToDoCenter";
 
@@ -52,12 +51,8 @@ namespace ToDoCenter.Model
         public void CoFileOpened(string fileName)
         {
             CompanyFile = fileName;
-            if (loadQbInformation != null)
-                Raise(loadQbInformation);
+            LoadQbInformation?.Invoke(this, new RoutedEventArgs());
         }
-
-        // Apart, so that only a subscriber makes the WPF types load.
-        private void Raise(Delegate handler) => ((RoutedEventHandler)handler)(this, new RoutedEventArgs());
 
         public static void CoFileClosed()
         {

@@ -21,7 +21,6 @@ namespace TransactionLeftPane.ViewModel
     public class TransactionLeftPaneViewModel
     {
         public static TransactionLeftPaneViewModel Instance { get; } = new TransactionLeftPaneViewModel();
-        private Delegate loadInvoiceDataExecuted;
-        public event RoutedEventHandler LoadInvoiceDataExecuted { add => loadInvoiceDataExecuted = Delegate.Combine(loadInvoiceDataExecuted, value); remove => loadInvoiceDataExecuted = Delegate.Remove(loadInvoiceDataExecuted, value); }
+        public event RoutedEventHandler LoadInvoiceDataExecuted;
     }
 }

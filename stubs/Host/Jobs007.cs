@@ -179,6 +179,11 @@ namespace Host
         {
             var output = new StringBuilder();
             var viewModel = New<PaymentCenterViewModel>();
+            var events = New<PaymentCenterViewModelEventWrapper>();
+            var eventsWrapper = New<ViewModelEventsWrapper>();
+            Module1.ViewModelEventsReferenceClassCtorWorker((ViewModelEventsReferenceClass*)eventsWrapper);
+            Module1.ViewModelEventsReferenceClassSetReferenceWorker((ViewModelEventsReferenceClass*)eventsWrapper, new ViewModelEvents());
+            Link(events, eventsWrapper);
             Module1.setReminderEmails(viewModel, In(args[0]), In("Overdue"), In("Your invoice is overdue."), In("Almost due"), In("Your invoice is almost due."));
             Module1.setTotalPaymentItems(viewModel, 1);
             Module1.setOCDableLink(viewModel, In("Get paid online"), In("http://127.0.0.1/ocd"));
@@ -210,6 +215,8 @@ namespace Host
 
             Module1.deletePaymentCenterViewModel(viewModel);
             Module1.PaymentItemDtor(item);
+            Module1.ViewModelEventsDtor(events);
+            Free(events);
             Free(viewModel);
             Free(item);
             return FreeHostStrings(output);
@@ -332,6 +339,9 @@ namespace Host
             var output = new StringBuilder();
             var repository = ToDoCenter.Model.ToDoRepository.Instance;
             var viewModel = New<ToDoCenterViewModel>();
+            Module1.tr = New<ToDoViewModelEventsWrapper>();
+            Module1.ToDoEventsRootInit((bf*)Module1.tr);
+            Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.tr, new ToDoViewModelEvents());
             Module1.ToDoSetConnectionString(viewModel, In("Data Source=company.todo"));
             Module1.ToDoCompanyFileOpened(viewModel, In("company.qbw"));
             output.AppendLine($"company file {repository.CompanyFile}, database {repository.DbConnectionString}");
@@ -372,6 +382,7 @@ namespace Host
 
             Module1.ToDoDeleteEntityType1(viewModel, entityWrapper);
             Module1.ToDoCompanyFileClosed(viewModel);
+            Module1.ToDoReleaseEvents();
             Module1.BFinalizeModelWrapper(toDo);
             Module1.BFinalizeModelWrapper(entity);
             Free(viewModel);

@@ -1,5 +1,6 @@
-// Stands in, under Mono only, for WPF's PresentationCore (not in Mono): the one type of it that the
-// parts' non-visual logic loads (System.Windows.Visibility). Same name, version and public key as the
+// Stands in, under Mono only, for WPF's PresentationCore (not in Mono): the types of it that the
+// parts' non-visual logic loads (System.Windows.Visibility; RoutedEventArgs and RoutedEventHandler, the
+// feature view models' load events that 007's sinks handle). Same name, version and public key as the
 // real one (public key only: Mono does not check signatures), so the parts' references bind to it.
 using System.Reflection;
 
@@ -13,4 +14,10 @@ namespace System.Windows
         Hidden = 1,
         Collapsed = 2,
     }
+
+    public class RoutedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 }
