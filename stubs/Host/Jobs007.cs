@@ -413,7 +413,7 @@ namespace Host
             return value;
         }
 
-        [Job("setup", "SKU COUNTRY (quick set-up options and the set-up tasks' counts, names and bounds; the set-up windows)")]
+        [Job("setup-options", "SKU COUNTRY (quick set-up options and the set-up tasks' counts, names and bounds; the set-up windows)")]
         private static string SetUp(string[] args)
         {
             var output = new StringBuilder();
