@@ -1,33 +1,18 @@
-// Stand-in for the host's ToDoCenter assembly (To-Do Center): the repository of the company file's
-// to-dos, the entity loaders, the request that opens and creates to-dos, and their models.
+// Stand-in for the host's To-Do Center feature assembly (namespaces ToDoCenter.*): the to-do
+// repository the Do-Today pane reads and the bridge (007) feeds, the entity loaders and entity-change
+// events, and the requests that open and create to-dos. Only what the parts call; the add/edit
+// requests are kept in order instead of opening the to-do windows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using ToDoCenter.Commands;
+using ToDoCenter.Model;
+using ToDoCenter.ViewModel;
 
 namespace ToDoCenter.Model
 {
-    using ToDoCenter.Commands;
-
     public enum ToDoStatusCode { Active = 1, Done = 2, Hide = 3 }
-
-    public class ToDoStatus
-    {
-        public int? ID { get; set; }
-    }
-
-    public class ToDoDateTime
-    {
-        public DateTime ToDoDueDateName { get; set; }
-    }
-
-    public class ToDoModel
-    {
-        public int? Id { get; set; }
-        public string ToDoDetails { get; set; }
-        public ToDoDateTime DateTime { get; set; }
-        public ToDoStatus Status { get; set; }
-    }
 
     public class QbEntity
     {
@@ -36,14 +21,60 @@ namespace ToDoCenter.Model
         public bool IsConverted { get; set; }
     }
 
+    public class ToDoEntityType
+    {
+        public QbEntity CurrentQbEntity { get; set; }
+    }
+
+    public class ToDoStatus
+    {
+        public int? ID { get; set; }
+        public string ToDoStatusName { get; set; }
+    }
+
+    public class ToDoDateTime
+    {
+        public DateTime ToDoFinalDueDate { get; set; }
+        public DateTime ToDoDueDateName { get; set; }
+    }
+
+    public class ToDoType
+    {
+        public int ID { get; set; }
+        public string ToDoTypeName { get; set; }
+    }
+
+    public class ToDoModel
+    {
+        public int? Id { get; set; }
+        public string ToDoDetails { get; set; }
+        public ToDoStatus Status { get; set; }
+        public ToDoDateTime DateTime { get; set; }
+        public ToDoEntityType EntityType { get; set; }
+        public ToDoType Type { get; set; }
+    }
+
+    /// <summary>The company file's to-dos and whether the names of their entities are loaded.</summary>
     public class ToDoRepository
     {
         public static ToDoRepository Instance { get; } = new ToDoRepository();
-        public string DbConnectionString { get; set; }
-        public string CompanyFile { get; private set; }
+
         public List<ToDoModel> ToDos { get; } = new List<ToDoModel>();
+
+        public bool IsQbEntitiesInitialized { get; private set; }
+
+        public string DbConnectionString { get; set; }
+
+        public string CompanyFile { get; private set; }
+
         public event EventHandler<ExecutedToDoCommandEventArgs> ToDoItemCommandExecuted;
+
         public event RoutedEventHandler LoadQbInformation;
+
+        public void PopulateQbEntities()
+        {
+            IsQbEntitiesInitialized = true;
+        }
 
         public string GetHapId() => "ToDoCenter";
 
@@ -77,19 +108,96 @@ namespace ToDoCenter.Commands
 
 namespace ToDoCenter.ViewModel
 {
-    /// <summary>The To-Do window's view model (the window is not run here).</summary>
     public class ToDoCenterViewModel
     {
-        public ToDoCenterViewModel(IntPtr parent) { Parent = parent; }
-        public IntPtr Parent { get; }
-        public int EditedToDoId { get; set; } = -1;
+        public ToDoCenterViewModel(IToDoRequest request, IntPtr parentWindow)
+        {
+            Request = request;
+            ParentWindow = parentWindow;
+        }
+
+        public IToDoRequest Request { get; }
+        public IntPtr ParentWindow { get; }
+    }
+
+    public static class ToDoCenterFactory
+    {
+        public static IToDoRequest GetToDoRequest() => new ToDoRequest();
+
+        public static ToDoCenterViewModel GetToDoViewModel(IToDoRequest request, IntPtr parentWindow)
+        {
+            return new ToDoCenterViewModel(request, parentWindow);
+        }
+    }
+
+    public interface IToDoRequest
+    {
+        void GetToDo(string entityType, int entityId);
+        void LaunchAddToDo(ToDoCenterViewModel viewModel);
+        void LaunchEditToDo(ToDoCenterViewModel viewModel, long toDoId);
+        ToDoModel CreateToDo(int toDoType, int toDoPriority, string description, DateTime dueDate, string richTextDescription);
+    }
+
+    /// <summary>The add and edit to-do requests made, in order ("add", "edit ID"); new to-dos go to the repository.</summary>
+    public class ToDoRequest : IToDoRequest
+    {
+        public List<string> Launched { get; } = new List<string>();
+
+        /// <summary>The entity whose to-dos the window would show.</summary>
+        public void GetToDo(string entityType, int entityId)
+        {
+            Launched.Add("entity " + entityType + " " + entityId);
+        }
+
+        public void LaunchAddToDo(ToDoCenterViewModel viewModel)
+        {
+            Launched.Add("add");
+        }
+
+        public void LaunchEditToDo(ToDoCenterViewModel viewModel, long toDoId)
+        {
+            Launched.Add("edit " + toDoId);
+        }
+
+        public ToDoModel CreateToDo(int toDoType, int toDoPriority, string description, DateTime dueDate, string richTextDescription)
+        {
+            var toDos = ToDoRepository.Instance.ToDos;
+            var toDo = new ToDoModel
+            {
+                Id = toDos.Select(t => t.Id ?? 0).DefaultIfEmpty(0).Max() + 1,
+                ToDoDetails = description,
+                Type = new ToDoType { ID = toDoType },
+                DateTime = new ToDoDateTime { ToDoDueDateName = dueDate },
+                Status = new ToDoStatus { ID = (int)ToDoStatusCode.Active },
+            };
+            toDos.Add(toDo);
+            return toDo;
+        }
     }
 }
 
 namespace ToDoCenter.DataAccess
 {
-    using ToDoCenter.Model;
-    using ToDoCenter.ViewModel;
+    public class QBEntityChangedArgs : EventArgs
+    {
+        public QbEntity QbEntity { get; set; }
+    }
+
+    public interface IQbEntityActionEvents
+    {
+        event EventHandler<QBEntityChangedArgs> QbEntityChanged;
+    }
+
+    /// <summary>Raises QbEntityChanged when the host reports a changed customer or vendor.</summary>
+    public class QbEntityActionEvents : IQbEntityActionEvents
+    {
+        public event EventHandler<QBEntityChangedArgs> QbEntityChanged;
+
+        public void RaiseQbEntityChanged(QbEntity entity)
+        {
+            QbEntityChanged?.Invoke(this, new QBEntityChangedArgs { QbEntity = entity });
+        }
+    }
 
     public class EntityLoadCommandEventArgs : EventArgs { }
 
@@ -109,8 +217,14 @@ namespace ToDoCenter.DataAccess
 
     public static class EntityFactory
     {
+        private static readonly QbEntityActionEvents Events = new QbEntityActionEvents();
         private static readonly Dictionary<string, EntityLoader> loaders = new Dictionary<string, EntityLoader>();
         internal static IEnumerable<EntityLoader> Loaders => loaders.Values;
+
+        public static IQbEntityActionEvents GetQbEntityActionEvents()
+        {
+            return Events;
+        }
 
         public static EntityLoader GetEntityLoader(string type)
         {
@@ -120,50 +234,6 @@ namespace ToDoCenter.DataAccess
                     loaders[type] = loader = new EntityLoader();
                 return loader;
             }
-        }
-    }
-
-    public interface IToDoRequest
-    {
-        void GetToDo(string entityType, int entityId);
-        void LaunchEditToDo(ToDoCenterViewModel viewModel, int toDoId);
-        void LaunchAddToDo(ToDoCenterViewModel viewModel);
-        ToDoModel CreateToDo(int toDoType, int toDoPriority, string description, DateTime dueDate, string richTextDescription);
-    }
-
-    public static class ToDoCenterFactory
-    {
-        public static IToDoRequest GetToDoRequest() => new ToDoRequest();
-        public static ToDoCenterViewModel GetToDoViewModel(IToDoRequest request, IntPtr parent) => new ToDoCenterViewModel(parent);
-    }
-
-    /// <summary>Works on the repository's to-dos; the To-Do window it would open is not run here.</summary>
-    internal class ToDoRequest : IToDoRequest
-    {
-        public string EntityType { get; private set; }
-        public int EntityId { get; private set; }
-
-        public void GetToDo(string entityType, int entityId)
-        {
-            EntityType = entityType;
-            EntityId = entityId;
-        }
-
-        public void LaunchEditToDo(ToDoCenterViewModel viewModel, int toDoId) => viewModel.EditedToDoId = toDoId;
-        public void LaunchAddToDo(ToDoCenterViewModel viewModel) => viewModel.EditedToDoId = 0;
-
-        public ToDoModel CreateToDo(int toDoType, int toDoPriority, string description, DateTime dueDate, string richTextDescription)
-        {
-            var toDos = ToDoRepository.Instance.ToDos;
-            var toDo = new ToDoModel
-            {
-                Id = toDos.Select(t => t.Id ?? 0).DefaultIfEmpty(0).Max() + 1,
-                ToDoDetails = description,
-                DateTime = new ToDoDateTime { ToDoDueDateName = dueDate },
-                Status = new ToDoStatus { ID = (int)ToDoStatusCode.Active },
-            };
-            toDos.Add(toDo);
-            return toDo;
         }
     }
 }
