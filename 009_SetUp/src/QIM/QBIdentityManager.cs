@@ -6,10 +6,10 @@ using SetUp.IPPCommonTypes;
 using SetUp.Utils;
 using System;
 using System.Xml;
-using Intuit.CynoRen.SyncServicesConfig;
+using OnBoardingServiceAccess.Utils;
 using System.Windows.Forms;
 
-using static Intuit.CynoRen.SyncServicesConfig.EnvConfig;
+using static OnBoardingServiceAccess.Utils.EnvConfig;
 
 namespace SetUp.QIM
 {

@@ -1,9 +1,8 @@
-using Intuit.CynoRen.SyncServicesConfig;
+using OnBoardingServiceAccess.Utils;
 using ManagedCommon.Utils.Tracing;
 using SetUp.IPPAPIs;
 using SetUp.IPPCommonTypes;
 using SetUp.Utils;
-using SetUp.Utils.Constants;
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -133,7 +132,7 @@ namespace SetUp.Windows
 
         private string m_EmailId = "";
 
-        private readonly string LEARN_SYNC_LINK = SyncServicesConfig.EnvConfig.Current[SyncService.QBSync_LearnMore].ToString();
+        private readonly string LEARN_SYNC_LINK = EnvConfig.Current[SyncService.QBSync_LearnMore].ToString();
 
         public string strCompanyFile;
 
@@ -781,7 +780,7 @@ namespace SetUp.Windows
         private void Label_MouseDown(object sender, MouseButtonEventArgs e)
         {
             //Send to forgot password screen here
-            SendToBrowers(SyncServicesConfig.EnvConfig.Current[SyncService.Directory_Anon_Resetpassword].ToString());
+            SendToBrowers(EnvConfig.Current[SyncService.Directory_Anon_Resetpassword].ToString());
             if (this.GetRetryCount() >= 1)
             {
                 m_ProxyQB.TrackLoginSync(CURRENT_TRACKING_WINDOW + " : ESIResetPassword");

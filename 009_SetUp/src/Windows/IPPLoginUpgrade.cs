@@ -14,7 +14,7 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Intuit.CynoRen.SyncServicesConfig;
+using OnBoardingServiceAccess.Utils;
 using IPPMessages;
 using ManagedCommon.Utils.Tracing;
 using NAAUTHTOOLLib;
@@ -27,7 +27,7 @@ using SetUp.Utils;
 
 namespace SetUp.Windows
 {
-	public class IPPLoginUpgrade : UserControl, IComponentConnector
+	public partial class IPPLoginUpgrade : UserControl, IComponentConnector
 	{
 		private IOnBoardingServiceAccessConsumer _onBoardingServiceAccessCons = null;
 
@@ -1733,7 +1733,7 @@ namespace SetUp.Windows
 				return;
 			}
 			this._contentLoaded = true;
-			Uri resourceLocator = new Uri("/IPPLogin;component/windows/upgrade/ipploginmainwinupgrade.xaml", UriKind.Relative);
+			Uri resourceLocator = new Uri("/SetUp;component/windows/upgrade/ipploginmainwinupgrade.xaml", UriKind.Relative);
 			Application.LoadComponent(this, resourceLocator);
 		}
 
