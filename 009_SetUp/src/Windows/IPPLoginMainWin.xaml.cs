@@ -1356,7 +1356,7 @@ namespace SetUp.Windows
             {
                 return false;
             }
-            Regex re = new Regex(@"^([a-zA-Z0-9._%+-s\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$"); 
+            Regex re = new Regex(@"^([a-zA-Z0-9._%+\-s\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$"); 
 
             return re.IsMatch(inputEmail);
         }

@@ -1276,7 +1276,7 @@ namespace SetUp.Windows
 			// The pattern requires a local part, an "@" and either a dotted domain or a bracketed
 			// numeric host, ending in a 2–4 letter or 1–3 digit label. A null or empty input
 			// returns false before the pattern runs.
-			Regex regex = new Regex("^([a-zA-Z0-9._%+-s\\-\\.]+)@((\\[[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.)|(([a-zA-Z0-9\\-]+\\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\\]?)$");
+			Regex regex = new Regex("^([a-zA-Z0-9._%+\\-s\\-\\.]+)@((\\[[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.)|(([a-zA-Z0-9\\-]+\\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\\]?)$");
 			return regex.IsMatch(inputEmail);
 		}
 
