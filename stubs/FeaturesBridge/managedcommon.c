@@ -1,13 +1,8 @@
-/* ManagedCommon (the program's common assembly): the host functions ManagedCommon.Utils.ProxyToQb calls. */
+/* Stand-in for the host functions that ManagedCommon's ProxyToQb calls in FeaturesBridge.DLL. */
 #include "featuresbridge.h"
-#include <stdlib.h>
-#include <string.h>
 
-/* The country of the product's edition (setting Country: US, CA, UK, ...). */
-int ProxyToQb_IsCountryCAUK(void)
+/* The host's locale code (0 US, 1 Canada, 2 UK): setting Locale, else 0. */
+int GetLocale(void)
 {
-    char *country = fb_setting("Country");
-    int caUK = country && (strcmp(country, "CA") == 0 || strcmp(country, "UK") == 0);
-    free(country);
-    return caUK;
+    return (int)fb_setting_long("Locale", 0);
 }

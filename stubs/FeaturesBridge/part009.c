@@ -13,16 +13,16 @@ static void log_text(const char *function, const uint16_t *text)
     free(utf8);
 }
 
-int ProxyToQB_IsAdminUser(void) { return flag("AdminUser"); }
-int ProxyToQB_IsSampleCompanyFile(void) { return flag("SampleCompanyFile"); }
-int ProxyToQB_IsSingleLicense(void) { return flag("SingleLicense"); }
-int ProxyToQB_IsSupportedSKUForEcosystem(void) { return flag("SupportedSKUForEcosystem"); }
-int ProxyToQB_CanShowIPPWindow(void) { return flag("IPPWindowEnabled"); }
-int ProxyToQB_UserHasMAS(void) { return flag("UserHasMAS"); }
-char *ProxyToQB_GetIndustryName(void) { return fb_setting("IndustryName"); }
-char *ProxyToQB_GetCompanyType(void) { return fb_setting("CompanyType"); }
-char *ProxyToQB_GetLegalAddress(void) { return fb_setting("LegalAddress"); }
-char *ProxyToQB_GetPhoneNumber(void) { return fb_setting("PhoneNumber"); }
+int ProxyToQB_IsAdminUser(void) { return flag("admin_user"); }
+int ProxyToQB_IsSampleCompanyFile(void) { return flag("sample_company_file"); }
+int ProxyToQB_IsSingleLicense(void) { return flag("single_license"); }
+int ProxyToQB_IsSupportedSKUForEcosystem(void) { return flag("sku_supported_for_ecosystem"); }
+int ProxyToQB_CanShowIPPWindow(void) { return flag("ipp_window_enabled"); }
+int ProxyToQB_UserHasMAS(void) { return flag("user_has_mas"); }
+char *ProxyToQB_GetIndustryName(void) { return fb_setting("industry_name"); }
+char *ProxyToQB_GetCompanyType(void) { return fb_setting("company_type"); }
+char *ProxyToQB_GetLegalAddress(void) { return fb_setting("legal_address"); }
+char *ProxyToQB_GetPhoneNumber(void) { return fb_setting("phone_number"); }
 
 void ProxyToQB_TrackLoginSync(const uint16_t *name) { log_text("TrackLoginSync", name); }
 void ProxyToQB_TrackFormObjEvent(uint64_t code) { fb_log("TrackFormObjEvent %llu", (unsigned long long)code); }
@@ -33,7 +33,7 @@ void ProxyToQB_SetIpnEmail(const uint16_t *email) { log_text("SetIpnEmail", emai
 void ProxyToQB_SetMerchantOrderID(const uint16_t *id) { log_text("SetMerchantOrderID", id); }
 void ProxyToQB_PAAFEventTracker(int event) { fb_log("PAAFEventTracker %d", event); }
 
-int IsDataSyncSetupComplete(void) { return flag("DataSyncSetupComplete"); }
+int IsDataSyncSetupComplete(void) { return flag("data_sync_setup_complete"); }
 void StartWorksLaunchBrowserModal(const uint16_t *url) { log_text("StartWorksLaunchBrowserModal", url); }
 
 void ESIUtility_ShowWarningMessage(const uint16_t *message) { log_text("ShowWarningMessage", message); }
