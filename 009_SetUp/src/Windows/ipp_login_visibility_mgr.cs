@@ -37,7 +37,7 @@ namespace SetUp.Windows
             TraceMessage.Info("DoSystemCheck called");
             // Short-circuit order: country, INI, SKU, single seat, config. After the first failure
             // the later checks do not run, so their flags keep earlier values and the last error
-            // names the first failing check. A country failure sets no error id. DoIPPCheck is not
+            // names the first failing check. DoIPPCheck is not
             // part of this chain.
             return DoCountryCheck() && DoINICheck() && DoSKUCheck() && DoSingleSeatCheck() && DoConfigCheck();
         }
@@ -163,11 +163,16 @@ namespace SetUp.Windows
         public bool DoCountryCheck()
         {
             // This local variable hides the field and is a different proxy type. A country
-            // reported as CA/UK makes the check fail, and no last error is set.
+            // reported as CA/UK makes the check fail.
             ManagedCommon.Utils.ProxyToQb m_ProxyToQB = new ManagedCommon.Utils.ProxyToQb();
             _bCountryReady = !(m_ProxyToQB.IsCountryCAUK());
 			
 			TraceMessage.Info("DoCountryCheck" + _bCountryReady.ToString());
+
+            if (!_bCountryReady)
+            {
+                IPPVisibilityManagerErrCodes.SetLastError(IPPVisibilityManagerErrCodes.ErrorId.CountryNotReady);
+            }
             
             return _bCountryReady;
         }
