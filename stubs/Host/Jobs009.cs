@@ -122,7 +122,8 @@ namespace Host
         {
             using (var syncManager = SyncManagerStandIn())
             {
-                var user = IdentityManager().GetIPPUserInfo();
+                IdentityManager().GetOauthTokens();
+                var user = QBIdentityManager.Instance.GetIPPUserInfo();
                 if (user != null)
                     syncManager.SyncUsers[args[0]] = user;
                 var name = IPPOperationMgr.GetSynUserName(args[0]);

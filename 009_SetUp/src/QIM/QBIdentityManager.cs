@@ -152,7 +152,8 @@ namespace SetUp.QIM
             // Read before CacheSyncParameters, so the names come from the record as it stood
             // before this login.
             QBIdentityManagerRecord oldUserRecord = this.m_QIMCache.GetRecord();
-            if (oldUserRecord != null && oldUserRecord.UserInfo != null)
+            if (oldUserRecord != null && oldUserRecord.UserInfo != null
+                && string.Equals(oldUserRecord.IPPUserID, userID, StringComparison.OrdinalIgnoreCase))
             {
                 // UserInfo maynot have been null, but the fields may be empty
                 firstName = oldUserRecord.UserInfo.FirstName;
