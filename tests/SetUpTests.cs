@@ -16,8 +16,9 @@ using Xunit;
 
 namespace Tests
 {
-    // The host's facts (FeaturesBridge settings), EnvConfig and the identity manager are one per process.
-    [Collection("EnvConfig")]
+    // The host's facts (FeaturesBridge settings), EnvConfig and the identity manager are one per process (the test
+    // collections run one after another: tests/xunit.runner.json).
+    [Collection("FeaturesBridge")]
     public class SetUpTests : IDisposable
     {
         private readonly SignInServer _server = new SignInServer();
