@@ -5,8 +5,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows;
 using System.Xml.Linq;
 using DataSyncUtils;
 using Intuit.CynoRen.SyncManagerServiceCommonTypes;
@@ -14,7 +12,6 @@ using OnBoardingServiceAccess.Utils;
 using SetUp.IPPAPIs;
 using SetUp.IPPCommonTypes;
 using SetUp.QIM;
-using SetUp.Utils;
 using SetUp.Windows;
 using StandIns;
 
@@ -145,42 +142,6 @@ namespace Host
             return string.Format("system checks: {0}\nservice: {1}\nshow button: {2}\nlast error: {3}\nsign-in required: {4} (without the admin test: {5})",
                 system, service, ready, IPPVisibilityManagerErrCodes.GetLastError(),
                 IPPVisibilityManager.IsIAMMandatory(), IPPVisibilityManager.IsIAMMandatory2());
-        }
-
-        [Job("signin-window", "[upgrade] MODE (the sign-in control, or its upgrade version, in the set-up window for the open file; MODE: a Constants.IPPLOGIN_MODE; WPF: Windows only)")]
-        private static string SignInWindow(string[] args)
-        {
-            UseSignInService();
-            string result = null;
-            var thread = new Thread(() =>
-            {
-                try { result = ShowSignInWindow(args[0] == "upgrade", args.Last()); }
-                catch (Exception ex) { result = ex.ToString(); }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            return result;
-        }
-
-        private static string ShowSignInWindow(bool upgrade, string modeName)
-        {
-            var mode = (Constants.IPPLOGIN_MODE)Enum.Parse(typeof(Constants.IPPLOGIN_MODE), modeName);
-            var window = new Window { Title = "Set up", Width = 480, Height = 580 };
-            if (upgrade)
-            {
-                var control = new IPPLoginUpgrade { strCompanyFile = HostSetting("company_file") ?? string.Empty };
-                window.Content = control;
-                control.SetDisplayMode(mode);
-            }
-            else
-            {
-                var control = new IPPLogin { strCompanyFile = HostSetting("company_file") ?? string.Empty };
-                window.Content = control;
-                control.SetDisplayMode(mode);
-            }
-            window.ShowDialog();
-            return Identity(QBIdentityManager.Instance.GetOauthTokens());
         }
     }
 }
