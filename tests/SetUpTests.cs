@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.ServiceModel.Configuration;
 using System.Xml.Linq;
 using DataSyncUtils;
+using Intuit.CynoRen.SyncManagerServiceCommonTypes;
 using OnBoardingServiceAccess.Utils;
 using SetUp.IPPAPIs;
 using SetUp.IPPCommonTypes;
@@ -132,6 +135,18 @@ namespace Tests
             operations.CreateIPPCompany("Acme", false);
             Assert.Single(_server.Companies);
             Assert.Equal(company.RealmId, IPPOperationMgr.GetRealmToBeUsed());
+        }
+
+        [Fact]
+        public void SyncUserIsTheOneTheSyncManagerHasForTheFile()
+        {
+            var address = ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0].Address.ToString();
+            using (var syncManager = new SyncManagerServer(address))
+            {
+                syncManager.SyncUsers["/files/acme.qbw"] = new IPPUserInfo("", false, "ann", "ann@example.com", "ann@example.com", "Lee", "Ann", "");
+                Assert.Equal("ann@example.com", IPPOperationMgr.GetSynUserName("/files/acme.qbw"));
+                Assert.Equal(string.Empty, IPPOperationMgr.GetSynUserName("/files/other.qbw"));
+            }
         }
 
         // The switches (EcoSystemEnableIn...) are read once per process: the host job shows them.
