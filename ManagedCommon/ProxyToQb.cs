@@ -15,5 +15,12 @@ namespace ManagedCommon.Utils
         {
             return NativeGetLocale();
         }
+
+        /// <summary>Whether the host is the Canadian or the UK edition.</summary>
+        public bool IsCountryCAUK()
+        {
+            int locale = GetLocale();
+            return locale == 1 || locale == 2;
+        }
     }
 }
