@@ -199,13 +199,13 @@ namespace OnBoardingServiceAccess.Consumer
 
     /// <summary>
     /// The list holds at most one account, because the response is parsed as a single master
-    /// account. A 404 gives an empty list, and so does any other failure. Callers cannot tell "no
-    /// account" from "request failed" by the result alone.
+    /// account. A 404 gives an empty list; any other failure gives null, as the class summary says,
+    /// so that callers do not take a failed request for "no account".
     /// </summary>
     override public List<MasterAccount> findAccounts()
     {
       string findAccountsUrl = FEATURESBRIDGE.LookupSBSSettingsFor("OnBoardingService.FindAccountsURL");
-      List<MasterAccount> masterAccountList = new List<MasterAccount>();
+      List<MasterAccount> masterAccountList = null;
       // A new tracking id is generated per call, so no two findAccounts requests share one.
       NameValueCollection params1 = new NameValueCollection
                 {
@@ -230,7 +230,7 @@ namespace OnBoardingServiceAccess.Consumer
           {
             // Returning here skips the parse below. On other errors the response stays empty, so
             // the Length check also skips parsing.
-            return masterAccountList;
+            return new List<MasterAccount>();
           }
           else
           {
@@ -251,7 +251,7 @@ namespace OnBoardingServiceAccess.Consumer
       // try and reaches the caller.
       if (response.Length > 0)
       {
-        masterAccountList.Add(ExtractMasterAccount(response));
+        masterAccountList = new List<MasterAccount> { ExtractMasterAccount(response) };
       }
       return masterAccountList;
     }
