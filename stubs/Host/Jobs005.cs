@@ -1,0 +1,100 @@
+// The host's part of 005's jobs (merchant on-boarding client): it points the host's service settings
+// (FeaturesBridge) at the merchant on-boarding stand-in, gets the client for the signed-in user as 009
+// does, calls it with the command line's input and prints what comes back as the service's XML.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Serialization;
+using OnBoardingServiceAccess.CDM;
+using OnBoardingServiceAccess.Consumer;
+using StandIns;
+
+namespace Host
+{
+    internal static partial class Program
+    {
+        private const string OnBoardingServer = "MERCHANT_ONBOARDING_URL";
+
+        /// <summary>Adds the on-boarding service URLs to the host's settings file.</summary>
+        private static void OnBoardingSettings()
+        {
+            var url = ServerUrl<MerchantOnBoardingServer>(OnBoardingServer);
+            var server = Environment.GetEnvironmentVariable(OnBoardingServer) == null ? null : url;
+            var lines = new MerchantOnBoardingServer.Urls(url).Settings();
+            HostSettings(lines);
+        }
+
+        private static IOnBoardingServiceAccessConsumer OnBoardingClient()
+        {
+            OnBoardingSettings();
+            return OnBoardingServiceAccessConsumerImpl.GetInstanceForNewCompany()
+                ?? throw new InvalidOperationException("no client: nobody is signed in");
+        }
+
+        private static string Xml<T>(T value)
+        {
+            if (value == null)
+                return "(none: the call failed)";
+            var writer = new StringWriter();
+            new XmlSerializer(typeof(T)).Serialize(writer, value);
+            return writer.ToString();
+        }
+
+        private static MerchantOrder NewOrder(string realmId, string company, string email, string firstName, string lastName)
+        {
+            return new MerchantOrder
+            {
+                RealmId = realmId,
+                AttachUserTypeSpecified = true,
+                AttachUserType = AttachUserType.Upgrador,
+                BusinessInfo = new BusinessInfo
+                {
+                    LegalName = company,
+                    DBA = company,
+                    BusinessEmail = new EmailAddress { Address = email },
+                    BusinessOwner = new List<BusinessOwner> { new BusinessOwner { FirstName = firstName, LastName = lastName } },
+                },
+            };
+        }
+
+        [Job("onboarding-serve", "(keeps a merchant on-boarding stand-in running; set " + OnBoardingServer + " to its URL)")]
+        private static string OnBoardingServe(string[] args) => Serve(new MerchantOnBoardingServer(), OnBoardingServer);
+
+        [Job("onboarding-client", "(the client for the signed-in user's tokens)")]
+        private static string OnBoardingClientJob(string[] args) => OnBoardingClient().GetType().FullName;
+
+        [Job("onboarding-recommend", "REALMID EMAIL")]
+        private static string OnBoardingRecommend(string[] args) => OnBoardingClient().Recommend(args[0], args[1]).ToString();
+
+        [Job("onboarding-accounts", "(the signed-in user's master accounts)")]
+        private static string OnBoardingAccounts(string[] args) => Xml(OnBoardingClient().findAccounts());
+
+        [Job("onboarding-account", "ACCOUNTID")]
+        private static string OnBoardingAccount(string[] args) => Xml(OnBoardingClient().FindAccountById(args[0]));
+
+        [Job("onboarding-order-create", "REALMID COMPANY EMAIL FIRSTNAME LASTNAME")]
+        private static string OnBoardingOrderCreate(string[] args) =>
+            Xml(OnBoardingClient().CreateMerchantOrder(NewOrder(args[0], args[1], args[2], args[3], args[4])));
+
+        [Job("onboarding-order-update", "ORDERID DBA PHONE (finds the order, changes its trading name and phone, sends it back)")]
+        private static string OnBoardingOrderUpdate(string[] args)
+        {
+            var client = OnBoardingClient();
+            var order = client.FindOrderById(args[0]);
+            order.BusinessInfo.DBA = args[1];
+            order.BusinessInfo.BusinessPhone.FreeFormNumber = args[2];
+            return Xml(client.UpdateMerchantOrder(order));
+        }
+
+        [Job("onboarding-order", "ORDERID")]
+        private static string OnBoardingOrder(string[] args) => Xml(OnBoardingClient().FindOrderById(args[0]));
+
+        [Job("onboarding-autologin", "REALMID (a new auto-login ticket for the signed-in user)")]
+        private static string OnBoardingAutoLogin(string[] args) => OnBoardingClient().GetAutoLogin(args[0]) ?? "(none)";
+
+        [Job("onboarding-autologin-recover", "REALMID (the last ticket issued)")]
+        private static string OnBoardingRecoverAutoLogin(string[] args) => OnBoardingClient().RecoverAutoLogin(args[0]) ?? "(none)";
+    }
+}
