@@ -17,13 +17,19 @@ namespace Host
     {
         private const string OnBoardingServer = "MERCHANT_ONBOARDING_URL";
 
-        /// <summary>Adds the on-boarding service URLs to the host's settings file.</summary>
+        /// <summary>
+        /// The host's settings with the on-boarding service's URLs first: a copy of the settings file that
+        /// FeaturesBridge reads from now on.
+        /// </summary>
         private static void OnBoardingSettings()
         {
-            var url = ServerUrl<MerchantOnBoardingServer>(OnBoardingServer);
-            var server = Environment.GetEnvironmentVariable(OnBoardingServer) == null ? null : url;
-            var lines = new MerchantOnBoardingServer.Urls(url).Settings();
-            HostSettings(lines);
+            var path = Environment.GetEnvironmentVariable("FEATURESBRIDGE_SETTINGS");
+            path = string.IsNullOrEmpty(path) ? "FeaturesBridge.settings" : path;
+            var settings = Path.GetTempFileName();
+            File.WriteAllLines(settings, MerchantOnBoardingServer.Settings(ServerUrl<MerchantOnBoardingServer>(OnBoardingServer))
+                .Concat(File.Exists(path) ? File.ReadAllLines(path) : new string[0]));
+            Environment.SetEnvironmentVariable("FEATURESBRIDGE_SETTINGS", settings);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => File.Delete(settings);
         }
 
         private static IOnBoardingServiceAccessConsumer OnBoardingClient()
@@ -96,5 +102,27 @@ namespace Host
 
         [Job("onboarding-autologin-recover", "REALMID (the last ticket issued)")]
         private static string OnBoardingRecoverAutoLogin(string[] args) => OnBoardingClient().RecoverAutoLogin(args[0]) ?? "(none)";
+
+        /// <summary>
+        /// 009's upgrade enrolment (IPPLoginUpgrade.FindAndCreateMerchantAccount): the WPF control does not
+        /// load under Mono, so the host follows its path: the client from the file loaded by name in the
+        /// host's folder, then recommend, find the user's accounts and, with none, create the order.
+        /// </summary>
+        [Job("onboarding-enrol", "REALMID COMPANY EMAIL FIRSTNAME LASTNAME (009's upgrade enrolment through the file it loads)")]
+        private static string OnBoardingEnrol(string[] args)
+        {
+            OnBoardingSettings();
+            var folder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            var type = Assembly.LoadFrom("OnBoardingServiceAccessImpl.dll").GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
+            Directory.SetCurrentDirectory(folder);
+            var client = (IOnBoardingServiceAccessConsumer)type.GetMethod("GetInstanceForNewCompany").Invoke(new object(), new object[0]);
+            if (!client.Recommend(args[0], args[2]))
+                return "not recommended: no order";
+            var accounts = client.findAccounts();
+            if (accounts == null || accounts.Count != 0)
+                return accounts == null ? "accounts unknown: no order" : "has accounts: no order\n" + Xml(accounts);
+            return Xml(client.CreateMerchantOrder(NewOrder(args[0], args[1], args[2], args[3], args[4])));
+        }
     }
 }

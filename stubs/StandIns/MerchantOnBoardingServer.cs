@@ -27,19 +27,19 @@ namespace StandIns
         public Dictionary<string, Account> Accounts { get; } = new Dictionary<string, Account>();
         public Dictionary<string, string> Tickets { get; } = new Dictionary<string, string>();
 
-        /// <summary>The host's service settings (key=value lines) that point the client at this server.</summary>
-        public string[] Settings()
+        /// <summary>The host's service settings (key=value lines) that point the client at the server at url.</summary>
+        public static string[] Settings(string url)
         {
             return new[]
             {
-                "OnBoardingService.FindAccountsURL=" + Url + "v1/accounts",
-                "OnBoardingService.FindAccountByIdURL=" + Url + "v1/accounts",
-                "OnBoardingService.CreateOrderURL=" + Url + "v1/orders",
-                "OnBoardingService.UpdateOrderURL=" + Url + "v1/orders",
-                "OnBoardingService.FindOrderByIdURL=" + Url + "v1/orders",
-                "PAAFService.RecommendPAAFServiceURL=" + Url + "paaf/v1/recommend",
-                "PAAFService.GetAutoLoginURL=" + Url + "paaf/v1/autologin",
-                "PAAFService.RecoverAutoLoginURL=" + Url + "paaf/v1/recoverlogin",
+                "OnBoardingService.FindAccountsURL=" + url + "v1/accounts",
+                "OnBoardingService.FindAccountByIdURL=" + url + "v1/accounts",
+                "OnBoardingService.CreateOrderURL=" + url + "v1/orders",
+                "OnBoardingService.UpdateOrderURL=" + url + "v1/orders",
+                "OnBoardingService.FindOrderByIdURL=" + url + "v1/orders",
+                "PAAFService.RecommendPAAFServiceURL=" + url + "paaf/v1/recommend",
+                "PAAFService.GetAutoLoginURL=" + url + "paaf/v1/autologin",
+                "PAAFService.RecoverAutoLoginURL=" + url + "paaf/v1/recoverlogin",
             };
         }
 
