@@ -14,7 +14,7 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Intuit.CynoRen.SyncServicesConfig;
+using OnBoardingServiceAccess.Utils;
 using IPPMessages;
 using ManagedCommon.Utils.Tracing;
 using NAAUTHTOOLLib;
@@ -27,7 +27,7 @@ using SetUp.Utils;
 
 namespace SetUp.Windows
 {
-	public class IPPLoginUpgrade : UserControl, IComponentConnector
+	public partial class IPPLoginUpgrade : UserControl, IComponentConnector
 	{
 		private IOnBoardingServiceAccessConsumer _onBoardingServiceAccessCons = null;
 
@@ -1276,7 +1276,7 @@ namespace SetUp.Windows
 			// The pattern requires a local part, an "@" and either a dotted domain or a bracketed
 			// numeric host, ending in a 2–4 letter or 1–3 digit label. A null or empty input
 			// returns false before the pattern runs.
-			Regex regex = new Regex("^([a-zA-Z0-9._%+-s\\-\\.]+)@((\\[[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.)|(([a-zA-Z0-9\\-]+\\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\\]?)$");
+			Regex regex = new Regex("^([a-zA-Z0-9._%+\\-s\\-\\.]+)@((\\[[0-9]{1,3}\\.[0-9]{1,3}\\.[0-9]{1,3}\\.)|(([a-zA-Z0-9\\-]+\\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\\]?)$");
 			return regex.IsMatch(inputEmail);
 		}
 
@@ -1733,7 +1733,7 @@ namespace SetUp.Windows
 				return;
 			}
 			this._contentLoaded = true;
-			Uri resourceLocator = new Uri("/IPPLogin;component/windows/upgrade/ipploginmainwinupgrade.xaml", UriKind.Relative);
+			Uri resourceLocator = new Uri("/SetUp;component/windows/upgrade/ipploginmainwinupgrade.xaml", UriKind.Relative);
 			Application.LoadComponent(this, resourceLocator);
 		}
 
