@@ -13,6 +13,7 @@ using ManagedCommon.Utils.Tracing;
 using OnBoardingServiceAccess.CDM;
 using OnBoardingServiceAccess.Utils;
 using SetUp.QIM;
+using SetUp.Utils;
 
 namespace OnBoardingServiceAccess.Consumer
 {
@@ -623,6 +624,7 @@ namespace OnBoardingServiceAccess.Consumer
       merchantOrder.MasterAccountId = merchantOrderResponseElementAndValueCollection[RESPONSENODE_MERCHANT_ORDER_MASTER_ACCOUNT_ID];
       merchantOrder.RealmId = merchantOrderResponseElementAndValueCollection[RESPONSENODE_MERCHANT_ORDER_REALM_ID];
       merchantOrder.AttachUserType = GetMerchantOrderAttachUserTypeEnumFromString(merchantOrderResponseElementAndValueCollection[RESPONSENODE_MERCHANT_ORDER_ATTACHUSERTYPE]);
+      merchantOrder.AttachUserTypeSpecified = true;
       merchantOrder.Status = GetMerchantOrderStatusEnumFromString(merchantOrderResponseElementAndValueCollection[RESPONSENODE_MERCHANT_ORDER_STATUS]);
       merchantOrder.OfferDetail = new OfferDetail();
       // The response's OfferId element is stored in OfferingProgramId.

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Xml.Serialization;
 using OnBoardingServiceAccess.CDM;
 using OnBoardingServiceAccess.Consumer;
 using StandIns;
@@ -35,17 +34,28 @@ namespace Host
         private static IOnBoardingServiceAccessConsumer OnBoardingClient()
         {
             OnBoardingSettings();
+            UseSignInService();
             return OnBoardingServiceAccessConsumerImpl.GetInstanceForNewCompany()
                 ?? throw new InvalidOperationException("no client: nobody is signed in");
         }
 
-        private static string Xml<T>(T value)
+        private static string Describe(MerchantOrder order)
         {
-            if (value == null)
-                return "(none: the call failed)";
-            var writer = new StringWriter();
-            new XmlSerializer(typeof(T)).Serialize(writer, value);
-            return writer.ToString();
+            if (order == null || order.Id == null)
+                return order == null ? "(none: the call failed)" : "no such order";
+            var info = order.BusinessInfo;
+            var owner = info.BusinessOwner.FirstOrDefault();
+            return string.Format("order {0}: {1}, {2}, realm {3}, master account {4}\n{5} (trading as {6}), {7}, phone {8}\nowner {9} {10}",
+                order.Id, order.Status, order.AttachUserType, order.RealmId, order.MasterAccountId, info.LegalName, info.DBA,
+                info.BusinessEmail.Address, info.BusinessPhone.FreeFormNumber, owner?.FirstName, owner?.LastName);
+        }
+
+        private static string Describe(MasterAccount account)
+        {
+            if (account == null || account.Id == null)
+                return account == null ? "(none: the call failed)" : "no such account";
+            return "account " + account.Id + ": " + string.Join("; ", account.SubscriptionService.Select(service =>
+                string.Format("{0} {1} {2}", service.ServiceType, service.AccountNumber, service.Status)));
         }
 
         private static MerchantOrder NewOrder(string realmId, string company, string email, string firstName, string lastName)
@@ -75,14 +85,18 @@ namespace Host
         private static string OnBoardingRecommend(string[] args) => OnBoardingClient().Recommend(args[0], args[1]).ToString();
 
         [Job("onboarding-accounts", "(the signed-in user's master accounts)")]
-        private static string OnBoardingAccounts(string[] args) => Xml(OnBoardingClient().findAccounts());
+        private static string OnBoardingAccounts(string[] args)
+        {
+            var accounts = OnBoardingClient().findAccounts();
+            return accounts == null ? "(none: the call failed)" : accounts.Count == 0 ? "no accounts" : string.Join("\n", accounts.Select(Describe));
+        }
 
         [Job("onboarding-account", "ACCOUNTID")]
-        private static string OnBoardingAccount(string[] args) => Xml(OnBoardingClient().FindAccountById(args[0]));
+        private static string OnBoardingAccount(string[] args) => Describe(OnBoardingClient().FindAccountById(args[0]));
 
         [Job("onboarding-order-create", "REALMID COMPANY EMAIL FIRSTNAME LASTNAME")]
         private static string OnBoardingOrderCreate(string[] args) =>
-            Xml(OnBoardingClient().CreateMerchantOrder(NewOrder(args[0], args[1], args[2], args[3], args[4])));
+            Describe(OnBoardingClient().CreateMerchantOrder(NewOrder(args[0], args[1], args[2], args[3], args[4])));
 
         [Job("onboarding-order-update", "ORDERID DBA PHONE (finds the order, changes its trading name and phone, sends it back)")]
         private static string OnBoardingOrderUpdate(string[] args)
@@ -91,11 +105,11 @@ namespace Host
             var order = client.FindOrderById(args[0]);
             order.BusinessInfo.DBA = args[1];
             order.BusinessInfo.BusinessPhone.FreeFormNumber = args[2];
-            return Xml(client.UpdateMerchantOrder(order));
+            return Describe(client.UpdateMerchantOrder(order));
         }
 
         [Job("onboarding-order", "ORDERID")]
-        private static string OnBoardingOrder(string[] args) => Xml(OnBoardingClient().FindOrderById(args[0]));
+        private static string OnBoardingOrder(string[] args) => Describe(OnBoardingClient().FindOrderById(args[0]));
 
         [Job("onboarding-autologin", "REALMID (a new auto-login ticket for the signed-in user)")]
         private static string OnBoardingAutoLogin(string[] args) => OnBoardingClient().GetAutoLogin(args[0]) ?? "(none)";
@@ -112,6 +126,7 @@ namespace Host
         private static string OnBoardingEnrol(string[] args)
         {
             OnBoardingSettings();
+            UseSignInService();
             var folder = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             var type = Assembly.LoadFrom("OnBoardingServiceAccessImpl.dll").GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
@@ -121,8 +136,8 @@ namespace Host
                 return "not recommended: no order";
             var accounts = client.findAccounts();
             if (accounts == null || accounts.Count != 0)
-                return accounts == null ? "accounts unknown: no order" : "has accounts: no order\n" + Xml(accounts);
-            return Xml(client.CreateMerchantOrder(NewOrder(args[0], args[1], args[2], args[3], args[4])));
+                return accounts == null ? "accounts unknown: no order" : "has accounts: no order";
+            return Describe(client.CreateMerchantOrder(NewOrder(args[0], args[1], args[2], args[3], args[4])));
         }
     }
 }

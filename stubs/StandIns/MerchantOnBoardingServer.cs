@@ -101,11 +101,13 @@ namespace StandIns
             return Review(order);
         }
 
-        /// <summary>The fields sent replace those held, but for the ones the service sets itself.</summary>
-        private XElement UpdateOrder(XElement order, XElement update)
+        /// <summary>The order sent replaces the one held, but for the fields the service sets itself.</summary>
+        private XElement UpdateOrder(XElement held, XElement update)
         {
-            foreach (var field in update.Elements().Where(f => !new[] { "Id", "Status", "MasterAccountId" }.Contains(f.Name.LocalName)).ToList())
-                Set(order, field.Name.LocalName, field);
+            var own = new[] { "Id", "Status", "MasterAccountId" };
+            var order = new XElement(Psd + "MerchantOrder", update.Elements().Where(f => !own.Contains(f.Name.LocalName)),
+                held.Elements().Where(f => own.Contains(f.Name.LocalName)));
+            Orders[Value(held, "Id")] = order;
             return Review(order);
         }
 
