@@ -120,7 +120,8 @@ namespace Host
         /// <summary>
         /// 009's upgrade enrolment (IPPLoginUpgrade.FindAndCreateMerchantAccount): the WPF control does not
         /// load under Mono, so the host follows its path: the client from the file loaded by name in the
-        /// host's folder, then recommend, find the user's accounts and, with none, create the order.
+        /// host's folder (none when that fails), then recommend, find the user's accounts and, with none,
+        /// create the order.
         /// </summary>
         [Job("onboarding-enrol", "REALMID COMPANY EMAIL FIRSTNAME LASTNAME (009's upgrade enrolment through the file it loads)")]
         private static string OnBoardingEnrol(string[] args)
@@ -128,10 +129,18 @@ namespace Host
             OnBoardingSettings();
             UseSignInService();
             var folder = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            var type = Assembly.LoadFrom("OnBoardingServiceAccessImpl.dll").GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
-            Directory.SetCurrentDirectory(folder);
-            var client = (IOnBoardingServiceAccessConsumer)type.GetMethod("GetInstanceForNewCompany").Invoke(new object(), new object[0]);
+            IOnBoardingServiceAccessConsumer client;
+            try
+            {
+                Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+                var type = Assembly.LoadFrom("OnBoardingServiceAccessImpl.dll").GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
+                Directory.SetCurrentDirectory(folder);
+                client = (IOnBoardingServiceAccessConsumer)type.GetMethod("GetInstanceForNewCompany").Invoke(new object(), new object[0]);
+            }
+            catch (Exception ex)
+            {
+                return "no client (" + (ex.InnerException ?? ex).Message + "): no order";
+            }
             if (!client.Recommend(args[0], args[2]))
                 return "not recommended: no order";
             var accounts = client.findAccounts();
