@@ -7,9 +7,7 @@ namespace LeftNavigationPane.EcoBox
     using ManagedCommon.BusienssObjects;
     using LeftNavigationPane.LeftPaneCommon;
     using LeftNavigationPane.LeftPaneCommon.ViewModel;
-    using LeftNavigationPane.ShowMeTheNumbers.Model;
 
-    using LeftNavigationPane.EcoBox.Model;
     using ManagedCommon.Utils;
 
     public interface IEcoBoxOperations

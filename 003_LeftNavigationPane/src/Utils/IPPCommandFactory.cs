@@ -1,6 +1,5 @@
 using System.Web;
 using ManagedCommon.Constants;
-using ManagedCommon.DataAccess;
 
 
 namespace LeftNavigationPane.Utils

@@ -33,7 +33,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
             }
             catch (ArgumentNullException argEx)
             {
-                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree." + uniqueID, new object[0]) + argEx);
+                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree.", uniqueID) + argEx);
                 return null;
             }
             // Count() followed by ElementAt(0) runs the Where filter twice. Either call returns
@@ -64,7 +64,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
             }
             catch (ArgumentNullException argEx)
             {
-                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree." + uniqueID, new object[0]) + argEx);
+                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree.", uniqueID) + argEx);
                 return null;
             }
             if (transactionTypeModelCol != null && transactionTypeModelCol.Count() > 0)
@@ -90,7 +90,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
             }
             catch (ArgumentNullException argEx)
             {
-                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree." + uniqueID, new object[0]) + argEx);
+                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree.", uniqueID) + argEx);
                 return null;
             }
             if (transactionDataModelCol != null && transactionDataModelCol.Count() > 0)
@@ -419,7 +419,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
 
         /// <summary>
         /// Throws when the item is not in the tree. Callers check that it exists before calling
-        /// this. This method always returns false.
+        /// this. It returns true once the leaf is updated.
         /// </summary>
         public bool UpdateDueTxn(INodeData aNode)
         {
@@ -451,6 +451,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
 
             //Sort according to changed value
             SortObservableCollection(parentNode.Children, sortDescending);
+            isRecordChanged = true;
             TraceMessage.Debug("UpdateDueTxn ends...");
             return isRecordChanged;
         }

@@ -8,7 +8,6 @@ using System.Threading;
 using LeftNavigationPane.LeftPaneCommon.ViewModel;
 using ManagedCommon.Utils;
 using ManagedCommon.Utils.Tracing;
-using LeadCenter.ToDo.DataAccess;
 using System.Windows.Threading;
 using LeftNavigationPane.MyApplications.Model;
 using LeftNavigationPane.MyApplications.ViewModel;

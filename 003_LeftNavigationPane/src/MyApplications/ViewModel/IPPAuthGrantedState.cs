@@ -1,6 +1,5 @@
 using LeftNavigationPane.MyApplications.Model;
 using LeftNavigationPane.Utils;
-using LeftNavigationPane.WidgetLaunchPad.ViewModels;
 using ManagedCommon.Utils;
 using ManagedCommon.Utils.Tracing;
 using SetUp.Utils;

@@ -42,5 +42,25 @@ namespace LeftNavigationPane.MyApplications.ViewModel
         public static string _NumberOfItems = "NumberOfItems";
         public static string _CreditCardSaleNumTxn = "CreditCardSaleNumTxn";
         public static string _CreditCardSaleMonthlyAverage = "CreditCardSaleMonthlyAverage";
+
+        //Slots of the metadata fields in DashboardRequest.DataForAppRecommendation
+        public static int _DataForAppRecommendation = 12;
+        public static int _DataForAppRecommendation_ApplicationEdition = 0;
+        public static int _DataForAppRecommendation_FirstInstall = 1;
+        public static int _DataForAppRecommendation_Customers = 2;
+        public static int _DataForAppRecommendation_Employees = 3;
+        public static int _DataForAppRecommendation_Vendors = 4;
+        public static int _DataForAppRecommendation_Industry = 5;
+        public static int _DataForAppRecommendation_Inventory = 6;
+        public static int _DataForAppRecommendation_Estimate = 7;
+        public static int _DataForAppRecommendation_IsSyncEnabled = 8;
+        public static int _DataForAppRecommendation_NumberOfItems = 9;
+        public static int _DataForAppRecommendation_CreditCardSaleNumTxn = 10;
+        public static int _DataForAppRecommendation_CreditCardSaleMonthlyAverage = 11;
+
+        //Host marketing (ACE) variables read for the metadata fields
+        public static string _MarketingDataNumberOfItems = "MarketingDataNumberOfItems";
+        public static string _PaymentServicesCreditCardSaleNumTxn = "PaymentServicesCreditCardSaleNumTxn";
+        public static string _PaymentServicesCreditCardSaleMonthlyAverage = "PaymentServicesCreditCardSaleMonthlyAverage";
     }
 }

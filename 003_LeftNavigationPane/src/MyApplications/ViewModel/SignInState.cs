@@ -6,13 +6,11 @@ using SetUp.Utils;
 
 using LeftNavigationPane.MyApplications.Model;
 using LeftNavigationPane.QBShortCuts.Model;
-using LeftNavigationPane.QBShortCuts.ViewModel;
 using LeftNavigationPane.Utils;
 
 using System;
 using System.Windows;
 using System.Windows.Threading;
-using LeftNavigationPane.WidgetIPPApps.ViewModels;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Web;
@@ -22,7 +20,6 @@ using LeftNavigationPane.MyApplications.View;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Timers;
-using LeftNavigationPane.WidgetLaunchPad.ViewModels;
 
 
 namespace LeftNavigationPane.MyApplications.ViewModel

@@ -1,5 +1,4 @@
 using ManagedCommon.Commands;
-using ManagedCommon.ProxyToQM;
 using ManagedCommon.Utils;
 using ManagedCommon.Utils.Tracing;
 using System;
@@ -14,7 +13,6 @@ using LeftNavigationPane.MyApplications.Model;
 using LeftNavigationPane.MyApplications.View;
 using LeftNavigationPane.QBShortCuts.Model;
 using LeftNavigationPane.Utils;
-using LeftNavigationPane.ViewAndViewModel;
 
 namespace LeftNavigationPane.MyApplications.ViewModel
 {
@@ -331,7 +329,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                         {
                             // The data protection QB command is handled locally, with no sign-in
                             // call, only when the feature is enabled.
-                            if (appInfo.UrlLaunchType == LaunchType.QBCMD && appInfo.AppName.Contains("Intuit Data Protect") && FEATUREBRIDGE.IsIDPEnabled())
+                            if (appInfo.UrlLaunchType == LaunchType.QBCMD && appInfo.AppName.Contains("Intuit Data Protect") && FEATURESBRIDGE.IsIDPEnabled())
                             {
                                 HandleQBCommandCase(appInfo, SessionAppContext.AppLaunch);
                             }

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using ManagedCommon.Constants;
-using LeftNavigationPane.QBShortCuts.ViewModel;
 using System.Windows.Input;
 using ManagedCommon.Utils;
 using LeftNavigationPane.Utils;

@@ -7,7 +7,6 @@ using LeftNavigationPane.LeftPaneCommon;
 using LeftNavigationPane.LeftPaneCommon.ViewModel;
 using LeftNavigationPane.Reports.Model;
 using System.Resources;
-using ManagedCommon.Utils.LocalizationResource;
 using ManagedCommon.Constants;
 
 

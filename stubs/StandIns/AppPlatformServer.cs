@@ -1,0 +1,149 @@
+// Stand-in for the online app platform that 003's My Apps pane talks to (the app list, launch
+// tokens, the hydrate page the host's browser opens, and usage tracking). It keeps the apps on
+// offer and each user's subscriptions in memory; a user is known by the opaque token the pane
+// sends in the xoauth_opaque_token header. Paths: apps (POST the DashboardRequest), token (GET),
+// hydrate?token= (GET), track (POST).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Xml.Linq;
+
+namespace StandIns
+{
+    public class AppPlatformServer : StandInServer
+    {
+        private static readonly XNamespace Ns = "http://quickbooks.intuit.com/api/v1";
+
+        public class App
+        {
+            public string MasterAppId, AppName, LaunchType = "INTERNAL_BROWSER", Command;
+            public bool KickStarter;
+        }
+
+        public class Subscription
+        {
+            public App App;
+            public string AppId, RealmId;
+        }
+
+        /// <summary>The apps on offer.</summary>
+        public List<App> Catalogue { get; } = new List<App>();
+
+        /// <summary>Each user's subscribed apps, by opaque token.</summary>
+        public Dictionary<string, List<Subscription>> Subscriptions { get; } = new Dictionary<string, List<Subscription>>();
+
+        /// <summary>The tokens given out: what each was asked for (its query values, any case, and the user).</summary>
+        public Dictionary<string, Dictionary<string, string>> Tokens { get; } = new Dictionary<string, Dictionary<string, string>>();
+
+        /// <summary>The usage events posted to track, as sent.</summary>
+        public List<string> Tracked { get; } = new List<string>();
+
+        /// <summary>Subscribes the user to a catalogue app; realmId empty until it is activated for a company.</summary>
+        public void Subscribe(string opaqueToken, string masterAppId, string realmId)
+        {
+            var subscriptions = Apps(opaqueToken);
+            subscriptions.Add(new Subscription
+            {
+                App = Catalogue.First(a => a.MasterAppId == masterAppId),
+                AppId = masterAppId + "-" + (subscriptions.Count + 1),
+                RealmId = realmId
+            });
+        }
+
+        private List<Subscription> Apps(string opaqueToken)
+        {
+            if (!Subscriptions.TryGetValue(opaqueToken, out var list))
+                Subscriptions[opaqueToken] = list = new List<Subscription>();
+            return list;
+        }
+
+        protected override void Handle(HttpListenerContext context)
+        {
+            var request = context.Request;
+            var user = request.Headers["xoauth_opaque_token"];
+            switch (request.HttpMethod + " " + request.Url.AbsolutePath.Trim('/'))
+            {
+                case "POST apps":
+                    Reply(context, 200, AppList(user, XDocument.Parse(ReadBody(request)).Root));
+                    break;
+                case "GET token":
+                    if (string.IsNullOrEmpty(user))
+                    {
+                        Reply(context, 401, "no user", "text/plain");
+                        return;
+                    }
+                    var token = Guid.NewGuid().ToString("N");
+                    var asked = request.QueryString.AllKeys.ToDictionary(k => k, k => request.QueryString[k], StringComparer.OrdinalIgnoreCase);
+                    asked["user"] = user;
+                    Tokens[token] = asked;
+                    Reply(context, 200, new XElement(Ns + "TokenResponse", new XElement(Ns + "Token", token)).ToString());
+                    break;
+                case "GET hydrate":
+                    Hydrate(context, request.QueryString["token"]);
+                    break;
+                case "POST track":
+                    Tracked.Add(ReadBody(request));
+                    Reply(context, 200, "ok", "text/plain");
+                    break;
+                default:
+                    Reply(context, 404, "unknown " + request.Url.AbsolutePath, "text/plain");
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The user's subscribed apps (with the company they are activated for, if any) and the
+        /// apps on offer they lack; ErrorCode 1 when no user is named.
+        /// </summary>
+        private string AppList(string user, XElement dashboardRequest)
+        {
+            if (string.IsNullOrEmpty(user) || dashboardRequest.Name != Ns + "DashboardRequest")
+                return new XElement(Ns + "DashboardResponse", new XElement(Ns + "ErrorCode", 1)).ToString();
+            var realm = (string)dashboardRequest.Element(Ns + "RealmId") ?? string.Empty;
+            var subscribed = Apps(user);
+            return new XElement(Ns + "DashboardResponse",
+                new XElement(Ns + "ErrorCode", 0),
+                new XElement(Ns + "SubscribedAndKickStarterApplications", subscribed.Select(s =>
+                    Info(s.App, s.AppId, s.RealmId == realm ? realm : string.Empty))),
+                new XElement(Ns + "RecommendedApplications", Catalogue
+                    .Where(a => subscribed.All(s => s.App != a)).Select(a => Info(a, string.Empty, string.Empty)))).ToString();
+        }
+
+        private static XElement Info(App app, string appId, string realmId)
+        {
+            return new XElement(Ns + "ApplicationInfo",
+                new XElement(Ns + "MasterAppId", app.MasterAppId),
+                new XElement(Ns + "AppId", appId),
+                new XElement(Ns + "AppName", app.AppName),
+                new XElement(Ns + "RealmId", realmId),
+                new XElement(Ns + "KickStarterApp", app.KickStarter ? "true" : "false"),
+                new XElement(Ns + "UrlLaunchType", app.LaunchType),
+                new XElement(Ns + "ApplicationProperties", app.Command == null ? null :
+                    new XElement(Ns + "Property", new XElement(Ns + "Name", "COMMAND"), new XElement(Ns + "Value", app.Command))));
+        }
+
+        /// <summary>
+        /// The page a token opens: a purchase subscribes the user to the app, an activation or
+        /// launch with a realm activates the user's app for that company.
+        /// </summary>
+        private void Hydrate(HttpListenerContext context, string token)
+        {
+            if (token == null || !Tokens.TryGetValue(token, out var asked))
+            {
+                Reply(context, 404, "unknown token", "text/plain");
+                return;
+            }
+            Tokens.Remove(token);
+            asked.TryGetValue("appContext", out var appContext);
+            asked.TryGetValue("masterAppId", out var masterAppId);
+            asked.TryGetValue("realmId", out var realmId);
+            var mine = Apps(asked["user"]).FirstOrDefault(s => s.App.MasterAppId == masterAppId);
+            if (appContext == "AppPurchase" && mine == null && Catalogue.Any(a => a.MasterAppId == masterAppId))
+                Subscribe(asked["user"], masterAppId, realmId);
+            else if ((appContext == "AppActivation" || appContext == "AppLaunch") && mine != null && !string.IsNullOrEmpty(realmId))
+                mine.RealmId = realmId;
+            Reply(context, 200, appContext + " " + masterAppId, "text/plain");
+        }
+    }
+}
