@@ -30,7 +30,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
         public event EventHandler<EventArgs> DateHasChanged;
         public event EventHandler<EventArgs> ConflictResolutionToolEventHandler;
 
-        public ObservableCollectionEx<TransactionStateModel> TxnStates { get; private set; }
+        public ObservableCollectionEx<TransactionStateModel> TxnStates { get; private set; } = new ObservableCollectionEx<TransactionStateModel>();
 
         /// <summary>Today as the host last set it, yyyy-MM-dd.</summary>
         public string DateToday { get; private set; } = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
@@ -91,7 +91,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
 
         public void Cleanup()
         {
-            TxnStates = null;
+            TxnStates.Clear();
             IsDoTodayDataLoaded = false;
         }
 

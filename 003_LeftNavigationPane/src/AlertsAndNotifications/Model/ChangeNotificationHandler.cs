@@ -33,7 +33,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
             }
             catch (ArgumentNullException argEx)
             {
-                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree.", uniqueID) + argEx);
+                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree." + uniqueID, new object[0]) + argEx);
                 return null;
             }
             // Count() followed by ElementAt(0) runs the Where filter twice. Either call returns
@@ -64,7 +64,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
             }
             catch (ArgumentNullException argEx)
             {
-                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree.", uniqueID) + argEx);
+                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree." + uniqueID, new object[0]) + argEx);
                 return null;
             }
             if (transactionTypeModelCol != null && transactionTypeModelCol.Count() > 0)
@@ -90,7 +90,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
             }
             catch (ArgumentNullException argEx)
             {
-                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree.", uniqueID) + argEx);
+                TraceMessage.Error(string.Format("Exception while finding {0} node in the tree." + uniqueID, new object[0]) + argEx);
                 return null;
             }
             if (transactionDataModelCol != null && transactionDataModelCol.Count() > 0)

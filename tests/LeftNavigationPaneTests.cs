@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Linq;
+using LeftNavigationPane.AlertsAndNotifications.Model;
+using LeftNavigationPane.LeftPaneCommon.Model;
+using LeftNavigationPane.Reports.Model;
+using LeftNavigationPane.Reports.ViewModel;
+using LeftNavigationPane.Utils;
+using ToDoCenter.Model;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Tests that read or write the FeaturesBridge stand-in's settings and log.</summary>
+    [CollectionDefinition("FeaturesBridge", DisableParallelization = true)]
+    public class FeaturesBridgeCollection
+    {
+    }
+
+    [Collection("FeaturesBridge")]
+    public class LeftNavigationPaneTests : IDisposable
+    {
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly AlertsAndNotificationsPaneModel _model = AlertsAndNotificationsFactory.GetAlertsAndNotificationsPaneModel();
+
+        public LeftNavigationPaneTests()
+        {
+            Environment.SetEnvironmentVariable("FEATURESBRIDGE_SETTINGS", Path.Combine(_dir, "settings"));
+            Environment.SetEnvironmentVariable("FEATURESBRIDGE_LOG", Path.Combine(_dir, "log"));
+            Settings();
+            ToDoRepository.Instance.ToDos.Clear();
+            _model.Cleanup();
+            _model.Initialize();
+            _model.SetDateToday("12/14/2026 09:30");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        private void Settings(params string[] lines)
+        {
+            File.WriteAllLines(Path.Combine(_dir, "settings"), lines);
+        }
+
+        private string Log()
+        {
+            var log = Path.Combine(_dir, "log");
+            return File.Exists(log) ? File.ReadAllText(log) : string.Empty;
+        }
+
+        private static QBTransaction Invoice(string id, decimal balance, string due = "2026-12-14", QBTransactionTYPE type = QBTransactionTYPE.INVOICE)
+        {
+            return new QBTransaction { TxnType = type, QBUniqueID = id, FullName = "Customer " + id, BalanceRemaining = balance, DueDateStr = due };
+        }
+
+        private TreeViewItemModel Node(TransactionStateType state, string type)
+        {
+            return _model.TxnStates.Single(s => s.UniqueID == state.ToString()).Children.SingleOrDefault(c => c.UniqueID == type);
+        }
+
+        private string[] Leaves(string type)
+        {
+            return Node(TransactionStateType.DueTransactions, type)?.Children.Select(c => c.UniqueID).ToArray();
+        }
+
+        [Fact]
+        public void DueTransactionsAreAddedSortedUpdatedAndRemoved()
+        {
+            Assert.True(_model.Add(Invoice("1", 5)));
+            Assert.True(_model.Add(Invoice("2", 50)));
+            Assert.True(_model.Add(Invoice("3", 20)));
+            Assert.True(_model.Add(Invoice("9", 500, type: QBTransactionTYPE.BILL)));
+            Assert.Equal(new[] { "2", "3", "1" }, Leaves("INVOICE"));
+            Assert.Equal("TRANSACTIONS DUE (4)", _model.TxnStates[0].Title);
+
+            Assert.True(_model.Update(Invoice("1", 100)));
+            Assert.Equal(new[] { "1", "2", "3" }, Leaves("INVOICE"));
+            Assert.True(_model.Update(Invoice("2", 0)));
+            Assert.True(_model.Update(Invoice("3", 20, "2026-12-15")));
+            Assert.Equal(new[] { "1" }, Leaves("INVOICE"));
+
+            Assert.True(_model.Delete(Invoice("1", 100)));
+            Assert.Null(Node(TransactionStateType.DueTransactions, "INVOICE"));
+            Assert.False(_model.Delete(Invoice("1", 100)));
+            Assert.Equal("TRANSACTIONS DUE (1)", _model.TxnStates[0].Title);
+        }
+
+        [Fact]
+        public void OnlyTransactionsDueTodayWithABalanceAreAdded()
+        {
+            Assert.False(_model.Add(Invoice("1", 0)));
+            Assert.False(_model.Add(Invoice("2", 10, "2026-12-15")));
+            Assert.Null(Leaves("INVOICE"));
+            Assert.True(_model.Update(Invoice("2", 10, "2026-12-14")));
+            Assert.Equal(new[] { "2" }, Leaves("INVOICE"));
+        }
+
+        [Fact]
+        public void ActiveToDosDueTodayAreLoadedOnceAndOpenInTheToDoCenter()
+        {
+            ToDoModel ToDo(long id, string status, int day) => new ToDoModel
+            {
+                Id = id, ToDoDetails = "Call  Bob\nback", Status = new ToDoStatus { ToDoStatusName = status },
+                DateTime = new ToDoDateTime { ToDoFinalDueDate = new DateTime(2026, 12, day, 10 - (int)id, 0, 0) },
+                Type = new ToDoType { ID = 1, ToDoTypeName = "Call" },
+                EntityType = new ToDoEntityType { CurrentQbEntity = new QbEntity { QbEntityName = "Acme" } }
+            };
+            ToDoRepository.Instance.ToDos.AddRange(new[] { ToDo(1, "Active", 14), ToDo(2, "Active", 14), ToDo(3, "Active", 13), ToDo(4, "Done", 14) });
+            _model.LoadData();
+            _model.LoadData();
+
+            var call = Node(TransactionStateType.ToDo, "CALL");
+            Assert.Equal(new[] { "2", "1" }, call.Children.Select(c => c.UniqueID));
+            Assert.Equal("Acme : Call Bob back", call.Children[0].Name);
+            Assert.True(ToDoRepository.Instance.IsQbEntitiesInitialized);
+
+            call.Children[0].LauchTransactionCommand.Execute(null);
+            Assert.Equal(new[] { "edit 2" }, _model.ToDoRequest.Launched);
+        }
+
+        [Fact]
+        public void ADueTransactionOpensItsFormInTheHost()
+        {
+            _model.Add(Invoice("41", 10));
+            _model.Add(Invoice("42", 10, type: QBTransactionTYPE.BILL));
+            Node(TransactionStateType.DueTransactions, "INVOICE").Children[0].LauchTransactionCommand.Execute(null);
+            Node(TransactionStateType.DueTransactions, "BILL").Children[0].LauchTransactionCommand.Execute(null);
+            Assert.Equal("ExecQBCommand qbw:invoice?MasterRecordNumber=41\nExecQBCommand qbw:bill?MasterRecordNumber=42\n", Log());
+        }
+
+        [Fact]
+        public void TodaysDateFromTheHostReplacesTheOldOne()
+        {
+            int changes = 0;
+            _model.DateHasChanged += (s, e) => changes++;
+            Assert.False(_model.SetDateToday("not a date"));
+            Assert.True(_model.SetDateToday("2026-12-14"));
+            Assert.True(_model.SetDateToday("12/15/2026 00:01"));
+            Assert.Equal("2026-12-15", _model.DateToday);
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void FavouriteReportsOpenAsStandardOrMemorized()
+        {
+            Settings("Country=UK", "Locale=2");
+            var operations = ReportsPanefactory.GetQBFavoriteReportsOperations();
+            var model = (ReportsPaneModel)operations;
+            operations.RemoveAll();
+            Assert.True(model.IsBannerVisible);
+            operations.Add(new ReportItem { ReportId = "12", Title = "Profit", IsIndustry = true });
+            operations.Add(new ReportItem { ReportId = "7", Title = "Mine", IsMemorized = true });
+            Assert.False(model.IsBannerVisible);
+
+            var pane = new ReportsPaneViewModel(model);
+            Assert.Equal("Run Favourite Reports | Customise Reports | Report Centre", pane.ItemName + " | " + pane.LinkText + " | " + pane.ReportCentreText);
+            foreach (var report in model.FavoriteReportsList)
+                report.ExecuteQBCommand.Execute(null);
+            pane.LaunchCustomizeReportsPane.Execute("ReportCenter");
+            pane.LaunchCustomizeReportsPane.Execute("ReportCustomize");
+            Assert.Equal("DisplayQBReport 12 1\nDisplayQBReport 7 0\nExecQBCommand qbw:ReportNavigator\nLaunchAddFavoriteReports\n", Log());
+
+            Settings("Country=US", "Locale=0");
+            pane = new ReportsPaneViewModel(model);
+            Assert.Equal("Run Favorite Reports | Customize Reports | Report Center", pane.ItemName + " | " + pane.LinkText + " | " + pane.ReportCentreText);
+        }
+
+        [Fact]
+        public void UsageEventsReachTheHost()
+        {
+            Tracking.TrackEvent(Constants.TrackingCode.LeftNav_MyApplicationsPaneLoaded);
+            Assert.Equal("TrackFormObjEvent 2\n", Log());
+        }
+    }
+}
