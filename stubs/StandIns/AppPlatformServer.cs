@@ -1,8 +1,8 @@
 // Stand-in for the online app platform that 003's My Apps pane talks to (the app list, launch
 // tokens, the hydrate page the host's browser opens, and usage tracking). It keeps the apps on
 // offer and each user's subscriptions in memory; a user is known by the opaque token the pane
-// sends in the xoauth_opaque_token header. Paths: apps (POST the DashboardRequest), token (GET),
-// hydrate?token= (GET), track (POST).
+// sends in the xoauth_opaque_token header. Paths under myapps/v1/: apps (POST the DashboardRequest),
+// token (GET), hydrate?token= (GET), track (POST).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -62,7 +62,7 @@ namespace StandIns
         {
             var request = context.Request;
             var user = request.Headers["xoauth_opaque_token"];
-            switch (request.HttpMethod + " " + request.Url.AbsolutePath.Trim('/'))
+            switch (request.HttpMethod + " " + request.Url.AbsolutePath.Trim('/').Replace("myapps/v1/", string.Empty))
             {
                 case "POST apps":
                     Reply(context, 200, AppList(user, XDocument.Parse(ReadBody(request)).Root));

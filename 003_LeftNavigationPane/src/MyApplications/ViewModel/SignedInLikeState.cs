@@ -10,7 +10,7 @@ using System.Windows.Input;
 using System.Xml;
 using System.IO;
 
-using Intuit.CynoRen.SyncServicesConfig;
+using OnBoardingServiceAccess.Utils;
 using LeftNavigationPane.MyApplications.Model;
 using ManagedCommon.Commands;
 using ManagedCommon.Utils;
