@@ -173,5 +173,28 @@ namespace Tests
             Tracking.TrackEvent(Constants.TrackingCode.LeftNav_MyApplicationsPaneLoaded);
             Assert.Equal("TrackFormObjEvent 2\n", Log());
         }
+
+        [Fact]
+        public void HostCommandParametersAreReadOnceAndPassedBackEncoded()
+        {
+            var data = new IPPCommandData("context=appLaunch&urllaunchtype=qbcmd&qbcmd=qbw%3Afoo&forceauth=True" +
+                "&url=%22(https%3A%2F%2Fh%2Fp%3Fq%3Da%252Bb)%22&note=x%20y&realmId=1");
+            Assert.Equal(Context.AppLaunch, data.m_context);
+            Assert.Equal(LaunchType.QBCMD, data.m_urlLaunchType);
+            Assert.False(data.m_forceauth);
+            Assert.Equal("https://h/p?q=a%2Bb", data.m_strAppUrl);
+
+            data.AddParam("realmId", "2");
+            var request = data.GetTokenRequest("qbw:foo?a=1");
+            Assert.StartsWith("qbw:foo?a=1&", request);
+            var query = request.Substring(request.IndexOf('?') + 1).Split('&').OrderBy(p => p);
+            Assert.Equal(new[] { "a=1", "note=x+y", "realmid=2" }, query);
+
+            var other = new IPPCommandData("context=Unknown&forceauth=true");
+            Assert.Equal(Context.UserDefined, other.m_context);
+            Assert.Equal(LaunchType.EXTERNAL_BROWSER, other.m_urlLaunchType);
+            Assert.True(other.m_forceauth);
+            Assert.Equal("qbw:foo", other.GetTokenRequest("qbw:foo"));
+        }
     }
 }

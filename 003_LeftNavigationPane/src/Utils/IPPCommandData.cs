@@ -71,9 +71,9 @@ namespace LeftNavigationPane.Utils
 
         public void AddParam(string key, string value)
         {
-            // StringDictionary stores keys in lower case and throws when a key is already present,
-            // so adding an existing key fails.
-            m_dictPassbackParams.Add(key, value);
+            // StringDictionary stores keys in lower case; a key already present gets the new
+            // value.
+            m_dictPassbackParams[key] = value;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace LeftNavigationPane.Utils
                     }
                     comBuilder.AppendFormat("{0}={1}", strKey,
                                             HttpUtility.UrlEncode(
-                                                m_dictPassbackParams[strKey]).Replace("+", "%2B"));
+                                                m_dictPassbackParams[strKey]));
                     i++;
                 }
             }
@@ -119,9 +119,9 @@ namespace LeftNavigationPane.Utils
             var val = paramsDictionary.GetValues(key);
             if (val != null && val.Count() > 0)
             {
-                // Surrounding quotes, spaces and parentheses are removed before decoding, e.g.
-                // "(abc)" becomes "abc".
-                return HttpUtility.UrlDecode(val[0].Trim('\"', ' ', '(', ')'));
+                // Surrounding quotes, spaces and parentheses are removed from the value the parser
+                // already decoded, e.g. "(abc)" becomes "abc".
+                return val[0].Trim('\"', ' ', '(', ')');
             }
             return "";
         }
