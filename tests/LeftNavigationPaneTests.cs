@@ -145,7 +145,7 @@ namespace Tests
         [Fact]
         public void FavouriteReportsOpenAsStandardOrMemorized()
         {
-            Settings("Country=UK", "Locale=2");
+            Settings("Locale=2");
             var operations = ReportsPanefactory.GetQBFavoriteReportsOperations();
             var model = (ReportsPaneModel)operations;
             operations.RemoveAll();
@@ -162,7 +162,7 @@ namespace Tests
             pane.LaunchCustomizeReportsPane.Execute("ReportCustomize");
             Assert.Equal("DisplayQBReport 12 1\nDisplayQBReport 7 0\nExecQBCommand qbw:ReportNavigator\nLaunchAddFavoriteReports\n", Log());
 
-            Settings("Country=US", "Locale=0");
+            Settings("Locale=0");
             pane = new ReportsPaneViewModel(model);
             Assert.Equal("Run Favorite Reports | Customize Reports | Report Center", pane.ItemName + " | " + pane.LinkText + " | " + pane.ReportCentreText);
         }

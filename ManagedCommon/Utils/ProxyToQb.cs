@@ -20,9 +20,11 @@ namespace ManagedCommon.Utils
             NativeTrackLeftNavWPFStringEvents(trackEvent);
         }
 
+        /// <summary>Whether the host is the Canadian or the UK edition.</summary>
         public bool IsCountryCAUK()
         {
-            return NativeIsCountryCAUK();
+            int locale = GetLocale();
+            return locale == 1 || locale == 2;
         }
 
         public string GetApplicationEdition()
@@ -69,7 +71,7 @@ namespace ManagedCommon.Utils
             NativeLoadFavoriteReports();
         }
 
-        /// <summary>The host's locale code (see Constants.Locale).</summary>
+        /// <summary>The host's locale code: 0 US, 1 Canada, 2 UK.</summary>
         public int GetLocale()
         {
             return NativeGetLocale();
@@ -85,9 +87,6 @@ namespace ManagedCommon.Utils
 
         [DllImport("FeaturesBridge.DLL", EntryPoint = "TrackLeftNavWPFStringEvents", CharSet = CharSet.Unicode)]
         private static extern void NativeTrackLeftNavWPFStringEvents(string trackEvent);
-
-        [DllImport("FeaturesBridge.DLL", EntryPoint = "IsCountryCAUK")]
-        private static extern bool NativeIsCountryCAUK();
 
         [DllImport("FeaturesBridge.DLL", EntryPoint = "GetApplicationEdition", CharSet = CharSet.Ansi)]
         private static extern string NativeGetApplicationEdition();

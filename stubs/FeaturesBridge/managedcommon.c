@@ -29,8 +29,6 @@ void ExecQBCommand(const uint16_t *command) { log_text("ExecQBCommand", command)
 
 void TrackLeftNavWPFStringEvents(const uint16_t *event) { log_text("TrackLeftNavWPFStringEvents", event); }
 
-int IsCountryCAUK(void) { return setting_is("Country", "CA") || setting_is("Country", "UK"); }
-
 char *GetApplicationEdition(void) { return setting_or_empty("ApplicationEdition"); }
 
 void GetAppInstallDate(int *date) { *date = (int)fb_setting_long("AppInstallDate", 0); }

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace StandIns
@@ -61,7 +62,7 @@ namespace StandIns
         protected override void Handle(HttpListenerContext context)
         {
             var request = context.Request;
-            var user = request.Headers["xoauth_opaque_token"];
+            var user = OpaqueToken(request);
             switch (request.HttpMethod + " " + request.Url.AbsolutePath.Trim('/').Replace("myapps/v1/", string.Empty))
             {
                 case "POST apps":
@@ -90,6 +91,12 @@ namespace StandIns
                     Reply(context, 404, "unknown " + request.Url.AbsolutePath, "text/plain");
                     break;
             }
+        }
+
+        private static string OpaqueToken(HttpListenerRequest request)
+        {
+            var match = Regex.Match(request.Headers["Authorization"] ?? string.Empty, "xoauth_opaque_token=\"([^\"]*)\"");
+            return match.Success ? Uri.UnescapeDataString(match.Groups[1].Value) : request.Headers["xoauth_opaque_token"];
         }
 
         /// <summary>
