@@ -1,7 +1,7 @@
 // Stand-in for the online app platform that 003's My Apps pane talks to (the app list, launch
 // tokens, the hydrate page the host's browser opens, and usage tracking). It keeps the apps on
 // offer and each user's subscriptions in memory; a user is known by the opaque token the pane
-// sends in the xoauth_opaque_token header. Paths under myapps/v1/: apps (POST the DashboardRequest),
+// sends as xoauth_opaque_token (a header, or a parameter of the OAuth Authorization header). Paths under myapps/v1/: apps (POST the DashboardRequest),
 // token (GET), hydrate?token= (GET), track (POST).
 using System;
 using System.Collections.Generic;
