@@ -456,7 +456,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
 
         /// <summary>
         /// launchType 2 picks the external browser, and any other value picks the internal one. The
-        /// tool opens only when the state is OFFLINE.
+        /// tool opens only when the state is SIGNIN.
         /// </summary>
         public virtual void LaunchConflictResolutionTool( int launchType)
         {            
@@ -467,7 +467,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                 {
                     urlLaunchType = LaunchType.EXTERNAL_BROWSER;
                 }
-                if (this.CurrentState == IAMLoginState.OFFLINE)
+                if (this.CurrentState == IAMLoginState.SIGNIN)
                 {
                     LaunchConflictResolutionToolWithHydration(urlLaunchType);
                 }

@@ -188,7 +188,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
         }
 
         /// <summary>
-        /// Runs the operation now if the pane is already in opState. For SIGNOUT, the code runs
+        /// Runs the operation now if the pane is already in opState. For SIGNIN, the code runs
         /// sign-in or catch-all and then defers the operation until a State change reaches opState.
         /// Each call adds a new PropertyChanged handler that is never removed, so the operation may
         /// run again on later matching changes.
@@ -199,7 +199,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
             {
                 operation.Invoke();
             }
-            else if (opState == IAMLoginState.SIGNOUT)
+            else if (opState == IAMLoginState.SIGNIN)
             {
                 if ((QIMWrapper.IsInternetConnectionAvailable() || State.ShowOfflineDialog())
                     && (QIMWrapper.IsIPPUp() || State.ShowServerDownDialog()))
