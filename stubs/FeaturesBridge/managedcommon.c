@@ -55,6 +55,7 @@ void DisplayQBReport(const uint16_t *report_id, int report_type)
 
 void LoadFavoriteReports(void) { fb_log("LoadFavoriteReports"); }
 
+/* The host's locale code (0 US, 1 Canada, 2 UK): setting Locale, else 0. */
 int GetLocale(void) { return (int)fb_setting_long("Locale", 0); }
 
 void LaunchAddFavoriteReports(void) { fb_log("LaunchAddFavoriteReports"); }

@@ -1,11 +1,9 @@
-using System;
 using System.Runtime.InteropServices;
 
 namespace ManagedCommon.Utils
 {
     /// <summary>
-    /// The managed side of the host: host commands, usage events and company facts, each through
-    /// the host's FeaturesBridge.DLL.
+    /// The managed parts' calls into the host program, through its native FeaturesBridge.DLL.
     /// </summary>
     public class ProxyToQb
     {

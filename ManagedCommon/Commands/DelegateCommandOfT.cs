@@ -4,7 +4,7 @@ using System.Windows.Input;
 namespace ManagedCommon.Commands
 {
     /// <summary>
-    /// A command that runs the handler it was made with, passing the command parameter.
+    /// A command that hands its parameter, as T, to the action it was made with. It can always execute.
     /// </summary>
     public class DelegateCommand<T> : ICommand
     {
@@ -15,8 +15,12 @@ namespace ManagedCommon.Commands
             _execute = execute;
         }
 
-        /// <summary>Never raised: the command can always run.</summary>
-        public event EventHandler CanExecuteChanged { add { } remove { } }
+        /// <summary>Never raised: the command can always execute.</summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
+        }
 
         public bool CanExecute(object parameter)
         {
