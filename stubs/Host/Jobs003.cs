@@ -18,16 +18,6 @@ namespace Host
 {
     internal static partial class Program
     {
-        /// <summary>Runs the action and returns the lines it added to the FeaturesBridge log.</summary>
-        private static string HostLog(Action action)
-        {
-            var log = Environment.GetEnvironmentVariable("FEATURESBRIDGE_LOG");
-            log = string.IsNullOrEmpty(log) ? "FeaturesBridge.log" : log;
-            var before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
-            action();
-            return File.Exists(log) ? string.Join("\n", File.ReadAllLines(log).Skip(before)) : string.Empty;
-        }
-
         [Job("dotoday", "TODAY [todo:ID:TYPE:DETAILS:DUEDATE:STATUS]... [add|update|delete:TXNTYPE:ID:NAME:BALANCE:DUEDATE]... (dates yyyy-MM-dd)")]
         private static string DoToday(string[] args)
         {
