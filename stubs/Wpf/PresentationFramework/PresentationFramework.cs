@@ -1,7 +1,8 @@
 // Stands in, under Mono only, for WPF's PresentationFramework (not in Mono): MessageBox, which the
 // parts' non-visual logic calls to show an error (without a screen it writes the text to standard error),
-// and UserControl, the views' base type, so that their assemblies' types load (Mono's WCF reads the types
-// of every loaded assembly); a view itself can't be made here.
+// and UserControl, the views' base type, and the other base types the parts' classes name (Window,
+// ResourceDictionary, Button, Popup, IValueConverter, IStyleConnector), so that their assemblies' types load (Mono's WCF
+// reads the types of every loaded assembly); a view itself can't be made here.
 // Same name, version and public key as the real one (public key only: Mono does not check signatures).
 using System.Reflection;
 
@@ -25,9 +26,48 @@ namespace System.Windows
     }
 }
 
+namespace System.Windows
+{
+    public class Window
+    {
+    }
+
+    public class ResourceDictionary
+    {
+    }
+}
+
 namespace System.Windows.Controls
 {
     public class UserControl
     {
+    }
+
+    public class Button
+    {
+    }
+}
+
+namespace System.Windows.Controls.Primitives
+{
+    public class Popup
+    {
+    }
+}
+
+namespace System.Windows.Markup
+{
+    public interface IStyleConnector
+    {
+        void Connect(int connectionId, object target);
+    }
+}
+
+namespace System.Windows.Data
+{
+    public interface IValueConverter
+    {
+        object Convert(object value, Type targetType, object parameter, Globalization.CultureInfo culture);
+        object ConvertBack(object value, Type targetType, object parameter, Globalization.CultureInfo culture);
     }
 }
