@@ -3,18 +3,40 @@ using System.IO;
 using System.Linq;
 using LeftNavigationPane.AlertsAndNotifications.Model;
 using LeftNavigationPane.LeftPaneCommon.Model;
+using LeftNavigationPane.MyApplications.Model;
+using LeftNavigationPane.MyApplications.ViewModel;
 using LeftNavigationPane.Reports.Model;
 using LeftNavigationPane.Reports.ViewModel;
 using LeftNavigationPane.Utils;
+using OnBoardingServiceAccess.Utils;
+using SetUp.IPPAPIs;
+using SetUp.QIM;
+using StandIns;
 using ToDoCenter.Model;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
 namespace Tests
 {
-    /// <summary>Tests that read or write the FeaturesBridge stand-in's settings and log.</summary>
-    [CollectionDefinition("FeaturesBridge", DisableParallelization = true)]
-    public class FeaturesBridgeCollection
+    /// <summary>
+    /// Mono's System.Web takes its encoder from the web configuration on first use (HttpUtility.UrlEncode, which
+    /// 003 and 001 call), and that replaces the process's configuration: the WCF client endpoints of Tests.dll.config
+    /// are gone for the tests that run later. The test process takes the default encoder before any test runs.
+    /// </summary>
+    internal static class DefaultHttpEncoder
     {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Use()
+        {
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+        }
     }
 
     [Collection("FeaturesBridge")]
@@ -195,6 +217,123 @@ namespace Tests
             Assert.Equal(LaunchType.EXTERNAL_BROWSER, other.m_urlLaunchType);
             Assert.True(other.m_forceauth);
             Assert.Equal("qbw:foo", other.GetTokenRequest("qbw:foo"));
+        }
+    }
+    /// <summary>My Apps and the host's app commands against the app platform (with the sign-in service).</summary>
+    [Collection("FeaturesBridge")]
+    public class MyAppsTests : IDisposable
+    {
+        private readonly AppPlatformServer _server = new AppPlatformServer();
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+
+        public MyAppsTests()
+        {
+            Environment.SetEnvironmentVariable("FEATURESBRIDGE_SETTINGS", Path.Combine(_dir, "settings"));
+            Environment.SetEnvironmentVariable("FEATURESBRIDGE_LOG", Path.Combine(_dir, "log"));
+            File.WriteAllText(Path.Combine(_dir, "settings"), "company_file=" + Path.Combine(_dir, "a.qbw") + "\nproduct_id=P1\ncurrent_user_id=1\n");
+            File.WriteAllText(Path.Combine(_dir, "a.qbw"), "RealmToBeUsedForSetup=1001\n");
+            var environments = Path.Combine(_dir, "environments.xml");
+            File.WriteAllText(environments, "<OnBoardingServiceEnvironmentConfig><Current>Local</Current><OnBoardingServiceEnvironments>" +
+                "<OnBoardingServiceEnvironment Name=\"Local\"><IPPServiceBase>" + _server.Url + "</IPPServiceBase></OnBoardingServiceEnvironment>" +
+                "</OnBoardingServiceEnvironments></OnBoardingServiceEnvironmentConfig>");
+            EnvConfig.FilenameInternal = environments;
+            EnvConfig.Reset();
+            IPPOperationMgr.IPPinstance.CancelLogin();
+            QBIdentityManager.Instance.RemoveUserIdentityInformation();
+            _server.Catalogue.Add(new AppPlatformServer.App { MasterAppId = "A1", AppName = "Payroll" });
+            _server.Catalogue.Add(new AppPlatformServer.App { MasterAppId = "A2", AppName = "Backup", LaunchType = "QBCMD", Command = "qbw:backup?x=1" });
+            _server.Catalogue.Add(new AppPlatformServer.App { MasterAppId = "A3", AppName = "Time", LaunchType = "EXTERNAL_BROWSER" });
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>The host commands sent to the host.</summary>
+        private string[] Commands()
+        {
+            var log = Path.Combine(_dir, "log");
+            return File.Exists(log) ? File.ReadAllLines(log).Where(l => l.StartsWith("ExecQBCommand ")).Select(l => l.Substring(14)).ToArray() : new string[0];
+        }
+
+        private void SignIn()
+        {
+            _server.Accounts["ann@example.com"] = new SignInServer.Account { UserID = "ann@example.com", Password = "secret", FirstName = "Ann", LastName = "Lee" };
+            QBIdentityManager.Instance.LoginAs("ann@example.com", "secret");
+        }
+
+        /// <summary>The My Apps pane as the host starts it, once its state and app list are in.</summary>
+        private static MyApplicationsPaneViewModel Pane(IAMLoginState expected)
+        {
+            var pane = new MyApplicationsPaneViewModel(new MyApplicationsPaneModel());
+            pane.Initialize();
+            for (int i = 0; i < 200 && (pane.State.CurrentState != expected || expected == IAMLoginState.SIGNIN && ((SignInState)pane.State).SubscribedApps == null); i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal(expected, pane.State.CurrentState);
+            return pane;
+        }
+
+        [Fact]
+        public void SignedInUserSeesAndLaunchesTheirApps()
+        {
+            SignIn();
+            _server.Subscribe("ann@example.com", "A1", "1001");
+            _server.Subscribe("ann@example.com", "A2", "1001");
+            var state = (SignInState)Pane(IAMLoginState.SIGNIN).State;
+            Assert.Equal("ann@example.com", state.SignedInName);
+            Assert.Equal(new[] { "A1", "A2" }, state.SubscribedApps.Select(a => a.MasterAppId));
+            Assert.Equal(new[] { "A3" }, state.RecoApps.Select(a => a.MasterAppId));
+            Assert.Same(state.SubscribedApps, AppRepository.PurchasedApps);
+
+            state.OpenMyAppCommand.Execute(state.SubscribedApps[0]);
+            state.OpenMyAppCommand.Execute(state.SubscribedApps[1]);
+            var token = _server.Tokens.Single();
+            Assert.Equal("AppLaunch A1 A1-1 1001", string.Join(" ", token.Value["appContext"], token.Value["masterAppId"], token.Value["appId"], token.Value["realmId"]));
+            Assert.Equal(new[] { "qbw:browser?url=" + _server.Url + "myapps/v1/hydrate?token=" + token.Key + "&modal=y",
+                "qbw:backup?x=1&RealmId=1001&appContext=AppLaunch&appId=A2-2" }, Commands());
+        }
+
+        [Fact]
+        public void StateFollowsTheConnectionAndTheSignIn()
+        {
+            var states = LoginStateFactory.GetStateManager();
+            Assert.Equal(IAMLoginState.SIGNOUT, states.GetCurrentState());
+            SignIn();
+            Assert.Equal(IAMLoginState.SIGNIN, states.GetCurrentState());
+            File.AppendAllText(Path.Combine(_dir, "settings"), "InternetConnected=0\n");
+            Assert.Equal(IAMLoginState.OFFLINE, states.GetCurrentState());
+        }
+
+        [Fact]
+        public void AnAppListTheServiceRefusesSignsThePaneOut()
+        {
+            SignIn();
+            _server.OpaqueTokens.Clear();
+            Pane(IAMLoginState.SIGNOUT);
+        }
+
+        [Fact]
+        public void HostCommandsRunForEachKindInTheSignInState()
+        {
+            Pane(IAMLoginState.SIGNOUT);
+            IPPCommandHelper.InvokeIPPAppCommandHandler("context=AppLaunch&urllaunchtype=QBCMD&qbcmd=qbw%3Apayroll&note=x%20y");
+            IPPCommandHelper.InvokeIPPAppCommandHandler("context=AppCenter&urllaunchtype=INTERNAL_BROWSER&url=apps%2Fcenter");
+            IPPCommandHelper.InvokeIPPAppCommandHandler("context=AppPurchase&url=apps%2Fcard&Action=Buy");
+            Assert.Equal(new[] { "qbw:payroll?note=x+y", "qbw:browser?url=apps/center&browserSize=fullClient&HideURL=y" +
+                "&unique=y&relativeURL=y&localAlternateURL=components/AppCenter/AppCenterOffline.htm" }, Commands());
+
+            SignIn();
+            var pane = Pane(IAMLoginState.SIGNIN);
+            IPPCommandHelper.InvokeIPPAppCommandHandler("context=AccountMgmt&urllaunchtype=QBCMD&qbcmd=qbw%3Aacct&forceauth=true");
+            IPPCommandHelper.InvokeIPPAppCommandHandler("context=UserDefined&urllaunchtype=EXTERNAL_BROWSER&masterAppId=A1&appContext=AppCenter");
+            pane.State.LaunchConflictResolutionTool(2);
+            var commands = Commands().Skip(2).ToArray();
+            Assert.Equal("qbw:acct?realmid=1001&appcontext=AccountMgmt", commands[0]);
+            Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&browserSize=fullClient&HideURL=y&unique=y&external=Y$", commands[1]);
+            Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&modal=y&external=Y$", commands[2]);
+            Assert.Equal(new[] { "ConflictResolution", "UserDefined" }, _server.Tokens.Values.Select(t => t["appContext"]).OrderBy(c => c));
         }
     }
 }

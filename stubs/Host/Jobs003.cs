@@ -3,6 +3,7 @@
 // commands as the user would, and prints the pane's state and the host commands logged by the
 // FeaturesBridge stand-in.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -11,7 +12,12 @@ using LeftNavigationPane.AlertsAndNotifications.Model;
 using LeftNavigationPane.LeftPaneCommon.Model;
 using LeftNavigationPane.Reports.Model;
 using LeftNavigationPane.Reports.ViewModel;
+using LeftNavigationPane.MyApplications.Model;
+using LeftNavigationPane.MyApplications.ViewModel;
 using LeftNavigationPane.Utils;
+using OnBoardingServiceAccess.Utils;
+using SetUp.QIM;
+using StandIns;
 using ToDoCenter.Model;
 
 namespace Host
@@ -89,6 +95,84 @@ namespace Host
         private static string Track(string[] args)
         {
             return HostLog(() => Tracking.TrackEvent((Constants.TrackingCode)Enum.Parse(typeof(Constants.TrackingCode), args[0])));
+        }
+   
+        /// <summary>
+        /// Starts the app platform (with the sign-in service) in this process and points the service
+        /// addresses EnvConfig reads at it.
+        /// </summary>
+        private static AppPlatformServer AppPlatform()
+        {
+            var server = new AppPlatformServer();
+            var file = Path.Combine(Path.GetTempPath(), "AppPlatformEnvironments." + System.Diagnostics.Process.GetCurrentProcess().Id + ".xml");
+            new System.Xml.Linq.XElement("OnBoardingServiceEnvironmentConfig", new System.Xml.Linq.XElement("Current", "Local"),
+                new System.Xml.Linq.XElement("OnBoardingServiceEnvironments", new System.Xml.Linq.XElement("OnBoardingServiceEnvironment",
+                    new System.Xml.Linq.XAttribute("Name", "Local"), new System.Xml.Linq.XElement("IPPServiceBase", server.Url)))).Save(file);
+            EnvConfig.FilenameInternal = file;
+            EnvConfig.Reset();
+            return server;
+        }
+
+        /// <summary>Makes the My Apps pane, sets it going and waits until its state and app list are in.</summary>
+        private static MyApplicationsPaneViewModel MyAppsPane()
+        {
+            var pane = new MyApplicationsPaneViewModel(new MyApplicationsPaneModel());
+            pane.Initialize();
+            var expected = LoginStateFactory.GetStateManager().GetCurrentState();
+            for (int i = 0; i < 200 && (pane.State.CurrentState != expected || (pane.State as SignedInLikeState)?.SubscribedApps == null && expected == IAMLoginState.SIGNIN); i++)
+                System.Threading.Thread.Sleep(50);
+            return pane;
+        }
+
+        [Job("myapps", "EMAIL|- [app:ID:NAME:LAUNCHTYPE[:COMMAND]]... [subscribe:ID[:REALM]]... [open:ID|reco:ID|ipp:QUERY]... " +
+             "(the user signed in (- none) with the apps on offer; the pane's state and apps, then clicks and host commands)")]
+        private static string MyApps(string[] args)
+        {
+            var server = AppPlatform();
+            var user = args[0];
+            if (user == "-")
+            {
+                QBIdentityManager.Instance.RemoveUserIdentityInformation();
+            }
+            else
+            {
+                server.Accounts[user] = new SignInServer.Account { UserID = user, Password = "secret", FirstName = "My", LastName = "User" };
+                QBIdentityManager.Instance.LoginAs(user, "secret");
+            }
+            var actions = new List<string[]>();
+            foreach (var f in args.Skip(1).Select(a => a.Split(new[] { ':' }, 5)))
+            {
+                if (f[0] == "app")
+                    server.Catalogue.Add(new AppPlatformServer.App { MasterAppId = f[1], AppName = f[2], LaunchType = f[3], Command = f.Length > 4 ? f[4] : null });
+                else if (f[0] == "subscribe")
+                    server.Subscribe(user, f[1], f.Length > 2 ? f[2] : string.Empty);
+                else
+                    actions.Add(f);
+            }
+
+            var pane = MyAppsPane();
+            var result = new StringBuilder("state: " + pane.State.CurrentState);
+            var apps = pane.State as SignedInLikeState;
+            if (apps != null)
+            {
+                result.Append("\nuser: " + apps.SignedInName);
+                foreach (var app in apps.SubscribedApps ?? new System.Collections.ObjectModel.ObservableCollection<ApplicationInfo>())
+                    result.AppendFormat("\nsubscribed: {0} {1} realm={2}", app.MasterAppId, app.AppName, app.RealmId);
+                foreach (var app in apps.RecoApps ?? new System.Collections.ObjectModel.ObservableCollection<ApplicationInfo>())
+                    result.AppendFormat("\nrecommended: {0} {1}", app.MasterAppId, app.AppName);
+            }
+            foreach (var f in actions)
+            {
+                result.Append("\n" + string.Join(":", f) + " ->\n" + HostLog(() =>
+                {
+                    if (f[0] == "ipp")
+                        IPPCommandHelper.InvokeIPPAppCommandHandler(string.Join(":", f.Skip(1)));
+                    else
+                        (f[0] == "open" ? apps.OpenMyAppCommand : apps.OpenRecoAppCommand).Execute(
+                            apps.SubscribedApps.Concat(apps.RecoApps).First(a => a.MasterAppId == f[1]));
+                }));
+            }
+            return result.ToString();
         }
     }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the online app platform that 003's My Apps pane talks to (the app list, launch
-// tokens, the hydrate page the host's browser opens, and usage tracking). It keeps the apps on
-// offer and each user's subscriptions in memory; a user is known by the opaque token the pane
-// sends as xoauth_opaque_token (a header, or a parameter of the OAuth Authorization header). Paths under myapps/v1/: apps (POST the DashboardRequest),
-// token (GET), hydrate?token= (GET), track (POST).
+// tokens, the hydrate page the host's browser opens, and usage tracking), on the sign-in service
+// stand-in it extends (one address, IPPServiceBase). It keeps the apps on offer and each user's
+// subscriptions in memory; a user is the account whose opaque token the pane sends as
+// xoauth_opaque_token (a header, or a parameter of the OAuth Authorization header). Paths under
+// myapps/v1/: apps (POST the DashboardRequest), token (GET), hydrate?token= (GET), track (POST);
+// other paths are the sign-in service's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +14,7 @@ using System.Xml.Linq;
 
 namespace StandIns
 {
-    public class AppPlatformServer : StandInServer
+    public class AppPlatformServer : SignInServer
     {
         private static readonly XNamespace Ns = "http://quickbooks.intuit.com/api/v1";
 
@@ -31,7 +33,7 @@ namespace StandIns
         /// <summary>The apps on offer.</summary>
         public List<App> Catalogue { get; } = new List<App>();
 
-        /// <summary>Each user's subscribed apps, by opaque token.</summary>
+        /// <summary>Each user's subscribed apps, by user id.</summary>
         public Dictionary<string, List<Subscription>> Subscriptions { get; } = new Dictionary<string, List<Subscription>>();
 
         /// <summary>The tokens given out: what each was asked for (its query values, any case, and the user).</summary>
@@ -41,9 +43,9 @@ namespace StandIns
         public List<string> Tracked { get; } = new List<string>();
 
         /// <summary>Subscribes the user to a catalogue app; realmId empty until it is activated for a company.</summary>
-        public void Subscribe(string opaqueToken, string masterAppId, string realmId)
+        public void Subscribe(string userId, string masterAppId, string realmId)
         {
-            var subscriptions = Apps(opaqueToken);
+            var subscriptions = Apps(userId);
             subscriptions.Add(new Subscription
             {
                 App = Catalogue.First(a => a.MasterAppId == masterAppId),
@@ -52,26 +54,31 @@ namespace StandIns
             });
         }
 
-        private List<Subscription> Apps(string opaqueToken)
+        private List<Subscription> Apps(string userId)
         {
-            if (!Subscriptions.TryGetValue(opaqueToken, out var list))
-                Subscriptions[opaqueToken] = list = new List<Subscription>();
+            if (!Subscriptions.TryGetValue(userId, out var list))
+                Subscriptions[userId] = list = new List<Subscription>();
             return list;
         }
 
         protected override void Handle(HttpListenerContext context)
         {
             var request = context.Request;
-            var user = OpaqueToken(request);
-            switch (request.HttpMethod + " " + request.Url.AbsolutePath.Trim('/').Replace("myapps/v1/", string.Empty))
+            if (!request.Url.AbsolutePath.StartsWith("/myapps/v1/"))
+            {
+                base.Handle(context);
+                return;
+            }
+            var user = User(request);
+            switch (request.HttpMethod + " " + request.Url.AbsolutePath.Substring("/myapps/v1/".Length))
             {
                 case "POST apps":
                     Reply(context, 200, AppList(user, XDocument.Parse(ReadBody(request)).Root));
                     break;
                 case "GET token":
-                    if (string.IsNullOrEmpty(user))
+                    if (user == null)
                     {
-                        Reply(context, 401, "no user", "text/plain");
+                        Reply(context, 401, "unknown user", "text/plain");
                         return;
                     }
                     var token = Guid.NewGuid().ToString("N");
@@ -93,19 +100,21 @@ namespace StandIns
             }
         }
 
-        private static string OpaqueToken(HttpListenerRequest request)
+        /// <summary>The user id of the request's opaque token, or null.</summary>
+        private string User(HttpListenerRequest request)
         {
             var match = Regex.Match(request.Headers["Authorization"] ?? string.Empty, "xoauth_opaque_token=\"([^\"]*)\"");
-            return match.Success ? Uri.UnescapeDataString(match.Groups[1].Value) : request.Headers["xoauth_opaque_token"];
+            var opaque = match.Success ? Uri.UnescapeDataString(match.Groups[1].Value) : request.Headers["xoauth_opaque_token"];
+            return opaque != null && OpaqueTokens.TryGetValue(opaque, out var user) ? user : null;
         }
 
         /// <summary>
         /// The user's subscribed apps (with the company they are activated for, if any) and the
-        /// apps on offer they lack; ErrorCode 1 when no user is named.
+        /// apps on offer they lack; ErrorCode 1 for an unknown user.
         /// </summary>
         private string AppList(string user, XElement dashboardRequest)
         {
-            if (string.IsNullOrEmpty(user) || dashboardRequest.Name != Ns + "DashboardRequest")
+            if (user == null || dashboardRequest.Name != Ns + "DashboardRequest")
                 return new XElement(Ns + "DashboardResponse", new XElement(Ns + "ErrorCode", 1)).ToString();
             var realm = (string)dashboardRequest.Element(Ns + "RealmId") ?? string.Empty;
             var subscribed = Apps(user);
