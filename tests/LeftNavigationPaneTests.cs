@@ -296,9 +296,14 @@ namespace Tests
         }
 
         [Fact]
-        public void StateFollowsTheConnectionAndTheSignIn()
+        public void StateFollowsTheConnectionTheSignInAndTheSetUp()
         {
             var states = LoginStateFactory.GetStateManager();
+            File.WriteAllText(Path.Combine(_dir, "a.qbw"), string.Empty);
+            Assert.Equal(IAMLoginState.SIGNOUT, states.GetCurrentState());
+            File.WriteAllText(Path.Combine(_dir, "a.qbw"), "RealmToBeUsedForSetup=1001\n");
+            Assert.Equal(IAMLoginState.CATCHALL, states.GetCurrentState());
+            File.AppendAllText(Path.Combine(_dir, "settings"), "data_sync_setup_complete=1\n");
             Assert.Equal(IAMLoginState.SIGNOUT, states.GetCurrentState());
             SignIn();
             Assert.Equal(IAMLoginState.SIGNIN, states.GetCurrentState());
@@ -311,12 +316,19 @@ namespace Tests
         {
             SignIn();
             _server.OpaqueTokens.Clear();
-            Pane(IAMLoginState.SIGNOUT);
+            var pane = new MyApplicationsPaneViewModel(new MyApplicationsPaneModel());
+            var states = new System.Collections.Generic.List<IAMLoginState>();
+            pane.PropertyChanged += (s, e) => { lock (states) states.Add(pane.State.CurrentState); };
+            pane.Initialize();
+            for (int i = 0; i < 200 && states.Count < 2; i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal("SIGNIN SIGNOUT", string.Join(" ", states));
         }
 
         [Fact]
         public void HostCommandsRunForEachKindInTheSignInState()
         {
+            File.WriteAllText(Path.Combine(_dir, "a.qbw"), string.Empty);
             Pane(IAMLoginState.SIGNOUT);
             IPPCommandHelper.InvokeIPPAppCommandHandler("context=AppLaunch&urllaunchtype=QBCMD&qbcmd=qbw%3Apayroll&note=x%20y");
             IPPCommandHelper.InvokeIPPAppCommandHandler("context=AppCenter&urllaunchtype=INTERNAL_BROWSER&url=apps%2Fcenter");
@@ -324,6 +336,7 @@ namespace Tests
             Assert.Equal(new[] { "qbw:payroll?note=x+y", "qbw:browser?url=apps/center&browserSize=fullClient&HideURL=y" +
                 "&unique=y&relativeURL=y&localAlternateURL=components/AppCenter/AppCenterOffline.htm" }, Commands());
 
+            File.WriteAllText(Path.Combine(_dir, "a.qbw"), "RealmToBeUsedForSetup=1001\n");
             SignIn();
             var pane = Pane(IAMLoginState.SIGNIN);
             IPPCommandHelper.InvokeIPPAppCommandHandler("context=AccountMgmt&urllaunchtype=QBCMD&qbcmd=qbw%3Aacct&forceauth=true");

@@ -1,10 +1,11 @@
 namespace LeftNavigationPane.MyApplications.Model
 {
     /// <summary>
-    /// Finds the user's sign-in state from the connection and the identity the sign-in service
-    /// left: full OAuth tokens are SIGNIN; only the opaque token (a partial sign-in) is
-    /// STRONGHINT; a known user with neither is CATCHALL (the account needs fixing before sign-in);
-    /// no user is SIGNOUT; no connection is OFFLINE.
+    /// Finds the user's sign-in state from the connection, the identity the sign-in service left
+    /// and the company file's set-up: no connection is OFFLINE; full OAuth tokens are SIGNIN; only
+    /// the opaque token (a partial sign-in) is STRONGHINT; without tokens, a set-up begun for the
+    /// company file (its realm chosen) but not finished is CATCHALL, the flow that finishes it;
+    /// else SIGNOUT.
     /// </summary>
     public class LoginStateManager
     {
@@ -12,13 +13,12 @@ namespace LeftNavigationPane.MyApplications.Model
         {
             if (!QIMWrapper.IsInternetConnectionAvailable())
                 return IAMLoginState.OFFLINE;
-            QIMWrapper.LoadIPPCredentials();
             var tokens = QIMWrapper.GetOauthToken();
             if (tokens != null && !string.IsNullOrEmpty(tokens.AccessKey))
                 return IAMLoginState.SIGNIN;
             if (!string.IsNullOrEmpty(QIMWrapper.GetOpaqueToken()))
                 return IAMLoginState.STRONGHINT;
-            if (!string.IsNullOrEmpty(QIMWrapper.GetSignedInUserName()))
+            if (!string.IsNullOrEmpty(QIMWrapper.GetRealmId()) && !QIMWrapper.IsSyncSetup())
                 return IAMLoginState.CATCHALL;
             return IAMLoginState.SIGNOUT;
         }
