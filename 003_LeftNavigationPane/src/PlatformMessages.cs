@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 // the contexts a token is asked for. Serialized by XmlSerializer in the platform's namespace.
 
 [Serializable]
-[XmlType(Namespace = "http://quickbooks.intuit.com/api/v1")]
+[XmlType(Namespace = "urn:myapps:api:v1")]
 public class Property
 {
     public string Name { get; set; }
@@ -13,7 +13,7 @@ public class Property
 }
 
 [Serializable]
-[XmlType(Namespace = "http://quickbooks.intuit.com/api/v1")]
+[XmlType(Namespace = "urn:myapps:api:v1")]
 public class ApplicationInfo
 {
     public string MasterAppId { get; set; }
@@ -26,8 +26,8 @@ public class ApplicationInfo
 }
 
 [Serializable]
-[XmlType(Namespace = "http://quickbooks.intuit.com/api/v1")]
-[XmlRoot(Namespace = "http://quickbooks.intuit.com/api/v1", IsNullable = false)]
+[XmlType(Namespace = "urn:myapps:api:v1")]
+[XmlRoot(Namespace = "urn:myapps:api:v1", IsNullable = false)]
 public class DashboardRequest
 {
     public string RealmId { get; set; }
@@ -39,8 +39,8 @@ public class DashboardRequest
 }
 
 [Serializable]
-[XmlType(Namespace = "http://quickbooks.intuit.com/api/v1")]
-[XmlRoot(Namespace = "http://quickbooks.intuit.com/api/v1", IsNullable = false)]
+[XmlType(Namespace = "urn:myapps:api:v1")]
+[XmlRoot(Namespace = "urn:myapps:api:v1", IsNullable = false)]
 public class DashboardResponse
 {
     public int ErrorCode { get; set; }
@@ -49,8 +49,8 @@ public class DashboardResponse
 }
 
 [Serializable]
-[XmlType(Namespace = "http://quickbooks.intuit.com/api/v1")]
-[XmlRoot(Namespace = "http://quickbooks.intuit.com/api/v1", IsNullable = false)]
+[XmlType(Namespace = "urn:myapps:api:v1")]
+[XmlRoot(Namespace = "urn:myapps:api:v1", IsNullable = false)]
 public class TokenResponse
 {
     public string Token { get; set; }

@@ -16,7 +16,7 @@ namespace StandIns
 {
     public class AppPlatformServer : SignInServer
     {
-        private static readonly XNamespace Ns = "http://quickbooks.intuit.com/api/v1";
+        private static readonly XNamespace Ns = "urn:myapps:api:v1";
 
         public class App
         {
