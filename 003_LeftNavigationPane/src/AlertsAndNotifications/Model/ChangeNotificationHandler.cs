@@ -419,7 +419,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
 
         /// <summary>
         /// Throws when the item is not in the tree. Callers check that it exists before calling
-        /// this. This method always returns false.
+        /// this. It returns true once the leaf is updated.
         /// </summary>
         public bool UpdateDueTxn(INodeData aNode)
         {
@@ -451,6 +451,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
 
             //Sort according to changed value
             SortObservableCollection(parentNode.Children, sortDescending);
+            isRecordChanged = true;
             TraceMessage.Debug("UpdateDueTxn ends...");
             return isRecordChanged;
         }
