@@ -58,11 +58,10 @@ namespace StandIns
             var id = path.Substring(path.LastIndexOf('/') + 1);
             var query = request.QueryString;
             var method = request.HttpMethod;
-            var owned = Accounts.Values.Where(a => a.Owner == query["globalauth_id"]).Select(a => new XElement(a.Xml)).ToList();
             if (method == "GET" && path == "v1/accounts" && string.IsNullOrEmpty(query["globalauth_id"]))
                 Reply(context, 400, "globalauth_id is required", "text/plain");
             else if (method == "GET" && path == "v1/accounts")
-                Answer(context, owned.Count == 0 ? null : new XElement(Psd + "MasterAccounts", owned));
+                Answer(context, Owned(query["globalauth_id"]));
             else if (method == "GET" && path == "v1/accounts/" + id)
                 Answer(context, Accounts.TryGetValue(id, out var account) ? account.Xml : null);
             else if (method == "POST" && path == "v1/orders")
@@ -89,6 +88,13 @@ namespace StandIns
                 Reply(context, 404, "not found", "text/plain");
             else
                 Reply(context, 200, found.ToString());
+        }
+
+        /// <summary>The user's master accounts, or null when there are none.</summary>
+        private XElement Owned(string user)
+        {
+            var owned = Accounts.Values.Where(a => a.Owner == user).Select(a => new XElement(a.Xml)).ToList();
+            return owned.Count == 0 ? null : new XElement(Psd + "MasterAccounts", owned);
         }
 
         private XElement CreateOrder(XElement order)
