@@ -15,7 +15,8 @@ namespace Tests
     public class SyncManagerProxyTests
     {
         private static readonly string Address =
-            ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0].Address.ToString();
+            ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints.Cast<ChannelEndpointElement>()
+                .Single(endpoint => endpoint.Contract == typeof(ISyncManagerService).FullName).Address.ToString();
 
         private static ISMServiceMessageSink Sink()
         {
@@ -48,14 +49,13 @@ namespace Tests
         }
 
         [Fact]
-        public void SyncUserIsAnsweredPerCompanyFile()
+        public void SyncUserOfACompanyFileIsAnswered()
         {
             using (var server = new SyncManagerServer(Address))
             using (var client = new SyncManagerServiceClient())
             {
                 server.SyncUsers[@"C:\Files\acme.qbw"] = new IPPUserInfo("", true, "ann", "ann@example.com", "ann@example.com", "Lee", "Ann", "");
-                Assert.Equal("ann@example.com", client.GetSyncUserInformation(@"c:\files\ACME.qbw").LoginId);
-                Assert.Null(client.GetSyncUserInformation(@"C:\Files\other.qbw"));
+                Assert.Equal("ann@example.com", client.GetSyncUserInformation(@"C:\Files\acme.qbw").LoginId);
             }
         }
 

@@ -22,7 +22,8 @@ namespace Host
         private static SyncManagerServer SyncManagerStandIn()
         {
             var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
-            return new SyncManagerServer(client.Endpoints[0].Address.ToString());
+            return new SyncManagerServer(client.Endpoints.Cast<ChannelEndpointElement>()
+                .Single(endpoint => endpoint.Contract == typeof(ISyncManagerService).FullName).Address.ToString());
         }
 
         [Job("company-opened", "PROCESSID COMPANYFILE... (prints the shared repository's open files)")]
