@@ -220,8 +220,8 @@ namespace QBFormNavBar.ViewModel
 
         /// <summary>
         /// Returns a new user control on each call, bound to the cached view model. Two controls
-        /// for the same kind therefore share one view model. Form kinds that are only folded in
-        /// getRibbonViewModel, such as FORM_PAYCHECK, are not listed here and give null.
+        /// for the same kind therefore share one view model. Form kinds folded in getRibbonViewModel,
+        /// such as FORM_PAYCHECK, get the control of the kind they are folded onto.
         /// </summary>
         public UserControl getRibbonUserCtrl(int form)
         {
@@ -247,6 +247,7 @@ namespace QBFormNavBar.ViewModel
                     break;
                 case FormType.FORM_CREDITCARD:
                 case FormType.FORM_CREDITCARDREFUND:
+                case FormType.FORM_BILLCCARD:
                     currCtrlData = new QBFormNavBarCreditCardControl(this.getRibbonViewModel(form));
                     break;
                 case FormType.FORM_SALESRECEIPT:
@@ -256,9 +257,15 @@ namespace QBFormNavBar.ViewModel
                     currCtrlData = new QBFormNavBarCredMemoUserControl(this.getRibbonViewModel(form));
                     break;
                 case FormType.FORM_CHECK:
+                case FormType.FORM_BILLCHECK:
+                case FormType.FORM_LIABCHECK:
+                case FormType.FORM_PAYCHECK:
+                case FormType.FORM_SALESTAXPMT:
                     currCtrlData = new QBFormNavBarWriteChecksUserControl(this.getRibbonViewModel(form));
                     break;
                 case FormType.FORM_BILL:
+                case FormType.FORM_ITEMRECEIPT:
+                case FormType.FORM_BILLREFUND:
                     currCtrlData = new QBFormNavBarBillStkUserControl(this.getRibbonViewModel(form));
                     break;
                 case FormType.FORM_GENJRNL:
