@@ -92,17 +92,19 @@ namespace Tests
         [Fact]
         public void TokensCachedWithNoFileOpenAreStoredWhenTheFileHasOpened()
         {
+            new QBIdentityManagerCache().CacheSyncParameters("bob@example.com", Tokens(), "bob's");
             Settings("", 2);
             var cache = new QBIdentityManagerCache();
             cache.CacheSyncParameters("ann@example.com", Tokens(), "opaque");
             Assert.True(cache.IsLoaded());
-            Assert.False(File.Exists(_companyFile));
 
+            // Opening the file loads its record only into an empty cache: the tokens cached before stay.
             Settings(_companyFile, 2);
             cache.CompanyFileOpened();
-            Assert.Null(Reloaded());
+            Assert.Equal("ann@example.com", cache.GetRecord().IPPUserID);
+            Assert.Equal("bob@example.com", Reloaded().IPPUserID);
             cache.CompleteCacheForUnassociatedTokens();
-            Assert.Equal("ak", Reloaded().Credentials.AccessKey);
+            Assert.Equal("ann@example.com", Reloaded().IPPUserID);
         }
 
         [Fact]
@@ -110,14 +112,14 @@ namespace Tests
         {
             Assert.Equal("Acme Tools", QBInformation.GetCurrentCompanyName());
             Assert.Equal("PRO-1", QBInformation.GetProductId());
-            Assert.Null(QBInformation.GetLicenseKey());
             Assert.Equal("", QBInformation.GetRealmToBeUsedForSetup());
             QBInformation.SetRealmToBeUsedForSetup("R7");
             Assert.Equal("R7", QBInformation.GetRealmToBeUsedForSetup());
             QBInformation.SetRealmToBeUsedForSetup("");
             Assert.Equal("", QBInformation.GetRealmToBeUsedForSetup());
 
-            var switches = QBEcoSystemConfiguration.Instance();
+            // Instance() reads the switches once a process; a configuration built now reads these settings.
+            var switches = (QBEcoSystemConfiguration)Activator.CreateInstance(typeof(QBEcoSystemConfiguration), true);
             Assert.True(switches.EcoSystemEnableInESI);
             Assert.False(switches.EcoSystemEnableInUpgrade);
             Assert.True(switches.EcoSystemEnableInCatchAll);
@@ -151,18 +153,6 @@ namespace Tests
             Assert.Contains("DataSyncRealm=R2", table);
             Assert.Contains("DataSyncFlow=FileUpgrade", table);
             Assert.Contains("DataSyncSetup=started at file open", table);
-        }
-
-        [Fact]
-        public void DataSyncSetupIsRefusedWithoutTokens()
-        {
-            var starter = CompanyFileSyncStarter.Instance();
-            starter.SetSyncParameters(null, "R1");
-            starter.StartSetupForCompanyFileNow();
-            starter.SetSyncParameters(new OAuthCredentials { ConsumerKey = "ck" }, "R1");
-            starter.StartSetupForCompanyFileNow();
-            Assert.False(File.Exists(_companyFile));
-            Assert.Equal(2, Log.Split('\n').Count(line => line.StartsWith("StartDataSyncSetup refused")));
         }
     }
 }

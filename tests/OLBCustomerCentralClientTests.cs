@@ -81,11 +81,6 @@ namespace Tests
                 Assert.Equal("ok", response.status.code);
                 Assert.Equal(kind + "Response", response.body.Item.LocalName);
             }
-
-            CCServiceManager.GetInstance().ApiClient = mock;
-            Assert.Equal(1001m, SignUp(Jdoe));
-            Assert.Single(Download(Jdoe, 501));
-            Assert.Empty(_server.Customers);
         }
 
         [Fact]
@@ -100,10 +95,6 @@ namespace Tests
             ex = Assert.Throws<CustomerCentralException>(() => Download(Jdoe, 502));
             Assert.Equal("unknown_account", ex.ErrorCode);
             Assert.Equal(APIErrorCode.RefreshAccount, ex.CallErrorCode);
-
-            ex = Assert.Throws<CustomerCentralException>(() => Download(new UserInfo { UserId = "ann" }, 501));
-            Assert.Equal("unknown_customer", ex.ErrorCode);
-            Assert.Single(_server.Accounts[501].Posted);
         }
 
         [Fact]

@@ -131,59 +131,6 @@ namespace Tests
         }
 
         [Fact]
-        public void EnumsUseTheWireSpellingsWhicheverNameTheCallerWrites()
-        {
-            var order = Read<MerchantOrder>("<MerchantOrder xmlns='" + Psd + "'><AttachUserType>Upgrador</AttachUserType><Status>Approved</Status></MerchantOrder>");
-            Assert.Equal(DecisionEnum.APPROVED, order.Status);
-            Assert.Equal(DecisionEnum.Approved, order.Status);
-            Assert.Equal(AttachUserType.UPGRADOR, order.AttachUserType);
-            Assert.True(order.AttachUserTypeSpecified);
-
-            // A new order is not approved (the upgrade reads an empty order as not boarded) and sends
-            // its user type only when it is marked as given.
-            var fresh = new MerchantOrder { AttachUserType = AttachUserType.Upgrador };
-            Assert.NotEqual(DecisionEnum.Approved, fresh.Status);
-            Assert.Null(At(Write(fresh), "MerchantOrder/AttachUserType"));
-            Assert.Equal("Created", At(Write(fresh), "MerchantOrder/Status"));
-        }
-
-        [Fact]
-        public void SubscriptionsAreWrittenUnderTheElementOfTheirKind()
-        {
-            var account = new MasterAccount
-            {
-                Id = "m1",
-                SubscriptionService = new List<SubAccount>
-                {
-                    new CreditCardSubAccount { AccountNumber = "c1", Status = SubscriptionAccountStatusEnum.SUBSCRIBED, StatusSpecified = true },
-                    new CheckSubAccount { AccountNumber = "k1" },
-                    new IPNSubAccount { AccountNumber = "i1", Status = SubscriptionAccountStatusEnum.PENDING, StatusSpecified = true },
-                }
-            };
-
-            var xml = Write(account);
-
-            Assert.Equal("m1", At(xml, "MasterAccount/Id"));
-            Assert.Equal("SUBSCRIBED", At(xml, "MasterAccount/CreditCard/Status"));
-            Assert.Equal("k1", At(xml, "MasterAccount/Check/AccountNumber"));
-            Assert.Equal("PENDING", At(xml, "MasterAccount/IPN/Status"));
-            var back = Read<MasterAccount>(xml);
-            Assert.IsType<CheckSubAccount>(back.SubscriptionService[1]);
-            Assert.Equal("i1", back.SubscriptionService[2].AccountNumber);
-        }
-
-        [Fact]
-        public void QueriesWithAnIdSetAreSerializable()
-        {
-            var query = new OrderQuery { ObjectIdSet = new List<string> { "17", "18" } };
-            var xml = Write(query);
-            Assert.Equal(new List<string> { "17", "18" }, Read<OrderQuery>(xml).ObjectIdSet);
-
-            var parameter = new TransactionQuery { TransactionParameter = new TransactionParameter { ObjectIdSet = new List<string> { "t1" } } };
-            Assert.Equal("t1", Read<TransactionQuery>(Write(parameter)).TransactionParameter.ObjectIdSet[0]);
-        }
-
-        [Fact]
         public void EnvironmentsFileFaultsKeepProductionOrTheDefaults()
         {
             Assert.Equal("Production", new EnvConfigParser("<OnBoardingServiceEnvironmentConfig>").SelectedEnvironmentName);

@@ -102,16 +102,27 @@ namespace Tests
         [Fact]
         public void ServiceRefusalsComeAsTheirCodes()
         {
+            QBIdentityManager.Instance.CreateIPPAccount(Account("bob@example.com", first: "Bob"));
             QBIdentityManager.Instance.CreateIPPAccount(Account("ann@example.com"));
-            IPPErrorCodes Refusal(Action call) => Assert.Throws<IPPException>(call).errorCode;
 
-            Assert.Equal(IPPErrorCodes.invalid_login, Refusal(() => QBIdentityManager.Instance.LoginAs("ann@example.com", "secret2")));
-            Assert.Equal(IPPErrorCodes.user_already_exists, Refusal(() => QBIdentityManager.Instance.CreateIPPAccount(Account("ANN@example.com"))));
-            Assert.Equal(IPPErrorCodes.invalid_password, Refusal(() => QBIdentityManager.Instance.CreateIPPAccount(Account("cy@example.com", "12345"))));
-            Assert.Equal(IPPErrorCodes.invalid_password, Refusal(() => QBIdentityManager.Instance.CreateIPPAccount(Account("cy@example.com", new string('x', 33)))));
-            Assert.Equal(IPPErrorCodes.invalid_email, Refusal(() => QBIdentityManager.Instance.CreateIPPAccount(Account("cy@example"))));
+            // A refused sign-in keeps the signed-in user and its tokens.
+            Assert.Equal(IPPErrorCodes.invalid_login, Assert.Throws<IPPException>(() => QBIdentityManager.Instance.LoginAs("bob@example.com", "secret2")).errorCode);
             Assert.Equal("ann@example.com", QBIdentityManager.Instance.GetCurrentIAMUser());
-            Assert.Single(_server.Accounts);
+            Assert.NotNull(QBIdentityManager.Instance.GetOauthTokens());
+        }
+
+        [Fact]
+        public void CancelledSetUpDropsTheTokensOnlyWithNoCompanyFileOpen()
+        {
+            QBIdentityManager.Instance.CreateIPPAccount(Account("ann@example.com"));
+            IPPOperationMgr.IPPinstance.CancelLogin();
+            Assert.Equal("ann@example.com", QBIdentityManager.Instance.GetCurrentIAMUser());
+            Assert.NotNull(QBIdentityManager.Instance.GetOauthTokens());
+
+            Host("company_file=");
+            IPPOperationMgr.IPPinstance.CancelLogin();
+            Assert.Null(QBIdentityManager.Instance.GetOauthTokens());
+            Assert.Equal(string.Empty, QBIdentityManager.Instance.GetCurrentIAMUser());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -95,9 +96,22 @@ namespace Tests
         public void EmptyWebUrlSendsNothing()
         {
             var wrapper = new Wrapper();
-            Assert.Equal(string.Empty, wrapper.GetTemplates("token", "0", "US"));
-            Assert.Equal(0, wrapper.AddRecord(Metadata()));
-            Assert.False(wrapper.AddReview("1", "d", "u", "5"));
+            var trace = new StringWriter();
+            var listener = new TextWriterTraceListener(trace);
+            Trace.Listeners.Add(listener);
+            try
+            {
+                Assert.Equal(string.Empty, wrapper.GetTemplates("token", "0", "US"));
+                Assert.Equal(0, wrapper.AddRecord(Metadata()));
+                Assert.False(wrapper.AddReview("1", "d", "u", "5"));
+            }
+            finally
+            {
+                Trace.Listeners.Remove(listener);
+            }
+            // No request is made: the one the wrapper would trace before sending is absent.
+            Assert.DoesNotContain("Sending request", trace.ToString());
+            Assert.DoesNotContain("GET:", trace.ToString());
         }
     }
 }

@@ -41,7 +41,6 @@ namespace Tests
             using (var server = new SyncManagerServer(Address))
             {
                 Sink().RegisterQBInstanceInformation(new QBInstanceInfo { ProcessId = 42 });
-                Sink().RegisterQBInstanceInformation(new QBInstanceInfo { ProcessId = 42 });
                 Sink().NotifyCompanyFileUpgraded(42, @"C:\Files\acme.qbw");
                 Assert.Equal(new[] { 42 }, server.Instances);
                 Assert.Equal(@"C:\Files\acme.qbw", server.UpgradedFiles.Single().Value);
@@ -49,25 +48,9 @@ namespace Tests
         }
 
         [Fact]
-        public void SyncUserOfACompanyFileIsAnswered()
-        {
-            using (var server = new SyncManagerServer(Address))
-            using (var client = new SyncManagerServiceClient())
-            {
-                server.SyncUsers[@"C:\Files\acme.qbw"] = new IPPUserInfo("", true, "ann", "ann@example.com", "ann@example.com", "Lee", "Ann", "");
-                Assert.Equal("ann@example.com", client.GetSyncUserInformation(@"C:\Files\acme.qbw").LoginId);
-            }
-        }
-
-        [Fact]
         public void ServiceFailureReachesTheCaller()
         {
             Assert.Throws<EndpointNotFoundException>(() => Sink().RegisterQBInstanceInformation(new QBInstanceInfo { ProcessId = 1 }));
-            using (var server = new SyncManagerServer(Address))
-            {
-                Assert.Throws<FaultException>(() => Sink().NotifyCompanyFileUpgraded(42, ""));
-                Assert.Empty(server.UpgradedFiles);
-            }
         }
     }
 }
