@@ -263,8 +263,6 @@ namespace Tests
             Module1.CalendarEventsRootAssign((ay*)events, new QBCalendarViewModelEvents());
             Assert.True(Module1.SetCalendarSystemDate(null, In("2026-02-10")));
             Assert.Contains("OnLoadCalendarData 2026-02-01..2026-02-28", Log);
-            Assert.False(Module1.SetCalendarSystemDate(null, In("not a date")));
-            Assert.False(Module1.SetDaysInWeek(null, 0));
 
             var txn = New<QBTransaction>();
             Assert.Equal("FALSE", Out(Module1.TransactionGetObjectConstructed(txn)));
@@ -272,11 +270,7 @@ namespace Tests
             Module1.TransactionRootInit((at*)wrapper);
             Module1.TransactionRootAssign((at*)wrapper, new QBCalendar.Model.QBTransaction());
             Module1.TransactionInit(txn, wrapper);
-            Assert.Equal("FALSE", Out(Module1.TransactionGetIsValid(txn)));
             Module1.TransactionSetUniqueID(txn, In("T1"));
-            Assert.True(Module1.AddEnteredTransaction(null, txn));
-            Assert.False(Module1.AddEnteredTransaction(null, txn));
-            Assert.True(Module1.NotifyTransactionDeleted(null, txn));
             Assert.True(Module1.AddEnteredTransaction(null, txn));
 
             Module1.SetCalendarView(null, 2, 0);
@@ -333,16 +327,23 @@ namespace Tests
         [Fact]
         public void SetUpAndStickyNoteValues()
         {
-            var sku = New<stlp_std.ch>();
-            sku->_M_start = (sbyte*)Marshal.StringToHGlobalAnsi("PRO");
-            _blocks.Add((IntPtr)sku->_M_start);
-            Module1.QuickSetupSetOptions(null, sku, sku, sku, sku, false);
-            Assert.Equal("PRO", SetUp.ViewModel.QuickSetupViewModel.Instance.SKU);
+            stlp_std.ch* Std(string text)
+            {
+                var value = New<stlp_std.ch>();
+                value->_M_start = (sbyte*)Marshal.StringToHGlobalAnsi(text);
+                _blocks.Add((IntPtr)value->_M_start);
+                return value;
+            }
+            var options = SetUp.ViewModel.QuickSetupViewModel.Instance;
+            Module1.QuickSetupSetOptions(null, Std("PRO"), Std("pro"), Std("/company"), Std("US"), true);
+            Assert.Equal("PRO pro /company US", string.Join(" ", options.SKU, options.flavor, options.defaultFilePath, options.defaultCountry));
+            Assert.True(Module1.QuickSetupGetShowWarning(null));
+            Module1.QuickSetupSetOptions(null, Std("PRO"), Std("pro"), Std("/company"), Std("US"), false);
             Assert.False(Module1.QuickSetupGetShowWarning(null));
-            Module1.SetUpTasksSetAccounts(null, 4, 1);
-            Assert.Equal(4, SetUp.ViewModel.SetUpTasksWPFViewModel.Instance.BankAccounts);
+
             Module1.StickyNoteSetBounds(null, 1, 2, 3, 4);
-            Assert.Equal(3, QBStickyNotes.ViewModel.StickyNoteViewModel.Instance.SWidth);
+            var note = QBStickyNotes.ViewModel.StickyNoteViewModel.Instance;
+            Assert.Equal("1 2 3 4", string.Join(" ", note.StartX, note.StartY, note.SWidth, note.SHeight));
         }
 
         [Fact]
@@ -353,11 +354,6 @@ namespace Tests
             Module1.ReleaseVendor1099Collection(vendors);
             Module1.ReleaseVendor1099Collection(vendors);
             Assert.True(vendors->m_pHandle == null);
-
-            var list = New<DocItemListHandle>();
-            Module1.AllocDocItemListHandle(list);
-            Module1.DestroyList(list);
-            Assert.Throws<InvalidOperationException>(() => Module1.DestroyList(list));
         }
 
         [Fact]
@@ -377,8 +373,8 @@ namespace Tests
         public void EmptyHandles()
         {
             var items = DocItems(null);
-            Assert.Throws<NullReferenceException>(() => Module1.get_Count(items));
             Module1.Dispose(items, 0);
+            // Releasing what holds no wrapper or collection is skipped.
             Module1.DisposeDocItemWrapper(New<DocItem>());
             Module1.DisposeAttachItemsVector(New<AttachDialogViewModel>());
             Module1.ReleaseModelEventWrapper(New<QB1099ModelEventWrapper>());

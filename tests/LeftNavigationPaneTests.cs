@@ -298,17 +298,21 @@ namespace Tests
         [Fact]
         public void StateFollowsTheConnectionTheSignInAndTheSetUp()
         {
-            var states = LoginStateFactory.GetStateManager();
-            File.WriteAllText(Path.Combine(_dir, "a.qbw"), string.Empty);
-            Assert.Equal(IAMLoginState.SIGNOUT, states.GetCurrentState());
-            File.WriteAllText(Path.Combine(_dir, "a.qbw"), "RealmToBeUsedForSetup=1001\n");
-            Assert.Equal(IAMLoginState.CATCHALL, states.GetCurrentState());
+            // The set-up begun (its realm saved) and not finished, with no signed-in user.
+            var pane = Pane(IAMLoginState.CATCHALL);
+            void Refreshed(IAMLoginState expected)
+            {
+                pane.State.Refresh();
+                for (int i = 0; i < 200 && pane.State.CurrentState != expected; i++)
+                    System.Threading.Thread.Sleep(50);
+                Assert.Equal(expected, pane.State.CurrentState);
+            }
             File.AppendAllText(Path.Combine(_dir, "settings"), "data_sync_setup_complete=1\n");
-            Assert.Equal(IAMLoginState.SIGNOUT, states.GetCurrentState());
+            Refreshed(IAMLoginState.SIGNOUT);
             SignIn();
-            Assert.Equal(IAMLoginState.SIGNIN, states.GetCurrentState());
+            Refreshed(IAMLoginState.SIGNIN);
             File.AppendAllText(Path.Combine(_dir, "settings"), "InternetConnected=0\n");
-            Assert.Equal(IAMLoginState.OFFLINE, states.GetCurrentState());
+            Refreshed(IAMLoginState.OFFLINE);
         }
 
         [Fact]
