@@ -106,7 +106,7 @@ internal unsafe partial class Module1
         // A new setup window is made on every call, and QBParent is set before Show so the window
         // opens with its owner already set.
         SetupWindowMain setupMainWnd = null;
-        setupMainWnd = new SetupWindowMain(false, false);
+        setupMainWnd = new SetupWindowMain(false);
         IntPtr parentPtr = new IntPtr(parent);
         setupMainWnd.QBParent = parentPtr;
         setupMainWnd.Show();

@@ -504,8 +504,8 @@ unsafe internal partial class Module1
 		SetUp.Windows.ESIMainUserControl userControl = null;
 		WindowInteropHelper helper = null;
 		userControl = new SetUp.Windows.ESIMainUserControl(new IntPtr(parent));
-		userControl.Top    = x;
-		userControl.Left   = y;
+		userControl.Top    = y;
+		userControl.Left   = x;
 		userControl.Width  = width;
 		userControl.Height = height;
 

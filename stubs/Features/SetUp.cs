@@ -7,7 +7,7 @@ namespace SetUp
 {
     public class SetupWindowMain : Window
     {
-        public SetupWindowMain(bool launchQBPadLater, bool launchImportLeads)
+        public SetupWindowMain(bool launchQBPadLater, bool launchImportLeads = false)
         {
             LaunchQBPadLater = launchQBPadLater;
             LaunchImportLeads = launchImportLeads;
