@@ -357,7 +357,7 @@ internal unsafe partial class Module1
     internal static char *         getName(ConvertedLeadModel * ptr)
     {
         // The model is read through the handle in the native object's first field; a freed handle
-        // makes this fail. The text is built by GetReturnString, so who frees it depends on that
+        // makes this fail. The text is built by StringToChar, so who frees it depends on that
         // function.
         char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Name);
         return result;

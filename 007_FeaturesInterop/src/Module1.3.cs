@@ -33,7 +33,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe char* PaymentCenter_EmailFrom_GET(PaymentCenterViewModel* ___instance)
     {
-        // The returned buffer comes from MarshalToNative, and the native caller owns it from here
+        // The returned buffer comes from StringToChar, and the native caller owns it from here
         // on.
         char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailFrom);
         return retValue;
