@@ -11,10 +11,10 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static LeadItemCollectionHandle* fromLeadItemCollection(LeadItemCollectionHandle* ret, IList<LeadCenter.ViewModel.LeadItem> value)
     {
-        // The first int at ret must already hold a handle made by the matching create call; a zero
+        // The first slot at ret must already hold a handle made by the matching create call; a zero
         // or freed value makes this cast fail. The handle is reused and only its target is
         // replaced, so native code keeps the same slot.
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = value;
         return ret;
     }
@@ -23,10 +23,9 @@ internal unsafe partial class Module1
     internal static LeadItemHandle* createLeadItemHandle(LeadItemHandle* ret)
     {
         // Allocating with a null target gives native code a handle slot before any managed object
-        // exists; a later from call fills it. The int cast stores only 32 bits, so this layout
-        // relies on a 32-bit process.
+        // exists; a later from call fills it. The handle is stored at pointer width.
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
 
@@ -36,9 +35,9 @@ internal unsafe partial class Module1
         // Free releases the slot so the target can be collected, and zeroing the field makes a
         // later from or getImpl call fail on a zero handle rather than reach a freed slot. Calling
         // this twice on the same field fails, because the second call sees zero.
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)lItem));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)lItem);
         l_GCHandle.Free();
-        *(int*)lItem = 0;
+        *(IntPtr*)lItem = IntPtr.Zero;
     }
 
     [DebuggerStepThrough]
@@ -46,7 +45,7 @@ internal unsafe partial class Module1
     {
         // Replacing Target keeps the same handle value, so any native copy of the handle sees the
         // new item without being updated.
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = value;
         return ret;
     }
@@ -57,32 +56,32 @@ internal unsafe partial class Module1
         // Same two-step scheme as the lead item handle: an empty slot is reserved here and a from
         // call sets the target.
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
 
     [DebuggerStepThrough]
     internal static void deleteMetaDataCommandEventHandle(MetaDataCommandEventHandlerHandle* lItem)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)lItem));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)lItem);
         l_GCHandle.Free();
-        *(int*)lItem = 0;
+        *(IntPtr*)lItem = IntPtr.Zero;
     }
 
     [DebuggerStepThrough]
     internal static MetaDataCommandEventHandlerHandle* fromLeadViewModelEvents(MetaDataCommandEventHandlerHandle* ret, LeadViewModelEvents value)
     {
         // The handle must have come from createMetaDataCommandEventHandle and not yet be deleted.
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = value;
         return ret;
     }
 
     internal static HWND__* GetHandle(LeadCenterWindow* ret)
     {
-        // The first int of the native window object is read as its window handle; this assumes
+        // The first slot of the native window object is read as its window handle; this assumes
         // that field sits at offset zero.
-        HWND__* hv = (HWND__*)*(int*)ret;
+        HWND__* hv = (HWND__*)*(IntPtr*)ret;
         return hv;
     }
 
@@ -364,82 +363,82 @@ internal unsafe partial class Module1
     }
     internal static char *         getFirstName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).FirstName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).FirstName);
         return result;
     }
     internal static char *         getCompanyName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).CompanyName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).CompanyName);
         return result;
     }
     internal static char *         getPhone(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Phone);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Phone);
         return result;
     }
     internal static char *         getAltPhone(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltPhone);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AltPhone);
         return result;
     }
     internal static char *         getFax(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Fax);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Fax);
         return result;
     }
     internal static char *         getEmail(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Email);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Email);
         return result;
     }
     internal static char *         getMiddleName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).MiddleName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).MiddleName);
         return result;
     }
     internal static char *         getSalutation(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Salutation);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Salutation);
         return result;
     }
     internal static char *         getLastName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).LastName);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).LastName);
         return result;
     }
     internal static char *         getContact(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Contact);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Contact);
         return result;
     }
     internal static char *         getAltContact(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AltContact);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AltContact);
         return result;
     }
     internal static char *         getAddrLine1(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine1);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine1);
         return result;
     }
     internal static char *         getAddrLine2(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine2);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine2);
         return result;
     }
     internal static char *         getAddrLine3(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine3);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine3);
         return result;
     }
     internal static char *         getAddrLine4(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine4);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine4);
         return result;
     }
     internal static char *         getAddrLine5(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).AddrLine5);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine5);
         return result;
     }
     internal static char *         getCity(ConvertedLeadModel * ptr)
@@ -449,7 +448,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getNotes(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(int*)ptr).Notes);
+        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Notes);
         return result;
     }
     internal static void           setCustomerRecNum(ConvertCustomerCommandEventArgs * ptr, int recNum)
@@ -460,7 +459,7 @@ internal unsafe partial class Module1
     }
     internal static void           setErrorType(ConvertCustomerCommandEventArgs * ptr, int errorType)
     {
-        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(int*)ptr).ErrorType = errorType;
+        getImplConvertCustomerCommandEventArgs((ConvertCustomerCommandEventArgsHandle*)*(IntPtr*)ptr).ErrorType = errorType;
     }
     internal static void           setErrorParam(ConvertCustomerCommandEventArgs * ptr, char * errorParam)
     {
@@ -475,29 +474,29 @@ internal unsafe partial class Module1
         // Same scheme as the lead item handle: a null-target slot here, filled later by
         // fromConvertedLeadModel.
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
 
     [DebuggerStepThrough]
     internal static void            deleteConvertedLeadModelHandle(ConvertedLeadModelHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         l_GCHandle.Free();
-        *(int*)ptr = 0;
+        *(IntPtr*)ptr = IntPtr.Zero;
     }
 
     [DebuggerStepThrough]
     internal static ConvertedLeadModelHandle *   fromConvertedLeadModel(ConvertedLeadModelHandle * ret, LeadCenter.Model.ConvertedLeadModel value)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = value;
         return ret;
     }
 
     internal static LeadCenter.Model.ConvertedLeadModel  getImplConvertedLeadModel(ConvertedLeadModelHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         // The cast throws if the slot holds some other type, and gives null if the target was
         // never set.
         LeadCenter.Model.ConvertedLeadModel l_Handle = (LeadCenter.Model.ConvertedLeadModel)l_GCHandle.Target;
@@ -508,29 +507,29 @@ internal unsafe partial class Module1
     internal static ConvertCustomerCommandEventArgsHandle *   createConvertCustomerCommandEventArgsHandle(ConvertCustomerCommandEventArgsHandle * ret)
     {
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
 
     [DebuggerStepThrough]
     internal static void            deleteConvertCustomerCommandEventArgsHandle(ConvertCustomerCommandEventArgsHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         l_GCHandle.Free();
-        *(int*)ptr = 0;
+        *(IntPtr*)ptr = IntPtr.Zero;
     }
 
     [DebuggerStepThrough]
     internal static ConvertCustomerCommandEventArgsHandle *   fromConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgsHandle * ret, LeadCenter.Commands.ConvertCustomerCommandEventArgs value)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = value;
         return ret;
     }
 
     internal static LeadCenter.Commands.ConvertCustomerCommandEventArgs  getImplConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgsHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         LeadCenter.Commands.ConvertCustomerCommandEventArgs l_Handle = (LeadCenter.Commands.ConvertCustomerCommandEventArgs)l_GCHandle.Target;
         return l_Handle;
     }
@@ -568,7 +567,7 @@ internal unsafe partial class Module1
     }
     internal static void            removeLeadItem(LeadItemCollection * ptr, LeadItem * pItem)
     {
-        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Remove(getImplLeadItemModel((LeadItemHandle*)(get_LeadModelItem(pItem))));
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).Remove(getImplLeadItemModel((LeadItemHandle*)(get_LeadModelItem(pItem))));
     }
     internal static void            removeLeadItemAt(LeadItemCollection * ptr, int index)
     {
@@ -578,13 +577,13 @@ internal unsafe partial class Module1
         {
             if (index < getLeadItemCount(ptr))
             {
-                getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).RemoveAt(index);
+                getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).RemoveAt(index);
             }
         }
     }
     internal static void            clearLeadItems(LeadItemCollection * ptr)
     {
-        getImplLeadItemCollection((LeadItemCollectionHandle*)*(int*)ptr).Clear();
+        getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).Clear();
     }
     internal static int               getLeadItemCount(LeadItemCollection * ptr)
     {
@@ -593,13 +592,13 @@ internal unsafe partial class Module1
     }
     internal static IList<LeadCenter.ViewModel.LeadItem>  getImplLeadItemCollection(LeadItemCollectionHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         IList<LeadCenter.ViewModel.LeadItem> l_Handle = (IList<LeadCenter.ViewModel.LeadItem>)l_GCHandle.Target;
         return l_Handle;
     }
     internal static LeadCenter.ViewModel.LeadItem         getImplLeadItemModel(LeadItemHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         LeadCenter.ViewModel.LeadItem l_Handle = (LeadCenter.ViewModel.LeadItem)l_GCHandle.Target;
         return l_Handle;
     }
@@ -608,20 +607,20 @@ internal unsafe partial class Module1
         // Unlike the other create calls, this handle gets its target right away, so the repository
         // stays reachable until deleteLeadRepositoryHandle frees it.
         IntPtr intPtrPmtRepos = (IntPtr)GCHandle.Alloc(leadRepos);
-        *(int*)ret = (int)intPtrPmtRepos.ToPointer();
+        *(IntPtr*)ret = intPtrPmtRepos;
         return ret;
     }
     [DebuggerStepThrough]
     internal static void            deleteLeadRepositoryHandle(LeadRepositoryHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         l_GCHandle.Free();
-        *(int*)ptr = 0;
+        *(IntPtr*)ptr = IntPtr.Zero;
     }
 
     internal static LeadCenter.Model.LeadRepository  getImplLeadRepository(LeadRepositoryHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         LeadCenter.Model.LeadRepository l_Handle = (LeadCenter.Model.LeadRepository)l_GCHandle.Target;
         return l_Handle;
     }
@@ -649,7 +648,7 @@ internal unsafe partial class Module1
     }
     internal static LeadItemCollection * getMyLeadCollection(LeadRepository * pInterop)
     {
-        LeadItemCollection * retVal = (LeadItemCollection*)*(int*)pInterop;
+        LeadItemCollection * retVal = (LeadItemCollection*)*(IntPtr*)pInterop;
         return retVal;
     }
 
@@ -699,7 +698,7 @@ internal unsafe partial class Module1
     internal static DocCenterCommonStateHandle *   createDocCenterCommonStateHandle(DocCenterCommonStateHandle * ret)
     {
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
 
@@ -707,7 +706,7 @@ internal unsafe partial class Module1
     internal static DocRecommendationHandle *   createDocRecommendationHandle(DocRecommendationHandle * ret)
     {
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
     internal static void            deleteDocCenterCommonState(DocCenterCommonState * ptr)
@@ -755,9 +754,9 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static void deleteDocCenterCommonStateHandle(DocCenterCommonStateHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         l_GCHandle.Free();
-        *(int*)ptr = 0;
+        *(IntPtr*)ptr = IntPtr.Zero;
     }
     internal static void            setIsRecommendationEnabled(DocCenterCommonState * ptr, [MarshalAs(UnmanagedType.U1)] bool aValue)
     {
@@ -843,7 +842,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static DocCenterCommonStateHandle *   fromDocCenterCommonState(DocCenterCommonStateHandle * ret, DocCenterUI.ViewModel.DocCenterCommonState value)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = value;
         return ret;
     }
@@ -859,7 +858,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static DocRecommendationHandle *   fromDocRecommendation(DocRecommendationHandle * ret, DocCenterUI.ViewModel.DocRecommendation mgd)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = mgd;
         return ret;
     }
@@ -872,7 +871,7 @@ internal unsafe partial class Module1
 
     internal static DocItemCollection *   getDocItemCollection(MiniDocCenterViewModel * ptr)
     {
-        DocItemCollection * retVal = (DocItemCollection*)*(int*)ptr;
+        DocItemCollection * retVal = (DocItemCollection*)*(IntPtr*)ptr;
         return retVal;
     }
 
@@ -880,7 +879,7 @@ internal unsafe partial class Module1
     {
         // The document item collection pointer is kept in the first field of the native view
         // model.
-        DocItemCollection * l_Handle = (DocItemCollection*)*(int*)ptr;
+        DocItemCollection * l_Handle = (DocItemCollection*)*(IntPtr*)ptr;
         if (l_Handle != null)
         {
             Dispose(l_Handle, 1);
@@ -890,7 +889,7 @@ internal unsafe partial class Module1
 
     internal static void            deleteMiniDocCenterViewModelEventWrapper(MiniDocCenterViewModelEventWrapper * ptr)
     {
-        MiniDocCenterViewModelEventsWrapper * l_Handle = (MiniDocCenterViewModelEventsWrapper*)*(int*)ptr;
+        MiniDocCenterViewModelEventsWrapper * l_Handle = (MiniDocCenterViewModelEventsWrapper*)*(IntPtr*)ptr;
         if (l_Handle != null)
         {
             deleteMiniDocCenterViewModelEventsWrapper(l_Handle, 1);
@@ -919,22 +918,22 @@ internal unsafe partial class Module1
     internal static MiniDocCenterViewModelEventsHandle *   createMiniDocCenterViewModelEventsHandle(MiniDocCenterViewModelEventsHandle * ret)
     {
         IntPtr handlePtr = (IntPtr)GCHandle.Alloc(null);
-        *(int*)ret = (int)handlePtr.ToPointer();
+        *(IntPtr*)ret = handlePtr;
         return ret;
     }
 
     [DebuggerStepThrough]
     internal static void            deleteMiniDocCenterViewModelEventsHandle(MiniDocCenterViewModelEventsHandle * ptr)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ptr));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         l_GCHandle.Free();
-        *(int*)ptr = 0;
+        *(IntPtr*)ptr = IntPtr.Zero;
     }
 
     [DebuggerStepThrough]
     internal static MiniDocCenterViewModelEventsHandle *   fromMiniDocCenterViewModelEvents(MiniDocCenterViewModelEventsHandle *   ret, MiniDocCenterViewModelEvents pEvents)
     {
-        GCHandle l_GCHandle = (GCHandle)(new IntPtr(*(int*)ret));
+        GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ret);
         l_GCHandle.Target = pEvents;
         return ret;
     }
