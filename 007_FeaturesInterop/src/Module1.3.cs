@@ -118,7 +118,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The wrapper and its reference class share the same address. Its first int is the GCHandle
+    /// The wrapper and its reference class share the same address. Its first slot is the GCHandle
     /// slot, which is why a plain pointer cast is enough here.
     /// </summary>
     internal static unsafe void ViewModelEventsWrapperCleanupDestructor(ViewModelEventsWrapper* _this)
@@ -128,7 +128,7 @@ internal partial class Module1
 
     /// <summary>
     /// Step one of the two-step binding. A GCHandle with a null target is allocated and its value
-    /// is stored in the first int of the native object. The SetReference worker fills in the target
+    /// is stored in the first slot of the native object. The SetReference worker fills in the target
     /// later. Until then, every getter that reads through this handle sees null.
     /// </summary>
     [DebuggerStepThrough]
@@ -138,7 +138,7 @@ internal partial class Module1
         // The object may still move, which is fine because only the handle value is stored.
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
 
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -151,12 +151,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void ViewModelEventsReferenceClassCleanupDestructor(ViewModelEventsReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     /// <summary>
@@ -167,7 +167,7 @@ internal partial class Module1
     internal static unsafe ViewModelEventsReferenceClass* ViewModelEventsReferenceClassSetReferenceWorker(ViewModelEventsReferenceClass* ___instance, ViewModelEvents managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -322,7 +322,7 @@ internal partial class Module1
     {
         // All PaymentItem setters build the managed string with new String(char*). A null native
         // pointer gives an empty string, and the text is read up to the first zero char.
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Title = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Title = new String(value);
     }
 
     // Get Title
@@ -330,7 +330,7 @@ internal partial class Module1
     {
         // All PaymentItem getters dereference the wrapper pointer and then the GCHandle. If the
         // handle's target was never set, the property access fails on a null target.
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Title);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Title);
         return retValue;
     }
     #endregion
@@ -339,13 +339,13 @@ internal partial class Module1
     // Set GroupTitle
     internal static unsafe void PaymentItem_GroupTitle_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GroupTitle = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GroupTitle = new String(value);
     }
 
     // Get GroupTitle
     internal static unsafe char* PaymentItem_GroupTitle_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GroupTitle);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GroupTitle);
         return retValue;
     }
     #endregion
@@ -354,13 +354,13 @@ internal partial class Module1
     // Set SubGroupTitle
     internal static unsafe void PaymentItem_SubGroupTitle_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).SubGroupTitle = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).SubGroupTitle = new String(value);
     }
 
     // Get SubGroupTitle
     internal static unsafe char* PaymentItem_SubGroupTitle_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).SubGroupTitle);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).SubGroupTitle);
         return retValue;
     }
     #endregion
@@ -384,13 +384,13 @@ internal partial class Module1
     // Set Phone
     internal static unsafe void PaymentItem_Phone_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Phone = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Phone = new String(value);
     }
 
     // Get Phone
     internal static unsafe char* PaymentItem_Phone_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Phone);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Phone);
         return retValue;
     }
     #endregion
@@ -399,13 +399,13 @@ internal partial class Module1
     // Set Email
     internal static unsafe void PaymentItem_Email_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Email = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Email = new String(value);
     }
 
     // Get Email
     internal static unsafe char* PaymentItem_Email_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).Email);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Email);
         return retValue;
     }
     #endregion
@@ -414,13 +414,13 @@ internal partial class Module1
     // Set TotalAmount
     internal static unsafe void PaymentItem_TotalAmount_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TotalAmount = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TotalAmount = new String(value);
     }
 
     // Get TotalAmount
     internal static unsafe char* PaymentItem_TotalAmount_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TotalAmount);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TotalAmount);
         return retValue;
     }
     #endregion
@@ -438,7 +438,7 @@ internal partial class Module1
     {
         // The managed long is narrowed with an unchecked cast. A record number above int.MaxValue
         // wraps, so 2147483648 comes back as -2147483648.
-        int retValue = (int)GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).CustRecNum;
+        int retValue = (int)GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).CustRecNum;
         return retValue;
     }
     #endregion
@@ -447,13 +447,13 @@ internal partial class Module1
     // Set TxnNotes
     internal static unsafe void PaymentItem_TxnNotes_SET(PaymentItem* ___instance, char* value)
     {
-        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TxnNotes = new String(value);
+        GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TxnNotes = new String(value);
     }
 
     // Get TxnNotes
     internal static unsafe char* PaymentItem_TxnNotes_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).TxnNotes);
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TxnNotes);
         return retValue;
     }
     #endregion
@@ -471,7 +471,7 @@ internal partial class Module1
     // Get QBCommandSendTextMessageArgStr
     internal static unsafe char* PaymentItem_GetQBCommandSendTextMessageArgStr(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(int*)___instance)).GetQBCommandSendTextMessageArgStr());
+        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GetQBCommandSendTextMessageArgStr());
         return retValue;
     }
     #endregion
@@ -509,7 +509,7 @@ internal partial class Module1
     {
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
 
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -521,12 +521,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void PaymentItemReferenceClassCleanupDestructor(PaymentItemReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     /// <summary>
@@ -537,7 +537,7 @@ internal partial class Module1
     internal static unsafe PaymentItemReferenceClass* PaymentItemReferenceClassSetReferenceWorker(PaymentItemReferenceClass* ___instance, PaymentCenter.ViewModel.PaymentItem managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -593,7 +593,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PaymentItemCollectionRemove(PaymentItemCollection* ___instance, PaymentItem* pItem)
     {
-        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).Remove(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)getPaymentItemWrapper(pItem)));
+        GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(IntPtr*)___instance)).Remove(GetPaymentItemReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)getPaymentItemWrapper(pItem)));
     }
 
     /// <summary>
@@ -604,7 +604,7 @@ internal partial class Module1
     {
         if (index >= 0 && index < PaymentItemCollection_Count_GET(___instance))
         {
-            GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(int*)___instance)).RemoveAt(index);
+            GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(IntPtr*)___instance)).RemoveAt(index);
         }
     }
     #endregion
@@ -622,12 +622,12 @@ internal partial class Module1
     #endregion
 
     /// <summary>
-    /// This and the next method are identical. Both read the handle from the first int and cast its
+    /// This and the next method are identical. Both read the handle from the first slot and cast its
     /// target to PaymentItem. A target of another type throws InvalidCastException.
     /// </summary>
     internal static unsafe PaymentCenter.ViewModel.PaymentItem GetPaymentItemReferenceClassInstanceFromPointer(PaymentItemReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         PaymentCenter.ViewModel.PaymentItem tmpInstance = (PaymentCenter.ViewModel.PaymentItem)refHolder.Target;
@@ -636,7 +636,7 @@ internal partial class Module1
 
     internal static unsafe PaymentCenter.ViewModel.PaymentItem GetReferenceClassInstanceFromPointer(PaymentItemReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         PaymentCenter.ViewModel.PaymentItem tmpInstance = (PaymentCenter.ViewModel.PaymentItem)refHolder.Target;
@@ -650,7 +650,7 @@ internal partial class Module1
     {
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
 
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -658,19 +658,19 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void PaymentItemCollectionReferenceClassCleanupDestructor(PaymentItemCollectionReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     [DebuggerStepThrough]
     internal static unsafe PaymentItemCollectionReferenceClass* PaymentItemCollectionReferenceClassSetReferenceWorker(PaymentItemCollectionReferenceClass* ___instance, System.Collections.Generic.IList<PaymentCenter.ViewModel.PaymentItem> managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -684,7 +684,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe System.Collections.Generic.IList<PaymentCenter.ViewModel.PaymentItem> GetPaymentItemCollectionReferenceClassInstanceFromPointer(PaymentItemCollectionReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         System.Collections.Generic.IList<PaymentCenter.ViewModel.PaymentItem> tmpInstance = (System.Collections.Generic.IList<PaymentCenter.ViewModel.PaymentItem>)refHolder.Target;
@@ -704,7 +704,7 @@ internal partial class Module1
         ////Create GCHandle with instance
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(managedRef);
         ////Set the value of the handle in PaymentCenterViewModelReferenceClass
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -712,17 +712,17 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void PaymentCenterViewModelReferenceClassCleanupDestructor(PaymentCenterViewModelReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     internal static unsafe PaymentCenter.ViewModel.PaymentCenterViewModel GetPaymentCenterViewModelReferenceClassInstanceFromPointer(PaymentCenterViewModelReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         PaymentCenter.ViewModel.PaymentCenterViewModel tmpInstance = (PaymentCenter.ViewModel.PaymentCenterViewModel)refHolder.Target;
@@ -773,12 +773,12 @@ internal partial class Module1
     #region Class Members for QBVendor* attribute
 
     /// <summary>
-    /// Stores the wrapper pointer in the first int of the vendor. The vendor accessors cast this
+    /// Stores the wrapper pointer in the first slot of the vendor. The vendor accessors cast this
     /// back to a QBVendorReferenceClass*.
     /// </summary>
     internal static unsafe QBVendor* QBVendorCtorWithPItem(QBVendor* ___instance, QBVendorWrapper* pItem)
     {
-        *(int*)___instance = (int)pItem;
+        *(IntPtr*)___instance = (IntPtr)pItem;
         return ___instance;
     }
 
@@ -811,33 +811,33 @@ internal partial class Module1
         // Vendor accessors resolve to a QBSelect1099VendorEntity through the handle, while the
         // 1099 vendor accessors below resolve to a QBVendorEntity. The two bindings must not be
         // mixed.
-        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Id = Id;
+        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Id = Id;
     }
 
     // Get Id
     internal static unsafe int QBVendor_Id_GET(QBVendor* ___instance)
     {
-        int retValue = GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Id;
+        int retValue = GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Id;
         return retValue;
     }
 
     // Set Name
     internal static unsafe void QBVendor_Name_SET(QBVendor* ___instance, char* value)
     {
-        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Name = new String(value);
+        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Name = new String(value);
     }
 
     // Get Name
     internal static unsafe char* QBVendor_Name_GET(QBVendor* ___instance)
     {
-        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Name);
+        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Name);
         return retValue;
     }
 
     // Set Is1099
     internal static unsafe void QBVendor_Is1099_SET(QBVendor* ___instance, [MarshalAs(UnmanagedType.U1)] bool is1099)
     {
-        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Is1099 = is1099;
+        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Is1099 = is1099;
     }
 
     // Get Is1099
@@ -847,7 +847,7 @@ internal partial class Module1
         // Maps the managed flag onto an explicit true/false, returned as one byte for a native
         // bool.
         bool retValue;
-        if (GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Is1099 == false)
+        if (GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Is1099 == false)
         {
             retValue = false;
         }
@@ -863,13 +863,13 @@ internal partial class Module1
     {
         // Accounts crosses as one string. Any list structure inside it is left to both sides to
         // agree on.
-        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Accounts = new String(value);
+        GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Accounts = new String(value);
     }
 
     // Get Accounts
     internal static unsafe char* QBVendor_Accounts_GET(QBVendor* ___instance)
     {
-        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(int*)___instance)).Accounts);
+        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Accounts);
         return retValue;
     }
     #endregion
@@ -937,156 +937,156 @@ internal partial class Module1
     // Set TaxID
     internal static unsafe void QB1099Vendor_TaxID_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).TaxID = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).TaxID = new String(value);
     }
 
     // Get TaxID
     internal static unsafe char* QB1099Vendor_TaxID_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).TaxID);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).TaxID);
         return retValue;
     }
 
     // Set CompanyName
     internal static unsafe void QB1099Vendor_CompanyName_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).CompanyName = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).CompanyName = new String(value);
     }
 
     // Get CompanyName
     internal static unsafe char* QB1099Vendor_CompanyName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).CompanyName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).CompanyName);
         return retValue;
     }
 
     // Set Salutation
     internal static unsafe void QB1099Vendor_Salutation_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Salutation = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Salutation = new String(value);
     }
 
     // Get Salutation
     internal static unsafe char* QB1099Vendor_Salutation_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Salutation);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Salutation);
         return retValue;
     }
 
     // Set FirstName
     internal static unsafe void QB1099Vendor_FirstName_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).FirstName = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).FirstName = new String(value);
     }
 
     // Get FirstName
     internal static unsafe char* QB1099Vendor_FirstName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).FirstName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).FirstName);
         return retValue;
     }
 
     // Set MiddleName
     internal static unsafe void QB1099Vendor_MiddleName_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).MiddleName = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).MiddleName = new String(value);
     }
 
     // Get MiddleName
     internal static unsafe char* QB1099Vendor_MiddleName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).MiddleName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).MiddleName);
         return retValue;
     }
 
     // Set LastName
     internal static unsafe void QB1099Vendor_LastName_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).LastName = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).LastName = new String(value);
     }
 
     // Get LastName
     internal static unsafe char* QB1099Vendor_LastName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).LastName);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).LastName);
         return retValue;
     }
 
     // Set Address1
     internal static unsafe void QB1099Vendor_Address1_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address1 = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address1 = new String(value);
     }
 
     // Get Address1
     internal static unsafe char* QB1099Vendor_Address1_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address1);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address1);
         return retValue;
     }
 
     // Set Address2
     internal static unsafe void QB1099Vendor_Address2_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address2 = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address2 = new String(value);
     }
 
     // Get Address2
     internal static unsafe char* QB1099Vendor_Address2_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address2);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address2);
         return retValue;
     }
 
     // Set Address3
     internal static unsafe void QB1099Vendor_Address3_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address3 = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address3 = new String(value);
     }
 
     // Get Address3
     internal static unsafe char* QB1099Vendor_Address3_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address3);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address3);
         return retValue;
     }
 
     // Set Address4
     internal static unsafe void QB1099Vendor_Address4_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address4 = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address4 = new String(value);
     }
 
     // Get Address4
     internal static unsafe char* QB1099Vendor_Address4_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address4);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address4);
         return retValue;
     }
 
     // Set Address5
     internal static unsafe void QB1099Vendor_Address5_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address5 = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address5 = new String(value);
     }
 
     // Get Address5
     internal static unsafe char* QB1099Vendor_Address5_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Address5);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address5);
         return retValue;
     }
 
     // Set Phone
     internal static unsafe void QB1099Vendor_Phone_SET(QB1099Vendor* ___instance, char* value)
     {
-        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Phone = new String(value);
+        GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Phone = new String(value);
     }
 
     // Get Phone
     internal static unsafe char* QB1099Vendor_Phone_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(int*)___instance)).Phone);
+        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Phone);
         return retValue;
     }
     #endregion
@@ -1189,7 +1189,7 @@ internal partial class Module1
     // Get Id
     internal static unsafe int QB1099Account_Id_GET(QB1099Account* ___instance)
     {
-        int retValue = GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Id;
+        int retValue = GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Id;
         return retValue;
     }
 
@@ -1209,65 +1209,65 @@ internal partial class Module1
     // Set Account
     internal static unsafe void QB1099Account_Account_SET(QB1099Account* ___instance, char* value)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Account = new String(value);
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Account = new String(value);
     }
 
     // Get Account
     internal static unsafe char* QB1099Account_Account_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).Account);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Account);
         return retValue;
     }
 
     // Set AccountNumber
     internal static unsafe void QB1099Account_AccountNumber_SET(QB1099Account* ___instance, char* value)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountNumber = new String(value);
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountNumber = new String(value);
     }
 
     // Get AccountNumber
     internal static unsafe char* QB1099Account_AccountNumber_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountNumber);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountNumber);
         return retValue;
     }
 
     // Set AccountType
     internal static unsafe void QB1099Account_AccountType_SET(QB1099Account* ___instance, char* value)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountType = new String(value);
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountType = new String(value);
     }
 
     // Get AccountType
     internal static unsafe char* QB1099Account_AccountType_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountType);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountType);
         return retValue;
     }
 
     // Set AccountTooltip
     internal static unsafe void QB1099Account_AccountTooltip_SET(QB1099Account* ___instance, char* value)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountTooltip = new String(value);
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountTooltip = new String(value);
     }
 
     // Get AccountTooltip
     internal static unsafe char* QB1099Account_AccountTooltip_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountTooltip);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountTooltip);
         return retValue;
     }
 
     // Set AccountDisplayName
     internal static unsafe void QB1099Account_AccountDisplayName_SET(QB1099Account* ___instance, char* value)
     {
-        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountDisplayName = new String(value);
+        GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountDisplayName = new String(value);
     }
 
     // Get AccountDisplayName
     internal static unsafe char* QB1099Account_AccountDisplayName_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(int*)___instance)).AccountDisplayName);
+        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountDisplayName);
         return retValue;
     }
     #endregion
@@ -1282,7 +1282,7 @@ internal partial class Module1
     internal static unsafe QBVendorReferenceClass* QBVendorReferenceClassCtorWorker(QBVendorReferenceClass* ___instance)
     {
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -1293,12 +1293,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void QBVendorReferenceClassCleanupDestructor(QBVendorReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     /// <summary>
@@ -1308,7 +1308,7 @@ internal partial class Module1
     internal static unsafe QBVendorReferenceClass* QBVendorReferenceClassSetReferenceWorker(QBVendorReferenceClass* ___instance, QB1099Wizard.Model.QBSelect1099VendorEntity managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -1318,7 +1318,7 @@ internal partial class Module1
 
     internal static unsafe QB1099Wizard.Model.QBSelect1099VendorEntity GetQBVendorReferenceClassInstanceFromPointer(QBVendorReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         QB1099Wizard.Model.QBSelect1099VendorEntity  tmpInstance = (QB1099Wizard.Model.QBSelect1099VendorEntity)refHolder.Target;
@@ -1332,7 +1332,7 @@ internal partial class Module1
     internal static unsafe QB1099VendorReferenceClass* QB1099VendorReferenceClassCtorWorker(QB1099VendorReferenceClass* ___instance)
     {
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -1340,12 +1340,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void QB1099VendorReferenceClassCleanupDestructor(QB1099VendorReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     /// <summary>
@@ -1355,7 +1355,7 @@ internal partial class Module1
     internal static unsafe QB1099VendorReferenceClass* QB1099VendorReferenceClassSetReferenceWorker(QB1099VendorReferenceClass* ___instance, QB1099Wizard.Model.QBVendorEntity managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -1365,7 +1365,7 @@ internal partial class Module1
 
     internal static unsafe QB1099Wizard.Model.QBVendorEntity GetQB1099VendorReferenceClassInstanceFromPointer(QB1099VendorReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         QB1099Wizard.Model.QBVendorEntity tmpInstance = (QB1099Wizard.Model.QBVendorEntity)refHolder.Target;
@@ -1379,7 +1379,7 @@ internal partial class Module1
     internal static unsafe QB1099ThresholdReferenceClass* QB1099ThresholdReferenceClassCtorWorker(QB1099ThresholdReferenceClass* ___instance)
     {
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -1387,12 +1387,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void QB1099ThresholdReferenceClassCleanupDestructor(QB1099ThresholdReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     /// <summary>
@@ -1402,7 +1402,7 @@ internal partial class Module1
     internal static unsafe QB1099ThresholdReferenceClass* QB1099ThresholdReferenceClassSetReferenceWorker(QB1099ThresholdReferenceClass* ___instance, QB1099Wizard.Model.QBThresholdEntity managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -1412,7 +1412,7 @@ internal partial class Module1
 
     internal static unsafe QB1099Wizard.Model.QBThresholdEntity GetQB1099ThresholdReferenceClassInstanceFromPointer(QB1099ThresholdReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         QB1099Wizard.Model.QBThresholdEntity tmpInstance = (QB1099Wizard.Model.QBThresholdEntity)refHolder.Target;
@@ -1426,7 +1426,7 @@ internal partial class Module1
     internal static unsafe QB1099AccountReferenceClass* QB1099AccountReferenceClassCtorWorker(QB1099AccountReferenceClass* ___instance)
     {
         IntPtr unmanagedPointer = (IntPtr)GCHandle.Alloc(null);
-        *(int*)___instance = (int)unmanagedPointer.ToPointer();
+        *(IntPtr*)___instance = unmanagedPointer;
 
         return ___instance;
     }
@@ -1434,12 +1434,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void QB1099AccountReferenceClassCleanupDestructor(QB1099AccountReferenceClass* ___instance)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Free();
 
-        *(int*)___instance = 0; //Avoid dangling pointers
+        *(IntPtr*)___instance = IntPtr.Zero; //Avoid dangling pointers
     }
 
     /// <summary>
@@ -1449,7 +1449,7 @@ internal partial class Module1
     internal static unsafe QB1099AccountReferenceClass* QB1099AccountReferenceClassSetReferenceWorker(QB1099AccountReferenceClass* ___instance, QB1099Wizard.Model.QBAccountEntity managedRef)
     {
 
-        IntPtr unmanagedPointer = new IntPtr(*(int*)___instance);
+        IntPtr unmanagedPointer = *(IntPtr*)___instance;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         refHolder.Target = managedRef;
@@ -1459,7 +1459,7 @@ internal partial class Module1
 
     internal static unsafe QB1099Wizard.Model.QBAccountEntity GetQB1099AccountReferenceClassInstanceFromPointer(QB1099AccountReferenceClass* _this)
     {
-        IntPtr unmanagedPointer = new IntPtr(*(int*)_this);
+        IntPtr unmanagedPointer = *(IntPtr*)_this;
 
         GCHandle refHolder = (GCHandle)unmanagedPointer;
         QB1099Wizard.Model.QBAccountEntity tmpInstance = (QB1099Wizard.Model.QBAccountEntity)refHolder.Target;
@@ -1470,12 +1470,12 @@ internal partial class Module1
     #region QBVendorCollection class members
 
     /// <summary>
-    /// The collection constructors only record the wrapper pointer in the first int. No handle is
+    /// The collection constructors only record the wrapper pointer in the first slot. No handle is
     /// allocated at this point.
     /// </summary>
     internal static unsafe QBVendorCollection* QBVendorCollectionCtorWithPItem(QBVendorCollection* ___instance, QBVendorCollectionWrapper* pWrapper)
     {
-        *(int*)___instance = (int)pWrapper;
+        *(IntPtr*)___instance = (IntPtr)pWrapper;
         return ___instance;
     }
 
@@ -1493,7 +1493,7 @@ internal partial class Module1
 
     internal static unsafe QB1099AccountCollection* QB1099AccountCollectionCtorWithPItem(QB1099AccountCollection* ___instance, QB1099AccountCollectionWrapper* pWrapper)
     {
-        *(int*)___instance = (int)pWrapper;
+        *(IntPtr*)___instance = (IntPtr)pWrapper;
         return ___instance;
     }
 
@@ -1509,11 +1509,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void QBVendorCollectionDtor(QBVendorCollection* pItem)
     {
-        if (0 != *(int*)pItem)
+        if (IntPtr.Zero != *(IntPtr*)pItem)
         {
             QBVendorCollectionWrapper* pNative = *(QBVendorCollectionWrapper**)pItem;
             if (null != pNative) QBVendorCollectionWrapperDeleteWorker(pNative, 1);
-            *(int*)pItem = (int)0;
+            *(IntPtr*)pItem = IntPtr.Zero;
         }
     }
 
