@@ -47,10 +47,10 @@ internal unsafe partial class Module1
     internal static unsafe ToDoViewModelEventsRoot* BCreateEventsHandler(ToDoViewModelEventsRoot* _return, ToDoViewModelEvents prevHandler)
     {
         ToDoViewModelEventsRoot* ret;
-        // The native root keeps a GCHandle value as a 32-bit int in its first field. Assigning
+        // The native root keeps a GCHandle value at pointer width in its first field. Assigning
         // Target here makes the root keep prevHandler reachable in place of its previous target.
         // The same root pointer is returned.
-        IntPtr handle = new IntPtr(*(int*)_return);
+        IntPtr handle = *(IntPtr*)_return;
         GCHandle gcHandle = (GCHandle)(handle);
         gcHandle.Target = prevHandler;
         ret = _return;
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
        ToDoViewModelEvents ret;
        // The cast throws InvalidCastException if the handle targets another type. An empty target
        // yields null.
-       IntPtr handle = new IntPtr(*(int*)test);
+       IntPtr handle = *(IntPtr*)test;
        GCHandle gcHandle = (GCHandle)(handle);
        ret = (ToDoViewModelEvents)(gcHandle.Target);
        return ret;
@@ -463,10 +463,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe ToDoModelWrapper* BConstructHandle(ToDoModelWrapper* unnamed)
     {
-       // Allocates a Normal handle with no target and stores its value as a 32-bit int in the
+       // Allocates a Normal handle with no target and stores its value at pointer width in the
        // wrapper's first field. Until BSetModel runs, BGetModel on this wrapper returns null.
        GCHandle handle = GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
 
         return unnamed;
     }
@@ -476,13 +476,13 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void BHandleDestroy(ToDoModelWrapper* unnamed)
     {
-        IntPtr handle = new IntPtr(*(int*)unnamed);
+        IntPtr handle = *(IntPtr*)unnamed;
         GCHandle gcHandle = (GCHandle)(handle);
         // Frees the handle and zeroes the stored value. This must run exactly once per
         // BConstructHandle. Afterwards any get, set or destroy on the same wrapper rebuilds a
         // GCHandle from zero, which throws InvalidOperationException.
         gcHandle.Free();
-        *(int*)unnamed = 0;
+        *(IntPtr*)unnamed = IntPtr.Zero;
    }
 
     /// <summary>
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe ToDoModelWrapper* BSetModel(ToDoModelWrapper* unnamed, ToDoCenter.Model.ToDoModel model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        // A Normal handle keeps its target alive, so the model cannot be collected while native
        // code holds the wrapper. This lasts until BHandleDestroy frees the handle.
@@ -504,7 +504,7 @@ internal unsafe partial class Module1
     internal static unsafe ToDoCenter.Model.ToDoModel BGetModel(ToDoModelWrapper* unnamed)
     {
         ToDoCenter.Model.ToDoModel model;
-        IntPtr handle = new IntPtr(*(int*)unnamed);
+        IntPtr handle = *(IntPtr*)unnamed;
         GCHandle gcHandle = (GCHandle)(handle);
         model = (ToDoCenter.Model.ToDoModel)(gcHandle.Target);
         return model;
@@ -604,7 +604,7 @@ internal unsafe partial class Module1
     internal static unsafe ToDoQbEntityWrapper* BConstructHandle(ToDoQbEntityWrapper* unnamed)
     {
        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
 
         return unnamed;
     }
@@ -614,10 +614,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void BHandleDestroy(ToDoQbEntityWrapper* unnamed)
     {
-        IntPtr handle = new IntPtr(*(int*)unnamed);
+        IntPtr handle = *(IntPtr*)unnamed;
         GCHandle gcHandle = (GCHandle)(handle);
         gcHandle.Free();
-        *(int*)unnamed = 0;
+        *(IntPtr*)unnamed = IntPtr.Zero;
    }
 
     /// <summary>
@@ -625,7 +625,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe ToDoQbEntityWrapper* BSetModel(ToDoQbEntityWrapper* unnamed, ToDoCenter.Model.QbEntity model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        gcHandle.Target = model;
        return unnamed;
@@ -637,7 +637,7 @@ internal unsafe partial class Module1
     internal static unsafe QbEntity BGetModel(ToDoQbEntityWrapper* unnamed)
     {
         QbEntity model;
-        IntPtr handle = new IntPtr(*(int*)unnamed);
+        IntPtr handle = *(IntPtr*)unnamed;
         GCHandle gcHandle = (GCHandle)(handle);
         model = (QbEntity)(gcHandle.Target);
         return model;
@@ -719,10 +719,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void BHandleDestroy(ToDoQbEntityCollectionWrapper* unnamed)
     {
-        IntPtr handle = new IntPtr(*(int*)unnamed);
+        IntPtr handle = *(IntPtr*)unnamed;
         GCHandle gcHandle = (GCHandle)(handle);
         gcHandle.Free();
-        *(int*)unnamed = 0;
+        *(IntPtr*)unnamed = IntPtr.Zero;
    }
 
     /// <summary>
@@ -731,7 +731,7 @@ internal unsafe partial class Module1
     internal static unsafe System.Collections.Generic.List<QbEntity> BGetModel(ToDoQbEntityCollectionWrapper* unnamed)
     {
         System.Collections.Generic.List<QbEntity> model;
-        IntPtr handle = new IntPtr(*(int*)unnamed);
+        IntPtr handle = *(IntPtr*)unnamed;
         GCHandle gcHandle = (GCHandle)(handle);
         // The cast throws InvalidCastException if the handle targets anything other than a List of
         // QbEntity.
@@ -745,7 +745,7 @@ internal unsafe partial class Module1
     internal static unsafe ToDoQbEntityCollectionWrapper* BConstructHandle(ToDoQbEntityCollectionWrapper* unnamed)
     {
        GCHandle handle = GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
        return unnamed;
     }
 
@@ -754,7 +754,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe ToDoQbEntityCollectionWrapper* BSetModel(ToDoQbEntityCollectionWrapper* unnamed, System.Collections.Generic.List<QbEntity> model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        gcHandle.Target = model;
        return unnamed;
@@ -888,10 +888,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe QBVendorCollectionWrapper* ConstructModel(QBVendorCollectionWrapper* unnamed)
     {
-       // Same layout as BConstructHandle: an empty Normal handle stored as a 32-bit int in the
+       // Same layout as BConstructHandle: an empty Normal handle stored at pointer width in the
        // first field, filled later by BSetModels.
        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
        return unnamed;
     }
 
@@ -900,7 +900,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe QBVendorCollectionWrapper* BSetModels(QBVendorCollectionWrapper* unnamed, System.Collections.Generic.List<QB1099Wizard.Model.QBSelect1099VendorEntity> model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        gcHandle.Target = model;
        return unnamed;
@@ -918,7 +918,7 @@ internal unsafe partial class Module1
     internal static unsafe QB1099VendorCollectionWrapper* BConstructHandle(QB1099VendorCollectionWrapper* unnamed)
     {
        GCHandle handle = GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
        return unnamed;
     }
 
@@ -927,7 +927,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe QB1099VendorCollectionWrapper* BSetModels(QB1099VendorCollectionWrapper* unnamed, System.Collections.Generic.List<QB1099Wizard.Model.QBVendorEntity> model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        gcHandle.Target = model;
        return unnamed;
@@ -945,7 +945,7 @@ internal unsafe partial class Module1
     internal static unsafe QB1099ThresholdCollectionWrapper* BConstructHandle(QB1099ThresholdCollectionWrapper* unnamed)
     {
        GCHandle handle = GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
        return unnamed;
     }
 
@@ -954,7 +954,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe QB1099ThresholdCollectionWrapper* BSetModels(QB1099ThresholdCollectionWrapper* unnamed, System.Collections.Generic.List<QB1099Wizard.Model.QBThresholdEntity> model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        gcHandle.Target = model;
        return unnamed;
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
     internal static unsafe QB1099AccountCollectionWrapper* BConstructHandle(QB1099AccountCollectionWrapper* unnamed)
     {
        GCHandle handle = GCHandle.Alloc(null);
-       *(int*)unnamed = GCHandle.ToIntPtr(handle).ToInt32();
+       *(IntPtr*)unnamed = GCHandle.ToIntPtr(handle);
        return unnamed;
     }
 
@@ -981,7 +981,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe QB1099AccountCollectionWrapper* BSetModels(QB1099AccountCollectionWrapper* unnamed, System.Collections.Generic.List<QB1099Wizard.Model.QBAccountEntity> model)
     {
-       IntPtr handle = new IntPtr(*(int*)unnamed);
+       IntPtr handle = *(IntPtr*)unnamed;
        GCHandle gcHandle = (GCHandle)(handle);
        gcHandle.Target = model;
        return unnamed;

@@ -257,7 +257,7 @@ using DocCenterUI;
         unsafe internal static void AddNewVendor(QB1099ViewModel* h, QB1099VendorWrapper* ptrQbEntity)
         {
             // A zero pointer means the native side has no entity to add, so the call does nothing.
-            if (0 != (int)(ptrQbEntity))
+            if (null != ptrQbEntity)
             {
                 QB1099EntityFactory.QB1099VendorEntityData.AddNewVendorEntity(GetVendor((VendorRoot*)ptrQbEntity));
             }
@@ -271,7 +271,7 @@ using DocCenterUI;
 
         unsafe internal static void AddNewQBVendor(QB1099ViewModel* h, QBVendorWrapper* ptrQbEntity)
         {
-            if (0 != (int)(ptrQbEntity))
+            if (null != ptrQbEntity)
             {
                 QB1099EntityFactory.QB1099SelectVendorEntityData.AddNewQBVendorEntity(GetSelectVendor((SelectVendorRoot*)ptrQbEntity));
             }
@@ -284,7 +284,7 @@ using DocCenterUI;
 
         unsafe internal static void AddNew1099Account(QB1099ViewModel* h, QB1099AccountWrapper* ptrQbEntity)
         {
-            if (0 != (int)(ptrQbEntity))
+            if (null != ptrQbEntity)
             {
                 QB1099EntityFactory.QB1099AccountEntityData.AddNewAccountEntity(GetAccount((AccountRoot*)ptrQbEntity));
             }
@@ -305,7 +305,7 @@ using DocCenterUI;
 
         unsafe internal static void AddNewQBAccount(QB1099ViewModel* h, QB1099AccountWrapper* ptrQbEntity)
         {
-            if (0 != (int)(ptrQbEntity))
+            if (null != ptrQbEntity)
             {
                 QB1099EntityFactory.QBAccountEntityData.AddNewAccountEntity(GetAccount((AccountRoot*)ptrQbEntity));
             }
