@@ -782,13 +782,13 @@ unsafe internal partial class Module1
 		return h;
 	}
 	/// <summary>
-	/// Moves the key and the field at offset 4 from the source to the new object. The source is
+	/// Moves the key and the field after it from the source to the new object. The source is
 	/// left null with that field zeroed by RegKeyDetach.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe CRegKey* RegKeyCopyConstruct( CRegKey* h, CRegKey* key )
 	{
-		*(void**)h = null;*(int*)( (byte*)h + 4 ) = *(int*)( (byte*)key + 4 );
+		*(void**)h = null;*(int*)( (byte*)h + IntPtr.Size ) = *(int*)( (byte*)key + IntPtr.Size );
 		RegKeyAttach( h, RegKeyDetach( key ) );
 		return h;
 	}
@@ -796,17 +796,17 @@ unsafe internal partial class Module1
 	{
 		HKEY__* hRet;
 		HKEY__* tmp = *(HKEY__**)h;
-		*(void**)h = null;*(int*)( (byte*)h + 4 ) = 0;
+		*(void**)h = null;*(int*)( (byte*)h + IntPtr.Size ) = 0;
 		hRet = tmp;
 		return hRet;
 	}
 	/// <summary>
-	/// Attach sets the field at offset 4 to zero whatever the source held. RegKeyCopyConstruct
+	/// Attach sets the field after the key to zero whatever the source held. RegKeyCopyConstruct
 	/// therefore copies that field before attaching.
 	/// </summary>
 	internal static unsafe void RegKeyAttach( CRegKey* h, HKEY__* hKey )
 	{
-		*(HKEY__**)h = hKey;*(int*)( (byte*)h + 4 ) = 0;
+		*(HKEY__**)h = hKey;*(int*)( (byte*)h + IntPtr.Size ) = 0;
 	}
 	internal static unsafe en* ComPtrAssignUnknown( en* h, IUnknown* lp )
 	{
