@@ -8,6 +8,9 @@ using at = Bridge::at;
 using AttachDialogViewModel = Bridge::AttachDialogViewModel;
 using ay = Bridge::ay;
 using bf = Bridge::bf;
+using ConvertCustomerCommandEventArgs = Bridge::ConvertCustomerCommandEventArgs;
+using ConvertCustomerCommandEventArgsHandle = Bridge::ConvertCustomerCommandEventArgsHandle;
+using ConvertCustomerCommandEventArgsWrapper = Bridge::ConvertCustomerCommandEventArgsWrapper;
 using ConvertedLeadItemWrapper = Bridge::ConvertedLeadItemWrapper;
 using ConvertedLeadModel = Bridge::ConvertedLeadModel;
 using ConvertedLeadModelHandle = Bridge::ConvertedLeadModelHandle;
@@ -27,6 +30,11 @@ using LeadItemCollectionHandle = Bridge::LeadItemCollectionHandle;
 using LeadItemCollectionWrapper = Bridge::LeadItemCollectionWrapper;
 using LeadItemHandle = Bridge::LeadItemHandle;
 using LeadItemWrapper = Bridge::LeadItemWrapper;
+using LeadRepository = Bridge::LeadRepository;
+using MiniDocCenterViewModel = Bridge::MiniDocCenterViewModel;
+using MiniDocCenterViewModelEvents = Bridge::MiniDocCenterViewModelEvents;
+using MiniDocCenterViewModelEventsHandle = Bridge::MiniDocCenterViewModelEventsHandle;
+using MiniDocCenterViewModelEventWrapper = Bridge::MiniDocCenterViewModelEventWrapper;
 using Module1 = Bridge::Module1;
 using PaymentCenterViewModel = Bridge::PaymentCenterViewModel;
 using PaymentItem = Bridge::PaymentItem;
@@ -35,6 +43,11 @@ using PaymentItemCollectionReferenceClass = Bridge::PaymentItemCollectionReferen
 using PaymentItemCollectionWrapper = Bridge::PaymentItemCollectionWrapper;
 using PaymentItemReferenceClass = Bridge::PaymentItemReferenceClass;
 using PaymentItemWrapper = Bridge::PaymentItemWrapper;
+using QB1099Account = Bridge::QB1099Account;
+using QB1099AccountCollection = Bridge::QB1099AccountCollection;
+using QB1099AccountCollectionWrapper = Bridge::QB1099AccountCollectionWrapper;
+using QB1099AccountReferenceClass = Bridge::QB1099AccountReferenceClass;
+using QB1099AccountWrapper = Bridge::QB1099AccountWrapper;
 using QB1099ModelEventWrapper = Bridge::QB1099ModelEventWrapper;
 using QB1099Vendor = Bridge::QB1099Vendor;
 using QB1099VendorCollection = Bridge::QB1099VendorCollection;
@@ -46,6 +59,11 @@ using QBCalendarViewModelEvents = Bridge::QBCalendarViewModelEvents;
 using QBCalendarViewModelEventsWrapper = Bridge::QBCalendarViewModelEventsWrapper;
 using QBTransaction = Bridge::QBTransaction;
 using QBTransactionWrapper = Bridge::QBTransactionWrapper;
+using QBVendor = Bridge::QBVendor;
+using QBVendorCollection = Bridge::QBVendorCollection;
+using QBVendorCollectionWrapper = Bridge::QBVendorCollectionWrapper;
+using QBVendorReferenceClass = Bridge::QBVendorReferenceClass;
+using QBVendorWrapper = Bridge::QBVendorWrapper;
 using ToDoModel = Bridge::ToDoModel;
 using ToDoModelWrapper = Bridge::ToDoModelWrapper;
 using ToDoQbEntity = Bridge::ToDoQbEntity;
@@ -106,9 +124,9 @@ namespace Tests
             return value;
         }
 
-        private DocItemCollection* DocItems(IList<DocCenterUI.ViewModel.DocItem> list)
+        private DocItemCollection* DocItems(IList<DocCenterUI.ViewModel.DocItem> list, bool keep = true)
         {
-            var items = New<DocItemCollection>();
+            var items = New<DocItemCollection>(keep);
             var wrapper = Module1.DocItemCollectionWrapper(New<DocItemCollectionWrapper>(false));
             if (list != null)
                 Module1.SetManagedList((DocItemListHandle*)wrapper, list);
@@ -158,6 +176,25 @@ namespace Tests
         }
 
         [Fact]
+        public void MiniDocCenterItemsAndRelease()
+        {
+            var list = new List<DocCenterUI.ViewModel.DocItem>();
+            var viewModel = New<MiniDocCenterViewModel>();
+            *(IntPtr*)viewModel = (IntPtr)DocItems(list, false);
+            var item = DocItem("b.pdf");
+            Module1.Add(Module1.getDocItemCollection(viewModel), item);
+            Assert.Equal("b.pdf", list[0].Name);
+            Module1.deleteMiniDocCenterViewModel(viewModel);
+
+            var events = New<MiniDocCenterViewModelEventWrapper>();
+            var eventsWrapper = Module1.createMiniDocCenterViewModelEventsHandle(New<MiniDocCenterViewModelEventsHandle>(false));
+            Module1.fromMiniDocCenterViewModelEvents(eventsWrapper, new MiniDocCenterViewModelEvents());
+            *(IntPtr*)events = (IntPtr)eventsWrapper;
+            Module1.deleteMiniDocCenterViewModelEventWrapper(events);
+            Module1.DisposeDocItemWrapper(item);
+        }
+
+        [Fact]
         public void LeadCenterCollectionAndConvertedLead()
         {
             var lead = New<LeadItem>();
@@ -175,10 +212,31 @@ namespace Tests
 
             var converted = New<ConvertedLeadModel>();
             var convertedWrapper = Module1.createConvertedLeadModelHandle(New<ConvertedLeadModelHandle>(false));
-            Module1.fromConvertedLeadModel(convertedWrapper, new LeadCenter.Model.ConvertedLeadModel { Name = "Ann", City = "Reno" });
+            Module1.fromConvertedLeadModel(convertedWrapper, new LeadCenter.Model.ConvertedLeadModel { Name = "Ann", City = "Reno", Email = "ann@x.com", Notes = "VIP" });
             Module1.getConvertedLeadModel(converted, (ConvertedLeadItemWrapper*)convertedWrapper);
             Assert.Equal("Ann", Out(Module1.getName(converted)));
             Assert.Equal("Reno", Out(Module1.getCity(converted)));
+            Assert.Equal("ann@x.com", Out(Module1.getEmail(converted)));
+            Assert.Equal("VIP", Out(Module1.getNotes(converted)));
+            var command = New<ConvertCustomerCommandEventArgs>();
+            var commandWrapper = Module1.createConvertCustomerCommandEventArgsHandle(New<ConvertCustomerCommandEventArgsHandle>(false));
+            var commandArgs = new LeadCenter.Commands.ConvertCustomerCommandEventArgs();
+            Module1.fromConvertCustomerCommandEventArgs(commandWrapper, commandArgs);
+            Module1.getConvertCustomerCommandEventArgs(command, (ConvertCustomerCommandEventArgsWrapper*)commandWrapper);
+            Module1.setErrorType(command, 3);
+            Assert.Equal(3, commandArgs.ErrorType);
+
+            var repository = New<LeadRepository>();
+            *(IntPtr*)repository = (IntPtr)items;
+            var leads = Module1.getMyLeadCollection(repository);
+            Module1.removeLeadItem(leads, lead);
+            Assert.Empty(list);
+            Module1.addLeadItem(leads, lead);
+            Module1.addLeadItem(leads, lead);
+            Module1.removeLeadItemAt(leads, 1);
+            Assert.Single(list);
+            Module1.clearLeadItems(leads);
+            Assert.Empty(list);
 
             var handled = false;
             Module1.SetLeadCenterState(true);
@@ -188,6 +246,7 @@ namespace Tests
             Module1.deleteLeadItemCollection(items);
             Module1.deleteLeadItem(lead);
             Module1.deleteConvertedLeadModel(converted);
+            Module1.deleteConvertCustomerCommandEventArgs(command);
         }
 
         [Fact]
@@ -203,6 +262,12 @@ namespace Tests
             Module1.PaymentItemReferenceClassSetReferenceWorker(wrapper, new PaymentCenter.ViewModel.PaymentItem());
             Module1.PaymentItemCtorWithPItem(item, (PaymentItemWrapper*)wrapper);
             Module1.PaymentItem_Name_SET(item, In("Bo"));
+            Module1.PaymentItem_Title_SET(item, In("Overdue"));
+            Module1.PaymentItem_Phone_SET(item, In("555-0100"));
+            Module1.PaymentItem_CustRecNum_SET(item, 42);
+            Assert.Equal("Overdue", Out(Module1.PaymentItem_Title_GET(item)));
+            Assert.Equal(42, Module1.PaymentItem_CustRecNum_GET(item));
+            Assert.Equal("42;555-0100", Out(Module1.PaymentItem_GetQBCommandSendTextMessageArgStr(item)));
             Module1.PaymentItem_AddInvoiceItem(item, In("9"), In("Invoice"), In(""), In(""), In(""), In(""), In(""));
             var list = new List<PaymentCenter.ViewModel.PaymentItem>();
             var items = New<PaymentItemCollection>();
@@ -213,6 +278,11 @@ namespace Tests
             Assert.Equal("Bo", list[0].Name);
             Assert.True(Module1.PaymentItem_DoesContainInvoiceItemByRecNum(item, In("9")));
             Assert.False(Module1.PaymentItem_DoesContainInvoiceItemByRecNum(item, In("8")));
+            Module1.PaymentItemCollectionAdd(items, item);
+            Module1.PaymentItemCollectionRemove(items, item);
+            Assert.Single(list);
+            Module1.PaymentItemCollectionRemoveAt(items, 0);
+            Assert.Empty(list);
             var events = New<ViewModelEventsReferenceClass>(false);
             Module1.ViewModelEventsReferenceClassCtorWorker(events);
             Module1.ViewModelEventsReferenceClassSetReferenceWorker(events, new ViewModelEvents());
@@ -239,6 +309,8 @@ namespace Tests
             Module1.AddVendor1099(vendors, vendor);
             Assert.Equal(61, list[0].ID);
             Assert.True(Module1.ContainsVendor1099(vendors, vendor));
+            Module1.QB1099Vendor_TaxID_SET(vendor, In("12-3456789"));
+            Assert.Equal("12-3456789", Out(Module1.QB1099Vendor_TaxID_GET(vendor)));
 
             var root = Module1.InitViewModelEventRoot(New<ViewModelEventRoot>());
             Module1.SetViewModelEventTarget(root, new QB1099ViewModelEvent());
@@ -253,6 +325,40 @@ namespace Tests
             Module1.FreeViewModelEventRoot(root);
             Module1.ReleaseVendor1099Collection(vendors);
             Module1.QB1099VendorDtor(vendor);
+        }
+
+        [Fact]
+        public void Wizard1099SelectVendorAndAccountCollection()
+        {
+            var picked = New<QBVendor>();
+            var pickedWrapper = Module1.QBVendorReferenceClassCtorWorker(New<QBVendorReferenceClass>(false));
+            Module1.QBVendorReferenceClassSetReferenceWorker(pickedWrapper, new QB1099Wizard.Model.QBSelect1099VendorEntity());
+            Module1.QBVendorCtorWithPItem(picked, (QBVendorWrapper*)pickedWrapper);
+            Module1.QBVendor_Name_SET(picked, In("Kim"));
+            var selectVendors = New<QBVendorCollection>();
+            var selectVendorsWrapper = Module1.ConstructHandle(New<QBVendorCollectionWrapper>(false));
+            Module1.BSetModels(selectVendorsWrapper, new List<QB1099Wizard.Model.QBSelect1099VendorEntity>());
+            Module1.QBVendorCollectionCtorWithPItem(selectVendors, selectVendorsWrapper);
+            Module1.AddSelectVendor(selectVendors, picked);
+            Assert.Equal(1, Module1.GetSelectVendorCount(selectVendors));
+            Assert.Equal("Kim", Out(Module1.QBVendor_Name_GET(picked)));
+
+            var account = New<QB1099Account>();
+            var accountWrapper = Module1.QB1099AccountReferenceClassCtorWorker(New<QB1099AccountReferenceClass>(false));
+            Module1.QB1099AccountReferenceClassSetReferenceWorker(accountWrapper, new QB1099Wizard.Model.QBAccountEntity { Id = 80 });
+            Module1.QB1099AccountCtorWithPItem(account, (QB1099AccountWrapper*)accountWrapper);
+            Module1.QB1099Account_Account_SET(account, In("Rent"));
+            var accounts = New<QB1099AccountCollection>();
+            var accountsWrapper = Module1.ConstructHandle(New<QB1099AccountCollectionWrapper>(false));
+            Module1.BSetModels(accountsWrapper, new List<QB1099Wizard.Model.QBAccountEntity>());
+            Module1.QB1099AccountCollectionCtorWithPItem(accounts, accountsWrapper);
+            Module1.Add1099Account(accounts, account);
+            Assert.Equal(80, Module1.QB1099Account_Id_GET(account));
+            Assert.Equal("Rent", Out(Module1.QB1099Account_Account_GET(account)));
+            Module1.QBVendorCollectionDtor(selectVendors);
+            Module1.QBVendorDtor(picked);
+            Module1.Release1099AccountCollection(accounts);
+            Module1.QB1099AccountDtor(account);
         }
 
         [Fact]
