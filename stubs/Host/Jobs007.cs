@@ -40,6 +40,11 @@ using LeadItemCollectionWrapper = Bridge::LeadItemCollectionWrapper;
 using LeadItemHandle = Bridge::LeadItemHandle;
 using LeadItemWrapper = Bridge::LeadItemWrapper;
 using LeadRepository = Bridge::LeadRepository;
+using MiniDocCenterViewModel = Bridge::MiniDocCenterViewModel;
+using MiniDocCenterViewModelEvents = Bridge::MiniDocCenterViewModelEvents;
+using MiniDocCenterViewModelEventsHandle = Bridge::MiniDocCenterViewModelEventsHandle;
+using MiniDocCenterViewModelEventsWrapper = Bridge::MiniDocCenterViewModelEventsWrapper;
+using MiniDocCenterViewModelEventWrapper = Bridge::MiniDocCenterViewModelEventWrapper;
 using Module1 = Bridge::Module1;
 using PaymentCenterViewModel = Bridge::PaymentCenterViewModel;
 using PaymentCenterViewModelEventWrapper = Bridge::PaymentCenterViewModelEventWrapper;
@@ -50,6 +55,7 @@ using PaymentItemCollectionWrapper = Bridge::PaymentItemCollectionWrapper;
 using PaymentItemReferenceClass = Bridge::PaymentItemReferenceClass;
 using PaymentItemWrapper = Bridge::PaymentItemWrapper;
 using QB1099Account = Bridge::QB1099Account;
+using QB1099AccountCollection = Bridge::QB1099AccountCollection;
 using QB1099AccountCollectionWrapper = Bridge::QB1099AccountCollectionWrapper;
 using QB1099AccountReferenceClass = Bridge::QB1099AccountReferenceClass;
 using QB1099AccountWrapper = Bridge::QB1099AccountWrapper;
@@ -73,6 +79,11 @@ using QBCalendarViewModelEventsWrapper = Bridge::QBCalendarViewModelEventsWrappe
 using QBCalendarViewModelEventWrapper = Bridge::QBCalendarViewModelEventWrapper;
 using QBTransaction = Bridge::QBTransaction;
 using QBTransactionWrapper = Bridge::QBTransactionWrapper;
+using QBVendor = Bridge::QBVendor;
+using QBVendorCollection = Bridge::QBVendorCollection;
+using QBVendorCollectionWrapper = Bridge::QBVendorCollectionWrapper;
+using QBVendorReferenceClass = Bridge::QBVendorReferenceClass;
+using QBVendorWrapper = Bridge::QBVendorWrapper;
 using QuickSetupTasksViewModel = Bridge::QuickSetupTasksViewModel;
 using SetUpTasksViewModel = Bridge::SetUpTasksViewModel;
 using StickyNoteViewModel = Bridge::StickyNoteViewModel;
@@ -145,7 +156,7 @@ namespace Host
 
         private delegate IntPtr HwndHook(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled);
 
-        [Job("docs", "NAME TITLE (a document item in the attach dialog's list, a recommendation, the common state, the help id)")]
+        [Job("docs", "NAME TITLE (a document item in the attach dialog's and the Mini Doc Center's lists, the latter released; a recommendation, the common state, the help id)")]
         private static string Docs(string[] args)
         {
             var output = new StringBuilder();
@@ -170,6 +181,24 @@ namespace Host
             Module1.set_PermissionToAddDocs(dialog, true);
             output.AppendLine($"attach dialog: {Module1.get_Count(Module1.get_AttachedItems(dialog))} item(s), first {list[0].Name}, may add {DocCenterUI.ViewModel.AttachDialogViewModel.Instance.PermissionToAddDocs}");
 
+            var miniList = new List<DocCenterUI.ViewModel.DocItem>();
+            var mini = New<MiniDocCenterViewModel>();
+            var miniItems = New<DocItemCollection>();
+            var miniItemsWrapper = Module1.DocItemCollectionWrapper(New<DocItemCollectionWrapper>());
+            Module1.SetManagedList((DocItemListHandle*)miniItemsWrapper, miniList);
+            Link(miniItems, miniItemsWrapper);
+            Link(mini, miniItems);
+            var miniEvents = New<MiniDocCenterViewModelEventWrapper>();
+            var miniEventsWrapper = New<MiniDocCenterViewModelEventsWrapper>();
+            Module1.createMiniDocCenterViewModelEventsHandle((MiniDocCenterViewModelEventsHandle*)miniEventsWrapper);
+            Module1.fromMiniDocCenterViewModelEvents((MiniDocCenterViewModelEventsHandle*)miniEventsWrapper, new MiniDocCenterViewModelEvents());
+            Link(miniEvents, miniEventsWrapper);
+            Module1.Add(Module1.getDocItemCollection(mini), item);
+            output.AppendLine($"mini doc center: {Module1.get_Count(Module1.getDocItemCollection(mini))} item(s), first {miniList[0].Name}");
+            Module1.deleteMiniDocCenterViewModel(mini);
+            Module1.deleteMiniDocCenterViewModelEventWrapper(miniEvents);
+            output.AppendLine($"mini doc center released: its collection and events wrapper freed, the list keeps {miniList.Count} item(s)");
+
             var recommendation = New<DocRecommendation>();
             var recommendationWrapper = Module1.getDocRecommendation(New<DocRecommendationWrapper>());
             Module1.fromDocRecommendation((DocRecommendationHandle*)recommendationWrapper, new DocCenterUI.ViewModel.DocRecommendation());
@@ -192,16 +221,26 @@ namespace Host
             Free(dialog);
             Free(item);
             Free(state);
+            Free(mini);
+            Free(miniEvents);
             return FreeHostStrings(output);
         }
 
-        [Job("leads", "RECNUM NAME (a lead in the Lead Center's list, converted to a customer; lead count, Salesforce button, hooks)")]
+        [Job("leads", "RECNUM NAME (a lead in the Lead Center's list, converted to a customer, its fields; the list after remove, remove-at and clear; lead count, Salesforce button, hooks)")]
         private static string Leads(string[] args)
         {
             var output = new StringBuilder();
             var repository = New<LeadRepository>();
             Module1.CoFileOpened(repository);
             var recNum = int.Parse(args[0]);
+            LeadItem* Lead(int number)
+            {
+                var lead = New<LeadItem>();
+                var wrapper = New<LeadItemWrapper>();
+                Module1.createLeadItemHandle((LeadItemHandle*)wrapper);
+                Module1.fromLeadItem((LeadItemHandle*)wrapper, new LeadCenter.ViewModel.LeadItem { RecNum = number });
+                return Module1.getLeadItem(lead, wrapper);
+            }
             var item = New<LeadItem>();
             var itemWrapper = New<LeadItemWrapper>();
             Module1.createLeadItemHandle((LeadItemHandle*)itemWrapper);
@@ -222,7 +261,14 @@ namespace Host
             var converted = New<ConvertedLeadModel>();
             var convertedWrapper = New<ConvertedLeadItemWrapper>();
             Module1.createConvertedLeadModelHandle((ConvertedLeadModelHandle*)convertedWrapper);
-            Module1.fromConvertedLeadModel((ConvertedLeadModelHandle*)convertedWrapper, new LeadCenter.Model.ConvertedLeadModel { Name = args[1], City = "Reno" });
+            var names = args[1].Split(' ');
+            Module1.fromConvertedLeadModel((ConvertedLeadModelHandle*)convertedWrapper, new LeadCenter.Model.ConvertedLeadModel
+            {
+                Name = args[1], City = "Reno", Salutation = "Ms.", FirstName = names[0], MiddleName = "J.", LastName = names[names.Length - 1],
+                CompanyName = "Lee Catering", Phone = "555-0100", AltPhone = "555-0101", Fax = "555-0102", Email = "lead@example.com",
+                Contact = args[1], AltContact = "Bo Ng", AddrLine1 = "1 Main St", AddrLine2 = "Suite 2", AddrLine3 = "Reno NV 89501",
+                AddrLine4 = "Washoe County", AddrLine5 = "USA", Notes = "met at the fair",
+            });
             Module1.getConvertedLeadModel(converted, convertedWrapper);
             var convertArgs = new LeadCenter.Commands.ConvertCustomerCommandEventArgs();
             var command = New<ConvertCustomerCommandEventArgs>();
@@ -233,6 +279,25 @@ namespace Host
             Module1.setCustomerRecNum(command, recNum + 1000);
             Module1.setErrorParam(command, In(""));
             output.AppendLine($"convert {Out(Module1.getName(converted))} of {Out(Module1.getCity(converted))}: customer {convertArgs.CustomerRecNum}");
+            output.AppendLine($"converted lead: {Out(Module1.getSalutation(converted))} {Out(Module1.getFirstName(converted))} {Out(Module1.getMiddleName(converted))} {Out(Module1.getLastName(converted))} of {Out(Module1.getCompanyName(converted))}, phone {Out(Module1.getPhone(converted))} alt {Out(Module1.getAltPhone(converted))} fax {Out(Module1.getFax(converted))}, {Out(Module1.getEmail(converted))}, contacts {Out(Module1.getContact(converted))} / {Out(Module1.getAltContact(converted))}");
+            output.AppendLine($"converted lead address: {Out(Module1.getAddrLine1(converted))} | {Out(Module1.getAddrLine2(converted))} | {Out(Module1.getAddrLine3(converted))} | {Out(Module1.getAddrLine4(converted))} | {Out(Module1.getAddrLine5(converted))}; notes: {Out(Module1.getNotes(converted))}");
+            Module1.setErrorType(command, 2);
+            output.AppendLine($"conversion error type: {convertArgs.ErrorType}");
+
+            var leadList = LeadCenter.Model.LeadRepository.Instance.Leads;
+            Link(repository, items);
+            var leads = Module1.getMyLeadCollection(repository);
+            var second = Lead(recNum + 1);
+            var third = Lead(recNum + 2);
+            Module1.addLeadItem(leads, second);
+            Module1.addLeadItem(leads, third);
+            output.Append($"lead list: {string.Join(",", leadList.Select(l => l.RecNum))}");
+            Module1.removeLeadItem(leads, item);
+            output.Append($"; remove {recNum}: {string.Join(",", leadList.Select(l => l.RecNum))}");
+            Module1.removeLeadItemAt(leads, 0);
+            output.Append($"; remove-at 0: {string.Join(",", leadList.Select(l => l.RecNum))}");
+            Module1.clearLeadItems(leads);
+            output.AppendLine($"; clear: {Module1.getLeadItemCount(leads)} left");
 
             Module1.SetSalesForceData(In("Sync"), In("http://127.0.0.1/sf"), true);
             var salesforce = LeadCenter.ViewModel.LeadCenterViewModel.GetSalesForce();
@@ -244,18 +309,22 @@ namespace Host
 
             Module1.DisposeLeadItemsVector(viewModel);
             Module1.deleteLeadItem(item);
+            Module1.deleteLeadItem(second);
+            Module1.deleteLeadItem(third);
             Module1.deleteConvertedLeadModel(converted);
             Module1.deleteConvertCustomerCommandEventArgs(command);
             Module1.CoFileClosed(repository);
             Free(viewModel);
             Free(item);
+            Free(second);
+            Free(third);
             Free(converted);
             Free(command);
             Free(repository);
             return FreeHostStrings(output);
         }
 
-        [Job("payments", "FROM CUSTREC NAME INVOICE (reminder e-mails and settings; a payment item with an invoice in the list; hooks)")]
+        [Job("payments", "FROM CUSTREC NAME INVOICE (reminder e-mails and settings; a payment item with an invoice in the list, its fields; the list after remove and remove-at; hooks)")]
         private static string Payments(string[] args)
         {
             var output = new StringBuilder();
@@ -289,6 +358,27 @@ namespace Host
             Link(viewModel, items);
             Module1.PaymentItemCollectionAdd(Module1.get_PaymentItems(viewModel), item);
             output.AppendLine($"payment items: {Module1.PaymentItemCollection_Count_GET(items)}, {Out(Module1.PaymentItem_Name_GET(item))} has invoice {args[3]}: {Module1.PaymentItem_DoesContainInvoiceItemByRecNum(item, In(args[3]))}; e-mail command: {Out(Module1.PaymentItem_GetQBCommandSendEmailArgStr(item))}");
+            Module1.PaymentItem_Title_SET(item, In("Invoice " + args[3]));
+            Module1.PaymentItem_GroupTitle_SET(item, In("Overdue"));
+            Module1.PaymentItem_SubGroupTitle_SET(item, In("1-30 days"));
+            Module1.PaymentItem_Phone_SET(item, In("555-0100"));
+            Module1.PaymentItem_Email_SET(item, In("customer@example.com"));
+            Module1.PaymentItem_TotalAmount_SET(item, In("250.00"));
+            Module1.PaymentItem_TxnNotes_SET(item, In("second reminder"));
+            output.AppendLine($"item fields: {Out(Module1.PaymentItem_Title_GET(item))} | {Out(Module1.PaymentItem_GroupTitle_GET(item))} | {Out(Module1.PaymentItem_SubGroupTitle_GET(item))} | {Out(Module1.PaymentItem_Phone_GET(item))} | {Out(Module1.PaymentItem_Email_GET(item))} | {Out(Module1.PaymentItem_TotalAmount_GET(item))} | customer {Module1.PaymentItem_CustRecNum_GET(item)} | {Out(Module1.PaymentItem_TxnNotes_GET(item))}; text-message command: {Out(Module1.PaymentItem_GetQBCommandSendTextMessageArgStr(item))}");
+
+            var other = New<PaymentItem>();
+            var otherWrapper = New<PaymentItemWrapper>();
+            Module1.PaymentItemReferenceClassCtorWorker((PaymentItemReferenceClass*)otherWrapper);
+            Module1.PaymentItemReferenceClassSetReferenceWorker((PaymentItemReferenceClass*)otherWrapper, new PaymentCenter.ViewModel.PaymentItem());
+            Module1.PaymentItemCtorWithPItem(other, otherWrapper);
+            Module1.PaymentItem_Name_SET(other, In("Cy Ho"));
+            Module1.PaymentItemCollectionAdd(items, other);
+            output.Append($"payment list: {string.Join(", ", list.Select(i => i.Name))}");
+            Module1.PaymentItemCollectionRemove(items, item);
+            output.Append($"; remove {args[2]}: {string.Join(", ", list.Select(i => i.Name))}");
+            Module1.PaymentItemCollectionRemoveAt(items, 0);
+            output.AppendLine($"; remove-at 0: {Module1.PaymentItemCollection_Count_GET(items)} left");
 
             Module1.doPaymentViewRefresh(viewModel);
             Module1.PaymentCenterWindow_IsRunningSET(true);
@@ -296,14 +386,16 @@ namespace Host
 
             Module1.deletePaymentCenterViewModel(viewModel);
             Module1.PaymentItemDtor(item);
+            Module1.PaymentItemDtor(other);
             Module1.ViewModelEventsDtor(events);
             Free(events);
             Free(viewModel);
             Free(item);
+            Free(other);
             return FreeHostStrings(output);
         }
 
-        [Job("wizard1099", "VENDORID NAME BOX THRESHOLD (a 1099 vendor, threshold and account in their lists; add, delete and reload notifications; hooks)")]
+        [Job("wizard1099", "VENDORID NAME BOX THRESHOLD (a 1099 vendor and its fields, the vendor picked in the select-vendor list, a threshold, an account in both account lists; add, delete and reload notifications; hooks)")]
         private static string Wizard1099(string[] args)
         {
             var output = new StringBuilder();
@@ -327,6 +419,37 @@ namespace Host
             Module1.QB1099VendorCollectionCtorWithPItem(vendors, vendorsWrapper);
             Module1.AddVendor1099(vendors, vendor);
             output.AppendLine($"1099 vendors: {Module1.GetVendor1099Count(vendors)}, {Module1.QB1099Vendor_Id_GET(vendor)} {Out(Module1.QB1099Vendor_Name_GET(vendor))} listed {Module1.ContainsVendor1099(vendors, vendor)}");
+            var names = args[1].Split(' ');
+            Module1.QB1099Vendor_TaxID_SET(vendor, In("12-3456789"));
+            Module1.QB1099Vendor_CompanyName_SET(vendor, In(args[1] + " Carpentry"));
+            Module1.QB1099Vendor_Salutation_SET(vendor, In("Mr."));
+            Module1.QB1099Vendor_FirstName_SET(vendor, In(names[0]));
+            Module1.QB1099Vendor_MiddleName_SET(vendor, In("A."));
+            Module1.QB1099Vendor_LastName_SET(vendor, In(names[names.Length - 1]));
+            Module1.QB1099Vendor_Address1_SET(vendor, In("2 Oak Ave"));
+            Module1.QB1099Vendor_Address2_SET(vendor, In("Unit 5"));
+            Module1.QB1099Vendor_Address3_SET(vendor, In("Reno NV 89501"));
+            Module1.QB1099Vendor_Address4_SET(vendor, In("Washoe County"));
+            Module1.QB1099Vendor_Address5_SET(vendor, In("USA"));
+            Module1.QB1099Vendor_Phone_SET(vendor, In("555-0199"));
+            output.AppendLine($"1099 vendor fields: tax id {Out(Module1.QB1099Vendor_TaxID_GET(vendor))}, {Out(Module1.QB1099Vendor_CompanyName_GET(vendor))}, {Out(Module1.QB1099Vendor_Salutation_GET(vendor))} {Out(Module1.QB1099Vendor_FirstName_GET(vendor))} {Out(Module1.QB1099Vendor_MiddleName_GET(vendor))} {Out(Module1.QB1099Vendor_LastName_GET(vendor))}, {Out(Module1.QB1099Vendor_Address1_GET(vendor))} | {Out(Module1.QB1099Vendor_Address2_GET(vendor))} | {Out(Module1.QB1099Vendor_Address3_GET(vendor))} | {Out(Module1.QB1099Vendor_Address4_GET(vendor))} | {Out(Module1.QB1099Vendor_Address5_GET(vendor))}, phone {Out(Module1.QB1099Vendor_Phone_GET(vendor))}");
+
+            var picked = New<QBVendor>();
+            var pickedWrapper = New<QBVendorWrapper>();
+            Module1.QBVendorReferenceClassCtorWorker((QBVendorReferenceClass*)pickedWrapper);
+            Module1.QBVendorReferenceClassSetReferenceWorker((QBVendorReferenceClass*)pickedWrapper, new QB1099Wizard.Model.QBSelect1099VendorEntity());
+            Module1.QBVendorCtorWithPItem(picked, pickedWrapper);
+            Module1.QBVendor_Id_SET(picked, vendorId);
+            Module1.QBVendor_Name_SET(picked, In(args[1]));
+            Module1.QBVendor_Is1099_SET(picked, true);
+            Module1.QBVendor_Accounts_SET(picked, In("Subcontractors"));
+            var selectVendors = New<QBVendorCollection>();
+            var selectVendorsWrapper = Module1.ConstructHandle(New<QBVendorCollectionWrapper>());
+            Module1.BSetModels(selectVendorsWrapper, new List<QB1099Wizard.Model.QBSelect1099VendorEntity>());
+            Module1.QBVendorCollectionCtorWithPItem(selectVendors, selectVendorsWrapper);
+            Module1.AddSelectVendor(selectVendors, picked);
+            Module1.AddNewQBVendor(viewModel, pickedWrapper);
+            output.AppendLine($"select-vendor list: {Module1.GetSelectVendorCount(selectVendors)}, picked {Module1.QBVendor_Id_GET(picked)} {Out(Module1.QBVendor_Name_GET(picked))} 1099 {Module1.QBVendor_Is1099_GET(picked)} accounts {Out(Module1.QBVendor_Accounts_GET(picked))}, listed {Module1.ContainsSelectVendor(selectVendors, picked)}; wizard's select-vendor data: {QB1099Wizard.DataAccess.QB1099EntityFactory.QB1099SelectVendorEntityData.Entities.Count}");
 
             var threshold = New<QB1099Threshold>();
             var thresholdWrapper = New<QB1099ThresholdWrapper>();
@@ -355,6 +478,17 @@ namespace Host
             Module1.QBAccountCollectionCtorWithPItem(accounts, accountsWrapper);
             Module1.AddAccount(accounts, account);
             output.AppendLine($"accounts: {Module1.GetAccountCount(accounts)}, box {Out(Module1.QB1099Account_Box_GET(account))}");
+            Module1.QB1099Account_Account_SET(account, In("Contract labor"));
+            Module1.QB1099Account_AccountNumber_SET(account, In("6100"));
+            Module1.QB1099Account_AccountType_SET(account, In("Expense"));
+            Module1.QB1099Account_AccountTooltip_SET(account, In("Payments to subcontractors"));
+            Module1.QB1099Account_AccountDisplayName_SET(account, In("6100 Contract labor"));
+            var accounts1099 = New<QB1099AccountCollection>();
+            var accounts1099Wrapper = Module1.ConstructHandle(New<QB1099AccountCollectionWrapper>());
+            Module1.BSetModels(accounts1099Wrapper, new List<QB1099Wizard.Model.QBAccountEntity>());
+            Module1.QB1099AccountCollectionCtorWithPItem(accounts1099, accounts1099Wrapper);
+            Module1.Add1099Account(accounts1099, account);
+            output.AppendLine($"1099 accounts: {Module1.Get1099AccountCount(accounts1099)}, listed {Module1.Contains1099Account(accounts1099, account)}; account {Module1.QB1099Account_Id_GET(account)}: {Out(Module1.QB1099Account_Account_GET(account))} | {Out(Module1.QB1099Account_AccountNumber_GET(account))} | {Out(Module1.QB1099Account_AccountType_GET(account))} | {Out(Module1.QB1099Account_AccountTooltip_GET(account))} | {Out(Module1.QB1099Account_AccountDisplayName_GET(account))}");
 
             Module1.AddNewVendor(viewModel, vendorWrapper);
             Module1.AddNew1099Account(viewModel, accountWrapper);
@@ -369,11 +503,14 @@ namespace Host
             Module1.ReleaseVendor1099Collection(vendors);
             Module1.ReleaseThresholdCollection(thresholds);
             Module1.ReleaseAccountCollection(accounts);
+            Module1.Release1099AccountCollection(accounts1099);
+            Module1.QBVendorCollectionDtor(selectVendors);
+            Module1.QBVendorDtor(picked);
             Module1.QB1099VendorDtor(vendor);
             Module1.QB1099ThresholdDtor(threshold);
             Module1.QB1099AccountDtor(account);
             Module1.ReleaseModelEventWrapper(events);
-            foreach (var block in new void*[] { viewModel, events, vendor, vendors, threshold, thresholds, account, accounts })
+            foreach (var block in new void*[] { viewModel, events, vendor, vendors, threshold, thresholds, account, accounts, accounts1099, picked, selectVendors })
                 Free(block);
             return FreeHostStrings(output);
         }
