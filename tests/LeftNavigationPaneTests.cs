@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using LeftNavigationPane.AlertsAndNotifications.Model;
+using LeftNavigationPane.AlertsAndNotifications.ViewModel;
 using LeftNavigationPane.LeftPaneCommon.Model;
 using LeftNavigationPane.MyApplications.Model;
 using LeftNavigationPane.MyApplications.ViewModel;
@@ -44,6 +45,7 @@ namespace Tests
     {
         private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         private readonly AlertsAndNotificationsPaneModel _model = AlertsAndNotificationsFactory.GetAlertsAndNotificationsPaneModel();
+        private readonly AlertsAndNotificationsPaneViewModel _pane;
 
         public LeftNavigationPaneTests()
         {
@@ -51,13 +53,17 @@ namespace Tests
             Environment.SetEnvironmentVariable("FEATURESBRIDGE_LOG", Path.Combine(_dir, "log"));
             Settings();
             ToDoRepository.Instance.ToDos.Clear();
+            _model.ToDoRequest.Launched.Clear();
             _model.Cleanup();
-            _model.Initialize();
             _model.SetDateToday("12/14/2026 09:30");
+            // The Do-Today pane as LeftNavPaneBuilder makes it.
+            _pane = new AlertsAndNotificationsPaneViewModel(_model);
+            _pane.Initialize();
         }
 
         public void Dispose()
         {
+            _pane.Cleanup();
             Directory.Delete(_dir, true);
         }
 
@@ -157,11 +163,29 @@ namespace Tests
         {
             int changes = 0;
             _model.DateHasChanged += (s, e) => changes++;
+            _model.Add(Invoice("41", 10));
             Assert.False(_model.SetDateToday("not a date"));
             Assert.True(_model.SetDateToday("2026-12-14"));
             Assert.True(_model.SetDateToday("12/15/2026 00:01"));
             Assert.Equal("2026-12-15", _model.DateToday);
             Assert.Equal(1, changes);
+            Assert.Null(Leaves("INVOICE"));
+        }
+
+        [Fact]
+        public void TheSelectedPaneShowsTheHostsNoticesOutsideCanadaAndTheUKAndAddsToDos()
+        {
+            Settings("Locale=1", "SyncError=Sync failed", "OnlineBackupError=Backup failed");
+            _pane.PaneItemSelected();
+            Assert.False(_model.IsErrVisible);
+            Settings("SyncError=Sync failed", "OnlineBackupError=Backup failed");
+            _pane.PaneItemSelected();
+            _pane.RefreshPaneItem();
+            _pane.AddNewToDoCommand.Execute(null);
+            Assert.True(_model.IsErrVisible);
+            Assert.Equal("Sync failed | Backup failed", _model.Errormessage + " | " + _model.QBShortcutsList2[0].Title);
+            Assert.Equal(new[] { "add" }, _model.ToDoRequest.Launched);
+            Assert.Equal("TrackFormObjEvent 1\n", Log());
         }
 
         [Fact]
@@ -177,12 +201,13 @@ namespace Tests
             Assert.False(model.IsBannerVisible);
 
             var pane = new ReportsPaneViewModel(model);
+            pane.Initialize();
             Assert.Equal("Run Favourite Reports | Customise Reports | Report Centre", pane.ItemName + " | " + pane.LinkText + " | " + pane.ReportCentreText);
             foreach (var report in model.FavoriteReportsList)
                 report.ExecuteQBCommand.Execute(null);
             pane.LaunchCustomizeReportsPane.Execute("ReportCenter");
             pane.LaunchCustomizeReportsPane.Execute("ReportCustomize");
-            Assert.Equal("DisplayQBReport 12 1\nDisplayQBReport 7 0\nExecQBCommand qbw:ReportNavigator\nLaunchAddFavoriteReports\n", Log());
+            Assert.Equal("LoadFavoriteReports\nDisplayQBReport 12 1\nDisplayQBReport 7 0\nExecQBCommand qbw:ReportNavigator\nLaunchAddFavoriteReports\n", Log());
 
             Settings("Locale=0");
             pane = new ReportsPaneViewModel(model);
@@ -338,14 +363,14 @@ namespace Tests
 
             File.WriteAllText(Path.Combine(_dir, "a.qbw"), "RealmToBeUsedForSetup=1001\n");
             SignIn();
-            var pane = Pane(IAMLoginState.SIGNIN);
+            Pane(IAMLoginState.SIGNIN);
             IPPCommandHelper.InvokeIPPAppCommandHandler("context=AccountMgmt&urllaunchtype=QBCMD&qbcmd=qbw%3Aacct&forceauth=true");
             IPPCommandHelper.InvokeIPPAppCommandHandler("context=UserDefined&urllaunchtype=EXTERNAL_BROWSER&masterAppId=A1&appContext=AppCenter");
-            pane.State.LaunchConflictResolutionTool(2);
+            new AlertsAndNotificationsPaneViewModel(AlertsAndNotificationsFactory.GetAlertsAndNotificationsPaneModel()).LaunchConflictResolutionToolCommand.Execute(null);
             var commands = Commands().Skip(2).ToArray();
             Assert.Equal("qbw:acct?realmid=1001&appcontext=AccountMgmt", commands[0]);
             Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&browserSize=fullClient&HideURL=y&unique=y&external=Y$", commands[1]);
-            Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&modal=y&external=Y$", commands[2]);
+            Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&modal=y$", commands[2]);
             Assert.Equal(new[] { "ConflictResolution", "UserDefined" }, _server.Tokens.Values.Select(t => t["appContext"]).OrderBy(c => c));
         }
     }

@@ -11,6 +11,10 @@ using LeftNavigationPane.Reports.Model;
 using LeftNavigationPane.Reports.View;
 using LeftNavigationPane.Reports.ViewModel;
 
+// The stand-in host and the tests make the Do-Today pane's view model as the builder does.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Host")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace LeftNavigationPane
 {
     /// <summary>

@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using LeftNavigationPane.AlertsAndNotifications.Model;
+using LeftNavigationPane.AlertsAndNotifications.ViewModel;
 using LeftNavigationPane.LeftPaneCommon.Model;
 using LeftNavigationPane.Reports.Model;
 using LeftNavigationPane.Reports.ViewModel;
@@ -24,48 +25,76 @@ namespace Host
 {
     internal static partial class Program
     {
-        [Job("dotoday", "TODAY [todo:ID:TYPE:DETAILS:DUEDATE:STATUS]... [add|update|delete:TXNTYPE:ID:NAME:BALANCE:DUEDATE]... (dates yyyy-MM-dd)")]
+        [Job("dotoday", "TODAY [user:EMAIL] [todo:ID:TYPE:DETAILS:DUEDATE:STATUS]... [add|update|delete:TXNTYPE:ID:NAME:BALANCE:DUEDATE]... " +
+             "[date:TODAY [add|update|delete:...]...]... (dates yyyy-MM-dd; the pane selected, its tree for each date and notices, " +
+             "then its add-to-do command and, signed in to My Apps as EMAIL, its conflict-tool command)")]
         private static string DoToday(string[] args)
         {
-            var model = AlertsAndNotificationsFactory.GetAlertsAndNotificationsPaneModel();
-            model.Initialize();
-            model.SetDateToday(args[0]);
-            var changes = new StringBuilder();
-            foreach (var f in args.Skip(1).Select(a => a.Split(':')))
+            var fields = args.Skip(1).Select(a => a.Split(':')).ToList();
+            foreach (var f in fields.Where(f => f[0] == "todo"))
             {
-                if (f[0] == "todo")
+                ToDoRepository.Instance.ToDos.Add(new ToDoModel
                 {
-                    ToDoRepository.Instance.ToDos.Add(new ToDoModel
-                    {
-                        Id = int.Parse(f[1]), Type = new ToDoType { ID = 1, ToDoTypeName = f[2] }, ToDoDetails = f[3],
-                        DateTime = new ToDoDateTime { ToDoFinalDueDate = DateTime.ParseExact(f[4], "yyyy-MM-dd", CultureInfo.InvariantCulture) },
-                        Status = new ToDoStatus { ToDoStatusName = f[5] }
-                    });
-                    continue;
-                }
-                model.LoadData();
-                var txn = new QBTransaction
-                {
-                    TxnType = (QBTransactionTYPE)Enum.Parse(typeof(QBTransactionTYPE), f[1]), QBUniqueID = f[2],
-                    FullName = f.Length > 3 ? f[3] : null, BalanceRemaining = f.Length > 4 ? decimal.Parse(f[4], CultureInfo.InvariantCulture) : 0,
-                    DueDateStr = f.Length > 5 ? f[5] : null
-                };
-                var changed = f[0] == "add" ? model.Add(txn) : f[0] == "update" ? model.Update(txn) : model.Delete(txn);
-                changes.AppendLine(string.Join(":", f.Take(3)) + " -> " + (changed ? "changed" : "unchanged"));
+                    Id = int.Parse(f[1]), Type = new ToDoType { ID = 1, ToDoTypeName = f[2] }, ToDoDetails = f[3],
+                    DateTime = new ToDoDateTime { ToDoFinalDueDate = DateTime.ParseExact(f[4], "yyyy-MM-dd", CultureInfo.InvariantCulture) },
+                    Status = new ToDoStatus { ToDoStatusName = f[5] }
+                });
             }
-            model.LoadData();
-            var tree = new StringBuilder(changes.ToString());
-            foreach (var state in model.TxnStates)
+            // The panes as LeftNavPaneBuilder makes them; My Apps is the context the conflict tool runs in.
+            var model = AlertsAndNotificationsFactory.GetAlertsAndNotificationsPaneModel();
+            var pane = new AlertsAndNotificationsPaneViewModel(model);
+            pane.Initialize();
+            var user = fields.Where(f => f[0] == "user").Select(f => f[1]).FirstOrDefault();
+            SignIn(AppPlatform(), user ?? "-");
+            MyAppsPane();
+
+            var result = new StringBuilder();
+            var log = HostLog(() =>
             {
-                tree.AppendLine(state.Title);
+                pane.PaneItemSelected();
+                pane.RefreshPaneItem();
+                model.SetDateToday(args[0]);
+                foreach (var f in fields.Where(f => f[0] != "todo" && f[0] != "user"))
+                {
+                    if (f[0] == "date")
+                    {
+                        result.AppendLine(Tree(pane));
+                        model.SetDateToday(f[1]);
+                        continue;
+                    }
+                    var txn = new QBTransaction
+                    {
+                        TxnType = (QBTransactionTYPE)Enum.Parse(typeof(QBTransactionTYPE), f[1]), QBUniqueID = f[2],
+                        FullName = f.Length > 3 ? f[3] : null, BalanceRemaining = f.Length > 4 ? decimal.Parse(f[4], CultureInfo.InvariantCulture) : 0,
+                        DueDateStr = f.Length > 5 ? f[5] : null
+                    };
+                    var changed = f[0] == "add" ? model.Add(txn) : f[0] == "update" ? model.Update(txn) : model.Delete(txn);
+                    result.AppendLine(string.Join(":", f.Take(3)) + " -> " + (changed ? "changed" : "unchanged"));
+                }
+                result.AppendLine(Tree(pane));
+                result.AppendLine("notices: " + (model.IsErrVisible ? "shown" : "none") + "\nsync: " + model.Errormessage + "\nonline backup: " + model.OLBUErrorMessage);
+                pane.AddNewToDoCommand.Execute(null);
+                if (user != null) // signed out, the tool first asks for sign-in in a window, which needs a display
+                    pane.LaunchConflictResolutionToolCommand.Execute(null);
+            });
+            return result + "to-do center: " + string.Join(", ", model.ToDoRequest.Launched) + "\nhost:\n" + log;
+        }
+
+        /// <summary>The Do-Today pane's name and tree.</summary>
+        private static string Tree(AlertsAndNotificationsPaneViewModel pane)
+        {
+            var tree = new StringBuilder(pane.ItemName);
+            foreach (var state in pane.Model.TxnStates)
+            {
+                tree.Append("\n" + state.Title);
                 foreach (var type in state.Children.Where(c => c.UniqueID != string.Empty))
                 {
-                    tree.AppendLine("  " + type.Title);
+                    tree.Append("\n  " + type.Title);
                     foreach (var leaf in type.Children)
-                        tree.AppendLine("    " + leaf.Name + (leaf is TransactionDataModel txn ? " " + txn.BalanceRemaining : string.Empty));
+                        tree.Append("\n    " + leaf.Name + (leaf is TransactionDataModel txn ? " " + txn.BalanceRemaining : string.Empty));
                 }
             }
-            return tree.ToString().TrimEnd();
+            return tree.ToString();
         }
 
         [Job("reports", "[ID:TITLE:standard|memorized|industry]... [open:N|customize|center] (favourite reports handed to the pane, then a click)")]
@@ -77,6 +106,7 @@ namespace Host
             var pane = new ReportsPaneViewModel(model);
             var log = HostLog(() =>
             {
+                pane.Initialize(); // as LeftNavPaneBuilder: asks the host for the favourites
                 foreach (var f in args.Select(a => a.Split(':')))
                 {
                     if (f[0] == "open")
@@ -113,6 +143,18 @@ namespace Host
             return server;
         }
 
+        /// <summary>Signs the user in with an account made for them on the platform, or signs out ("-").</summary>
+        private static void SignIn(AppPlatformServer server, string user)
+        {
+            if (user == "-")
+            {
+                QBIdentityManager.Instance.RemoveUserIdentityInformation();
+                return;
+            }
+            server.Accounts[user] = new SignInServer.Account { UserID = user, Password = "secret", FirstName = "My", LastName = "User" };
+            QBIdentityManager.Instance.LoginAs(user, "secret");
+        }
+
         /// <summary>Makes the My Apps pane, sets it going and waits until its state and app list are in.</summary>
         private static MyApplicationsPaneViewModel MyAppsPane()
         {
@@ -130,15 +172,7 @@ namespace Host
         {
             var server = AppPlatform();
             var user = args[0];
-            if (user == "-")
-            {
-                QBIdentityManager.Instance.RemoveUserIdentityInformation();
-            }
-            else
-            {
-                server.Accounts[user] = new SignInServer.Account { UserID = user, Password = "secret", FirstName = "My", LastName = "User" };
-                QBIdentityManager.Instance.LoginAs(user, "secret");
-            }
+            SignIn(server, user);
             var actions = new List<string[]>();
             foreach (var f in args.Skip(1).Select(a => a.Split(new[] { ':' }, 5)))
             {
