@@ -314,7 +314,7 @@ namespace Tests
 
             state.OpenMyAppCommand.Execute(state.SubscribedApps[0]);
             state.OpenMyAppCommand.Execute(state.SubscribedApps[1]);
-            var token = _server.Tokens.Single();
+            var token = _server.LaunchTokens.Single();
             Assert.Equal("AppLaunch A1 A1-1 1001", string.Join(" ", token.Value["appContext"], token.Value["masterAppId"], token.Value["appId"], token.Value["realmId"]));
             Assert.Equal(new[] { "qbw:browser?url=" + _server.Url + "myapps/v1/hydrate?token=" + token.Key + "&modal=y",
                 "qbw:backup?x=1&RealmId=1001&appContext=AppLaunch&appId=A2-2" }, Commands());
@@ -371,7 +371,7 @@ namespace Tests
             Assert.Equal("qbw:acct?realmid=1001&appcontext=AccountMgmt", commands[0]);
             Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&browserSize=fullClient&HideURL=y&unique=y&external=Y$", commands[1]);
             Assert.Matches("^qbw:browser\\?url=" + _server.Url + "myapps/v1/hydrate\\?token=\\w+&modal=y$", commands[2]);
-            Assert.Equal(new[] { "ConflictResolution", "UserDefined" }, _server.Tokens.Values.Select(t => t["appContext"]).OrderBy(c => c));
+            Assert.Equal(new[] { "ConflictResolution", "UserDefined" }, _server.LaunchTokens.Values.Select(t => t["appContext"]).OrderBy(c => c));
         }
     }
 }

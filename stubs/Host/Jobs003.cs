@@ -166,46 +166,60 @@ namespace Host
             return pane;
         }
 
-        [Job("myapps", "EMAIL|- [app:ID:NAME:LAUNCHTYPE[:COMMAND]]... [subscribe:ID[:REALM]]... [open:ID|reco:ID|ipp:QUERY]... " +
-             "(the user signed in (- none) with the apps on offer; the pane's state and apps, then clicks and host commands)")]
+        [Job("myapps", "EMAIL|- [app:ID:NAME:LAUNCHTYPE[:COMMAND]]... [open:ID|reco:ID[:agree]|ipp:QUERY]... " +
+             "(the user signed in (- none) with the apps on offer; the pane's state and apps, then clicks (agree: the answer in the " +
+             "app card) and host commands with the pages the host's browser opens, then the state and apps again)")]
         private static string MyApps(string[] args)
         {
             var server = AppPlatform();
-            var user = args[0];
-            SignIn(server, user);
+            SignIn(server, args[0]);
             var actions = new List<string[]>();
             foreach (var f in args.Skip(1).Select(a => a.Split(new[] { ':' }, 5)))
             {
                 if (f[0] == "app")
                     server.Catalogue.Add(new AppPlatformServer.App { MasterAppId = f[1], AppName = f[2], LaunchType = f[3], Command = f.Length > 4 ? f[4] : null });
-                else if (f[0] == "subscribe")
-                    server.Subscribe(user, f[1], f.Length > 2 ? f[2] : string.Empty);
                 else
                     actions.Add(f);
             }
 
-            var pane = MyAppsPane();
-            var result = new StringBuilder("state: " + pane.State.CurrentState);
-            var apps = pane.State as SignedInLikeState;
-            if (apps != null)
+            string Apps(MyApplicationsPaneViewModel myApps)
             {
-                result.Append("\nuser: " + apps.SignedInName);
-                foreach (var app in apps.SubscribedApps ?? new System.Collections.ObjectModel.ObservableCollection<ApplicationInfo>())
-                    result.AppendFormat("\nsubscribed: {0} {1} realm={2}", app.MasterAppId, app.AppName, app.RealmId);
-                foreach (var app in apps.RecoApps ?? new System.Collections.ObjectModel.ObservableCollection<ApplicationInfo>())
-                    result.AppendFormat("\nrecommended: {0} {1}", app.MasterAppId, app.AppName);
+                var list = new StringBuilder("state: " + myApps.State.CurrentState);
+                if (myApps.State is SignedInLikeState signedIn)
+                {
+                    list.Append("\nuser: " + signedIn.SignedInName);
+                    foreach (var app in signedIn.SubscribedApps ?? new System.Collections.ObjectModel.ObservableCollection<ApplicationInfo>())
+                        list.AppendFormat("\nsubscribed: {0} {1} realm={2}", app.MasterAppId, app.AppName, app.RealmId);
+                    foreach (var app in signedIn.RecoApps ?? new System.Collections.ObjectModel.ObservableCollection<ApplicationInfo>())
+                        list.AppendFormat("\nrecommended: {0} {1}", app.MasterAppId, app.AppName);
+                }
+                return list.ToString();
             }
+
+            var pane = MyAppsPane();
+            var result = new StringBuilder(Apps(pane));
+            var apps = pane.State as SignedInLikeState;
             foreach (var f in actions)
             {
-                result.Append("\n" + string.Join(":", f) + " ->\n" + HostLog(() =>
+                var log = HostLog(() =>
                 {
                     if (f[0] == "ipp")
+                    {
                         IPPCommandHelper.InvokeIPPAppCommandHandler(string.Join(":", f.Skip(1)));
-                    else
-                        (f[0] == "open" ? apps.OpenMyAppCommand : apps.OpenRecoAppCommand).Execute(
-                            apps.SubscribedApps.Concat(apps.RecoApps).First(a => a.MasterAppId == f[1]));
-                }));
+                        return;
+                    }
+                    // The app card is a WPF window, which can't show here: the state keeps the answer set before.
+                    apps.IsAppLaunchAgree = f.Length > 2 && f[2] == "agree";
+                    (f[0] == "open" ? apps.OpenMyAppCommand : apps.OpenRecoAppCommand).Execute(
+                        apps.SubscribedApps.Concat(apps.RecoApps).First(a => a.MasterAppId == f[1]));
+                });
+                result.Append("\n" + string.Join(":", f) + " ->\n" + log);
+                // The host's browser opens the pages it is sent.
+                foreach (System.Text.RegularExpressions.Match page in System.Text.RegularExpressions.Regex.Matches(log, @"qbw:browser\?url=(http[^&\s]*)"))
+                    result.Append("\npage: " + new System.Net.WebClient().DownloadString(page.Groups[1].Value));
             }
+            if (actions.Count > 0)
+                result.Append("\nthen " + Apps(MyAppsPane()) + "\npurchase requests: " + string.Join(", ", server.PurchaseRequests));
             return result.ToString();
         }
     }

@@ -1,7 +1,8 @@
 // Stand-in for the online app platform that 003's My Apps pane talks to (the app list, launch
 // tokens, the hydrate page the host's browser opens, and usage tracking), on the sign-in service
 // stand-in it extends (one address, IPPServiceBase). It keeps the apps on offer and each user's
-// subscriptions in memory; a user is the account whose opaque token the pane sends as
+// subscriptions in memory; as a store it answers unpaid: only a test's own call (Subscribe) makes
+// a subscriber. A user is the account whose opaque token the pane sends as
 // xoauth_opaque_token (a header, or a parameter of the OAuth Authorization header). Paths under
 // myapps/v1/: apps (POST the DashboardRequest), token (GET), hydrate?token= (GET), track (POST);
 // other paths are the sign-in service's.
@@ -16,12 +17,11 @@ namespace StandIns
 {
     public class AppPlatformServer : SignInServer
     {
-        private static readonly XNamespace Ns = "urn:myapps:api:v1";
+        private static readonly XNamespace AppsNs = "urn:myapps:api:v1";
 
         public class App
         {
             public string MasterAppId, AppName, LaunchType = "INTERNAL_BROWSER", Command;
-            public bool KickStarter;
         }
 
         public class Subscription
@@ -37,10 +37,10 @@ namespace StandIns
         public Dictionary<string, List<Subscription>> Subscriptions { get; } = new Dictionary<string, List<Subscription>>();
 
         /// <summary>The tokens given out: what each was asked for (its query values, any case, and the user).</summary>
-        public Dictionary<string, Dictionary<string, string>> Tokens { get; } = new Dictionary<string, Dictionary<string, string>>();
+        public Dictionary<string, Dictionary<string, string>> LaunchTokens { get; } = new Dictionary<string, Dictionary<string, string>>();
 
-        /// <summary>The usage events posted to track, as sent.</summary>
-        public List<string> Tracked { get; } = new List<string>();
+        /// <summary>The purchase pages opened, as "user masterAppId": the requests, none paid.</summary>
+        public List<string> PurchaseRequests { get; } = new List<string>();
 
         /// <summary>Subscribes the user to a catalogue app; realmId empty until it is activated for a company.</summary>
         public void Subscribe(string userId, string masterAppId, string realmId)
@@ -84,14 +84,13 @@ namespace StandIns
                     var token = Guid.NewGuid().ToString("N");
                     var asked = request.QueryString.AllKeys.ToDictionary(k => k, k => request.QueryString[k], StringComparer.OrdinalIgnoreCase);
                     asked["user"] = user;
-                    Tokens[token] = asked;
-                    Reply(context, 200, new XElement(Ns + "TokenResponse", new XElement(Ns + "Token", token)).ToString());
+                    LaunchTokens[token] = asked;
+                    Reply(context, 200, new XElement(AppsNs + "TokenResponse", new XElement(AppsNs + "Token", token)).ToString());
                     break;
                 case "GET hydrate":
                     Hydrate(context, request.QueryString["token"]);
                     break;
                 case "POST track":
-                    Tracked.Add(ReadBody(request));
                     Reply(context, 200, "ok", "text/plain");
                     break;
                 default:
@@ -114,49 +113,49 @@ namespace StandIns
         /// </summary>
         private string AppList(string user, XElement dashboardRequest)
         {
-            if (user == null || dashboardRequest.Name != Ns + "DashboardRequest")
-                return new XElement(Ns + "DashboardResponse", new XElement(Ns + "ErrorCode", 1)).ToString();
-            var realm = (string)dashboardRequest.Element(Ns + "RealmId") ?? string.Empty;
+            if (user == null || dashboardRequest.Name != AppsNs + "DashboardRequest")
+                return new XElement(AppsNs + "DashboardResponse", new XElement(AppsNs + "ErrorCode", 1)).ToString();
+            var realm = (string)dashboardRequest.Element(AppsNs + "RealmId") ?? string.Empty;
             var subscribed = Apps(user);
-            return new XElement(Ns + "DashboardResponse",
-                new XElement(Ns + "ErrorCode", 0),
-                new XElement(Ns + "SubscribedAndKickStarterApplications", subscribed.Select(s =>
+            return new XElement(AppsNs + "DashboardResponse",
+                new XElement(AppsNs + "ErrorCode", 0),
+                new XElement(AppsNs + "SubscribedAndKickStarterApplications", subscribed.Select(s =>
                     Info(s.App, s.AppId, s.RealmId == realm ? realm : string.Empty))),
-                new XElement(Ns + "RecommendedApplications", Catalogue
+                new XElement(AppsNs + "RecommendedApplications", Catalogue
                     .Where(a => subscribed.All(s => s.App != a)).Select(a => Info(a, string.Empty, string.Empty)))).ToString();
         }
 
         private static XElement Info(App app, string appId, string realmId)
         {
-            return new XElement(Ns + "ApplicationInfo",
-                new XElement(Ns + "MasterAppId", app.MasterAppId),
-                new XElement(Ns + "AppId", appId),
-                new XElement(Ns + "AppName", app.AppName),
-                new XElement(Ns + "RealmId", realmId),
-                new XElement(Ns + "KickStarterApp", app.KickStarter ? "true" : "false"),
-                new XElement(Ns + "UrlLaunchType", app.LaunchType),
-                new XElement(Ns + "ApplicationProperties", app.Command == null ? null :
-                    new XElement(Ns + "Property", new XElement(Ns + "Name", "COMMAND"), new XElement(Ns + "Value", app.Command))));
+            return new XElement(AppsNs + "ApplicationInfo",
+                new XElement(AppsNs + "MasterAppId", app.MasterAppId),
+                new XElement(AppsNs + "AppId", appId),
+                new XElement(AppsNs + "AppName", app.AppName),
+                new XElement(AppsNs + "RealmId", realmId),
+                new XElement(AppsNs + "KickStarterApp", "false"),
+                new XElement(AppsNs + "UrlLaunchType", app.LaunchType),
+                new XElement(AppsNs + "ApplicationProperties", app.Command == null ? null :
+                    new XElement(AppsNs + "Property", new XElement(AppsNs + "Name", "COMMAND"), new XElement(AppsNs + "Value", app.Command))));
         }
 
         /// <summary>
-        /// The page a token opens: a purchase subscribes the user to the app, an activation or
-        /// launch with a realm activates the user's app for that company.
+        /// The page a token opens: a purchase is recorded, unpaid, and subscribes nobody; an
+        /// activation or launch with a realm activates the user's app for that company.
         /// </summary>
         private void Hydrate(HttpListenerContext context, string token)
         {
-            if (token == null || !Tokens.TryGetValue(token, out var asked))
+            if (token == null || !LaunchTokens.TryGetValue(token, out var asked))
             {
                 Reply(context, 404, "unknown token", "text/plain");
                 return;
             }
-            Tokens.Remove(token);
+            LaunchTokens.Remove(token);
             asked.TryGetValue("appContext", out var appContext);
             asked.TryGetValue("masterAppId", out var masterAppId);
             asked.TryGetValue("realmId", out var realmId);
             var mine = Apps(asked["user"]).FirstOrDefault(s => s.App.MasterAppId == masterAppId);
-            if (appContext == "AppPurchase" && mine == null && Catalogue.Any(a => a.MasterAppId == masterAppId))
-                Subscribe(asked["user"], masterAppId, realmId);
+            if (appContext == "AppPurchase")
+                PurchaseRequests.Add(asked["user"] + " " + masterAppId);
             else if ((appContext == "AppActivation" || appContext == "AppLaunch") && mine != null && !string.IsNullOrEmpty(realmId))
                 mine.RealmId = realmId;
             Reply(context, 200, appContext + " " + masterAppId, "text/plain");

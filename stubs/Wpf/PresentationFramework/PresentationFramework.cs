@@ -2,7 +2,8 @@
 // parts' non-visual logic calls to show an error (without a screen it writes the text to standard error),
 // and UserControl, the views' base type, and the other base types the parts' classes name (Window,
 // ResourceDictionary, Button, Popup, IValueConverter, IStyleConnector), so that their assemblies' types load (Mono's WCF
-// reads the types of every loaded assembly); a view itself can't be made here.
+// reads the types of every loaded assembly), and Window.ShowDialog and WindowInteropHelper, which the parts' window calls name; a view or
+// window itself can't be made or shown here.
 // Same name, version and public key as the real one (public key only: Mono does not check signatures).
 using System.Reflection;
 
@@ -30,6 +31,10 @@ namespace System.Windows
 {
     public class Window
     {
+        public bool? ShowDialog()
+        {
+            throw new NotSupportedException("WPF windows can't be shown here");
+        }
     }
 
     public class ResourceDictionary
@@ -52,6 +57,18 @@ namespace System.Windows.Controls.Primitives
 {
     public class Popup
     {
+    }
+}
+
+namespace System.Windows.Interop
+{
+    public sealed class WindowInteropHelper
+    {
+        public WindowInteropHelper(Window window)
+        {
+        }
+
+        public IntPtr Owner { get; set; }
     }
 }
 
