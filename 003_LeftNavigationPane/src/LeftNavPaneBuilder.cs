@@ -6,6 +6,7 @@ using LeftNavigationPane.AlertsAndNotifications.View;
 using LeftNavigationPane.AlertsAndNotifications.ViewModel;
 using LeftNavigationPane.LeftPaneCommon.ViewModel;
 using LeftNavigationPane.MyApplications.Model;
+using LeftNavigationPane.MyApplications.View;
 using LeftNavigationPane.MyApplications.ViewModel;
 using LeftNavigationPane.Reports.Model;
 using LeftNavigationPane.Reports.View;
@@ -32,7 +33,7 @@ namespace LeftNavigationPane
             doToday.ParentWindowHandle = parentHwnd;
             Add(new AlertsAndNotificationsPaneViewModel(doToday), new AlertsAndNotificationsPanelView());
             Add(new ReportsPaneViewModel(ReportsPanefactory.GetReportsPaneModel()), new ReportsPaneView());
-            Add(new MyApplicationsPaneViewModel(new MyApplicationsPaneModel()), null);
+            Add(new MyApplicationsPaneViewModel(new MyApplicationsPaneModel()), new MyApplicationsPaneView());
         }
 
         /// <summary>The host window the panes and their dialogs belong to.</summary>
