@@ -321,6 +321,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AgreeingToARecommendedAppStartsTheSetUpAndOpensItsPurchasePage()
+        {
+            SignIn();
+            var state = (SignInState)Pane(IAMLoginState.SIGNIN).State;
+            state.IsAppLaunchAgree = true;
+            state.OpenRecoAppCommand.Execute(state.RecoApps.Single(a => a.MasterAppId == "A1"));
+            Assert.Contains("StartDataSyncSetup " + Path.Combine(_dir, "a.qbw") + " realm=1001 flow=-", File.ReadAllLines(Path.Combine(_dir, "log")));
+            Assert.Contains("AppPurchase A1", _server.LaunchTokens.Values.Select(t => t["appContext"] + " " + t["masterAppId"]));
+            new System.Net.WebClient().DownloadString(Commands().Single().Substring("qbw:browser?url=".Length));
+            Assert.Equal(new[] { "ann@example.com A1" }, _server.PurchaseRequests);
+            Assert.Empty(_server.Subscriptions.Values.SelectMany(s => s));
+        }
+
+        [Fact]
         public void StateFollowsTheConnectionTheSignInAndTheSetUp()
         {
             // The set-up begun (its realm saved) and not finished, with no signed-in user.

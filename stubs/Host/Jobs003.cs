@@ -215,7 +215,7 @@ namespace Host
                 });
                 result.Append("\n" + string.Join(":", f) + " ->\n" + log);
                 // The host's browser opens the pages it is sent.
-                foreach (System.Text.RegularExpressions.Match page in System.Text.RegularExpressions.Regex.Matches(log, @"qbw:browser\?url=(http[^&\s]*)"))
+                foreach (System.Text.RegularExpressions.Match page in System.Text.RegularExpressions.Regex.Matches(log, @"qbw:browser\?url=(" + System.Text.RegularExpressions.Regex.Escape(server.Url) + @"[^&\s]*)"))
                     result.Append("\npage: " + new System.Net.WebClient().DownloadString(page.Groups[1].Value));
             }
             if (actions.Count > 0)

@@ -42,6 +42,7 @@ namespace LeftNavigationPane.MyApplications.Model
         public static void StartSync()
         {
             IPPOperationMgr.IPPinstance.IsStartSyncChecked = true;
+            IPPOperationMgr.IPPinstance.CreateIPPCompany(QBInformation.GetCurrentCompanyName(), false);
             IPPOperationMgr.IPPinstance.StartSetupForCompanyFileAtNow();
         }
 
