@@ -44,7 +44,11 @@ namespace Tests
         [Fact]
         public void SharedTemplateIsListedAndDownloadsTheSameFile()
         {
-            var id = _wrapper.AddRecord(Metadata());
+            var metadata = Metadata();
+            int id;
+            // The template is shared while another reader has it open.
+            using (File.OpenRead(Path.Combine(_dir, "template.qbr")))
+                id = _wrapper.AddRecord(metadata);
             Assert.Equal(1, id);
 
             var list = XDocument.Parse(_wrapper.GetTemplates("token", "0", "US"));

@@ -51,7 +51,7 @@ namespace SolreTec.Net
             try
             {
                 var file = new FileInfo(input);
-                var inputFile = new FileStream(input, FileMode.Open);
+                var inputFile = new FileStream(input, FileMode.Open, FileAccess.Read, FileShare.Read);
                 var outStream = new MemoryStream();
                 var z = new ZipOutputStream(outStream);
 
