@@ -86,13 +86,14 @@ namespace msclr.interop
         }
 
         /// <summary>
-        /// FreeHGlobal runs only for a non-zero handle, and the handle is not reset afterward.
+        /// FreeHGlobal runs only for a non-zero handle, and the handle is reset afterward.
         /// </summary>
         private void ReleaseHandle()
         {
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(_ip);
+                _ip = IntPtr.Zero;
             }
         }
 
