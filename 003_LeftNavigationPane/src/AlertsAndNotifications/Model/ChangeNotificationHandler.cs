@@ -194,8 +194,8 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
         
 
         /// <summary>
-        /// Decides between add, delete and refresh for a changed item. Reminders leave isAlreadyDue
-        /// false, which is why the second branch is limited to transactions.
+        /// Decides between add, delete and refresh for a changed item. Reminders count as due only
+        /// while their status name is exactly "Active".
         /// </summary>
         public bool HandleTransactionUpdate(INodeData aDataNode)
         {
@@ -213,6 +213,7 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
                     break;
                 case TransactionStateType.ToDo:
                     ToDoModelWrapper toDoWrapperObj = (ToDoModelWrapper)aDataNode;
+                    isAlreadyDue = toDoWrapperObj.GetToDoModel.Status.ToDoStatusName == "Active";
                     txnDueDateString = string.Format("{0:yyyy-MM-dd}", toDoWrapperObj.GetToDoModel.DateTime.ToDoFinalDueDate);
                     break;
             }
@@ -228,10 +229,10 @@ namespace LeftNavigationPane.AlertsAndNotifications.Model
                 isRecordChanged = HandleTransactionAdd(aDataNode);
             }
 
-            else if (aDataNode.GetNodeSubTreeType() == TransactionStateType.DueTransactions && !isAlreadyDue)
+            else if (!isAlreadyDue)
             {
-                // A transaction that is still listed but no longer due, for example because its
-                // balance has been paid off, is removed even if its date is still today.
+                // An item that is still listed but no longer due, for example a paid-off
+                // transaction or a completed reminder, is removed even if its date is still today.
                 isRecordChanged = DeleteTreeLeafNode(aDataNode);
             }
 
