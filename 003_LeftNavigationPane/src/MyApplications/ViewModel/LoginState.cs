@@ -407,9 +407,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                 if (!ReferenceEquals(_currentShortcutsAppList, value))
                 {
                     _currentShortcutsAppList = value;
-                    // The notified name differs from the property name, so bindings on
-                    // CurrentShortcutsAppList do not see this change.
-                    NotifyPropertyChanged("CurrentShortcutsList");
+                    NotifyPropertyChanged("CurrentShortcutsAppList");
                 }
             }
         }
