@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Threading;
 using LeftNavigationPane.LeftPaneCommon.ViewModel;
 using LeftNavigationPane.MyApplications.Model;
@@ -190,8 +191,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
         /// <summary>
         /// Runs the operation now if the pane is already in opState. For SIGNIN, the code runs
         /// sign-in or catch-all and then defers the operation until a State change reaches opState.
-        /// Each call adds a new PropertyChanged handler that is never removed, so the operation may
-        /// run again on later matching changes.
+        /// Each call adds a PropertyChanged handler that removes itself once the operation has run.
         /// </summary>
         public virtual void PerformOperation(StateOperation operation, IAMLoginState opState)
         {
@@ -210,13 +210,16 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                     {
                         if (QIMWrapper.CallCatchAll(ParentHwnd))
                         {
-                            PropertyChanged += (o, e) =>
+                            PropertyChangedEventHandler handler = null;
+                            handler = (o, e) =>
                             {
                                 if (e.PropertyName.Equals("State") && State.CurrentState == opState)
                                 {
+                                    PropertyChanged -= handler;
                                     operation.Invoke();
                                 }
                             };
+                            PropertyChanged += handler;
                             State.HandleState();
                         }
                     }
@@ -224,13 +227,16 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                     {
                         if (QIMWrapper.CallSignIn())
                         {
-                            PropertyChanged += (o, e) =>
+                            PropertyChangedEventHandler handler = null;
+                            handler = (o, e) =>
                            {
                                if (e.PropertyName.Equals("State") && State.CurrentState == opState)
                                {
+                                   PropertyChanged -= handler;
                                    operation.Invoke();
                                }
                            };
+                            PropertyChanged += handler;
                             State.HandleState();
                         }
                     }
