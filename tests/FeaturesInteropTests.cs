@@ -460,6 +460,12 @@ namespace Tests
             Module1.ReleaseVendor1099Collection(vendors);
             Module1.ReleaseVendor1099Collection(vendors);
             Assert.True(vendors->m_pHandle == null);
+
+            var events = New<QB1099ModelEventWrapper>();
+            events->m_pHandle = Module1.SetViewModelEventTarget(Module1.InitViewModelEventRoot(New<ViewModelEventRoot>(false)), new QB1099ViewModelEvent());
+            Module1.ReleaseModelEventWrapper(events);
+            Module1.ReleaseModelEventWrapper(events);
+            Assert.True(events->m_pHandle == null);
         }
 
         [Fact]

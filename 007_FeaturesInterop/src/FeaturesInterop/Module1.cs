@@ -238,6 +238,7 @@ using DocCenterUI;
             if (null != wrapper)
             {
                 DeleteViewModelEventWrapper(wrapper, 1);
+                h->m_pHandle = (void*)0;
             }
         }
         unsafe internal static void *DeleteViewModelEventWrapper(QB1099ViewModelEventWrapper *h, uint s)
