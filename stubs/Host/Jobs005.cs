@@ -119,7 +119,7 @@ namespace Host
 
         /// <summary>
         /// 009's upgrade enrolment (IPPLoginUpgrade.FindAndCreateMerchantAccount): the WPF control does not
-        /// load under Mono, so the host follows its path: the client from the file loaded by name in the
+        /// load under Mono, so the host follows its path: the client from the file of that name in the
         /// host's folder (none when that fails), then recommend, find the user's accounts and, with none,
         /// create the order.
         /// </summary>
@@ -128,13 +128,10 @@ namespace Host
         {
             OnBoardingSettings();
             UseSignInService();
-            var folder = Directory.GetCurrentDirectory();
             IOnBoardingServiceAccessConsumer client;
             try
             {
-                Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-                var type = Assembly.LoadFrom("OnBoardingServiceAccessImpl.dll").GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
-                Directory.SetCurrentDirectory(folder);
+                var type = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OnBoardingServiceAccessImpl.dll")).GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
                 client = (IOnBoardingServiceAccessConsumer)type.GetMethod("GetInstanceForNewCompany").Invoke(new object(), new object[0]);
             }
             catch (Exception ex)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -1663,10 +1664,10 @@ namespace SetUp.Windows
 		{
 			try
 			{
-				// The implementation is loaded by name at run time, resolved against the process
-				// working directory. If it cannot be loaded, the consumer stays null and
+				// The implementation is loaded by name at run time, resolved against the directory
+				// that holds this assembly. If it cannot be loaded, the consumer stays null and
 				// enrollment is skipped without any message.
-				Assembly assembly = Assembly.LoadFrom("OnBoardingServiceAccessImpl.dll");
+				Assembly assembly = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(IPPLoginUpgrade).Assembly.Location), "OnBoardingServiceAccessImpl.dll"));
 				Type type = assembly.GetType("OnBoardingServiceAccess.Consumer.OnBoardingServiceAccessConsumerImpl");
 				MethodInfo method = type.GetMethod("GetInstanceForNewCompany");
 				// GetInstanceForNewCompany is invoked with no arguments. The object passed as the
