@@ -170,6 +170,9 @@ namespace Tests
             Assert.Equal("Find", payment.SearchTrans.ToolTipTitle);
             Assert.Equal("Find payments", payment.SearchTrans.ToolTipDescription);
             Assert.Equal(Visibility.Visible, payment.PaySnapshot.Visibility);
+
+            payment.UpdateIPDData("<IPDDATA><Buttons>" + Context(StringResources.KeySearchTransButton, "<LabelText>Réglé</LabelText><Action>qbw:find</Action><ToolTip>Paiements réglés</ToolTip>") + "</Buttons></IPDDATA>");
+            Assert.Equal("Réglé Paiements réglés", payment.SearchTrans.ToolTipTitle + " " + payment.SearchTrans.ToolTipDescription);
         }
 
         [Fact]

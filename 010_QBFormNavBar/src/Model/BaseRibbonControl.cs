@@ -453,10 +453,9 @@ namespace QBFormNavBar.Model
             {
                 System.Xml.Serialization.XmlSerializer deserializer = new System.Xml.Serialization.XmlSerializer(typeof(IPDDATA));
                 IPDDATA ipddata;
-                // The input is encoded as ASCII before parsing, so any non-ASCII character in the
-                // XML becomes '?'. This alters labels, tooltips and paths, and it breaks parsing
-                // if such a character sits in markup.
-                byte[] byteArray = Encoding.ASCII.GetBytes(ipdDataStr);
+                // The input is encoded as UTF-8 before parsing, so non-ASCII characters in labels,
+                // tooltips and paths are kept.
+                byte[] byteArray = Encoding.UTF8.GetBytes(ipdDataStr);
                 System.IO.MemoryStream stream = new System.IO.MemoryStream(byteArray);
                 ipddata = (IPDDATA)deserializer.Deserialize(stream);
 
