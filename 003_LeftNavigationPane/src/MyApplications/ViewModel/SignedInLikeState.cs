@@ -75,9 +75,7 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                 if (_isAdminUser != value)
                 {
                     _isAdminUser = value;
-                    // The notification names IsCountryReady, not IsAdminUser, so bindings to
-                    // IsAdminUser are not told of the change.
-                    NotifyPropertyChanged("IsCountryReady");
+                    NotifyPropertyChanged("IsAdminUser");
                 }
             }
         }
