@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using Xunit;
-using at = Bridge::at;
 using AttachDialogViewModel = Bridge::AttachDialogViewModel;
-using ay = Bridge::ay;
-using bf = Bridge::bf;
 using ConvertCustomerCommandEventArgs = Bridge::ConvertCustomerCommandEventArgs;
 using ConvertCustomerCommandEventArgsHandle = Bridge::ConvertCustomerCommandEventArgsHandle;
 using ConvertCustomerCommandEventArgsWrapper = Bridge::ConvertCustomerCommandEventArgsWrapper;
@@ -55,6 +52,7 @@ using QB1099VendorCollectionWrapper = Bridge::QB1099VendorCollectionWrapper;
 using QB1099VendorReferenceClass = Bridge::QB1099VendorReferenceClass;
 using QB1099VendorWrapper = Bridge::QB1099VendorWrapper;
 using QB1099ViewModelEvent = Bridge::QB1099ViewModelEvent;
+using QBCalendarEventsRoot = Bridge::QBCalendarEventsRoot;
 using QBCalendarViewModelEvents = Bridge::QBCalendarViewModelEvents;
 using QBCalendarViewModelEventsWrapper = Bridge::QBCalendarViewModelEventsWrapper;
 using QBTransaction = Bridge::QBTransaction;
@@ -71,6 +69,7 @@ using ToDoQbEntityWrapper = Bridge::ToDoQbEntityWrapper;
 using ToDoViewModelEvents = Bridge::ToDoViewModelEvents;
 using ToDoViewModelEventsRoot = Bridge::ToDoViewModelEventsRoot;
 using ToDoViewModelEventsWrapper = Bridge::ToDoViewModelEventsWrapper;
+using TransactionRoot = Bridge::TransactionRoot;
 using ViewModelEventRoot = Bridge::ViewModelEventRoot;
 using ViewModelEvents = Bridge::ViewModelEvents;
 using ViewModelEventsReferenceClass = Bridge::ViewModelEventsReferenceClass;
@@ -365,16 +364,16 @@ namespace Tests
         public void CalendarPreferencesTransactionsAndDataRequest()
         {
             var events = New<QBCalendarViewModelEventsWrapper>();
-            Module1.CalendarEventsRootInit((ay*)events);
-            Module1.CalendarEventsRootAssign((ay*)events, new QBCalendarViewModelEvents());
+            Module1.CalendarEventsRootInit((QBCalendarEventsRoot*)events);
+            Module1.CalendarEventsRootAssign((QBCalendarEventsRoot*)events, new QBCalendarViewModelEvents());
             Assert.True(Module1.SetCalendarSystemDate(null, In("2026-02-10")));
             Assert.Contains("OnLoadCalendarData 2026-02-01..2026-02-28", Log);
 
             var txn = New<QBTransaction>();
             Assert.Equal("FALSE", Out(Module1.TransactionGetObjectConstructed(txn)));
             var wrapper = New<QBTransactionWrapper>(false);
-            Module1.TransactionRootInit((at*)wrapper);
-            Module1.TransactionRootAssign((at*)wrapper, new QBCalendar.Model.QBTransaction());
+            Module1.TransactionRootInit((TransactionRoot*)wrapper);
+            Module1.TransactionRootAssign((TransactionRoot*)wrapper, new QBCalendar.Model.QBTransaction());
             Module1.TransactionInit(txn, wrapper);
             Module1.TransactionSetUniqueID(txn, In("T1"));
             Assert.True(Module1.AddEnteredTransaction(null, txn));
@@ -385,7 +384,7 @@ namespace Tests
             Module1.CalendarWndProc(IntPtr.Zero, 2, IntPtr.Zero, IntPtr.Zero, ref handled);
             Assert.Contains("SaveQBCalendarState 2 1", Log);
             Module1.TransactionRelease(txn);
-            Module1.CalendarEventsRootFree((ay*)events);
+            Module1.CalendarEventsRootFree((QBCalendarEventsRoot*)events);
         }
 
         [Fact]
@@ -406,7 +405,7 @@ namespace Tests
 
             var toDos = ToDoCenter.Model.ToDoRepository.Instance.ToDos;
             Module1.tr = New<ToDoViewModelEventsWrapper>(false);
-            Module1.ToDoEventsRootInit((bf*)Module1.tr);
+            Module1.ToDoEventsRootInit((ToDoViewModelEventsRoot*)Module1.tr);
             Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.tr, new ToDoViewModelEvents());
             Module1.ToDoCompanyFileOpened(null, In("a.qbw"));
             Module1.ToDoReleaseEvents();

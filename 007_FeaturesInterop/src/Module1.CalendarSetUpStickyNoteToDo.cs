@@ -80,13 +80,13 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe void CalendarEventsWrapperDestroy( QBCalendarViewModelEventsWrapper* h )
 	{
-		CalendarEventsRootFree( (ay*)h );
+		CalendarEventsRootFree( (QBCalendarEventsRoot*)h );
 	}
 	/// <summary>
 	/// Reads the GCHandle stored in the first field of the root. The result is null if the handle
 	/// was allocated but never assigned a target.
 	/// </summary>
-	internal static unsafe QBCalendar.Model.QBTransaction CalendarTransactionRootTarget( at* h )
+	internal static unsafe QBCalendar.Model.QBTransaction CalendarTransactionRootTarget( TransactionRoot* h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)h );
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -97,7 +97,7 @@ unsafe internal partial class Module1
 	/// later go through the matching RootFree, or the handle leaks.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe ay* CalendarEventsRootInit( ay* handle )
+	internal static unsafe QBCalendarEventsRoot* CalendarEventsRootInit( QBCalendarEventsRoot* handle )
 	{
 		*(void**)handle = System.Runtime.InteropServices.GCHandle.ToIntPtr( System.Runtime.InteropServices.GCHandle.Alloc( null ) ).ToPointer();
 		return handle;
@@ -107,7 +107,7 @@ unsafe internal partial class Module1
 	/// Free, and a second call on the same slot is not a no-op.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void CalendarEventsRootFree( ay* handle )
+	internal static unsafe void CalendarEventsRootFree( QBCalendarEventsRoot* handle )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -119,7 +119,7 @@ unsafe internal partial class Module1
 	/// this slot first.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe ay* CalendarEventsRootAssign( ay* handle, QBCalendarViewModelEvents h )
+	internal static unsafe QBCalendarEventsRoot* CalendarEventsRootAssign( QBCalendarEventsRoot* handle, QBCalendarViewModelEvents h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -230,7 +230,7 @@ unsafe internal partial class Module1
 
 	internal static unsafe void TransactionWrapperDestroy( QBTransactionWrapper* h )
 	{
-		Module1.TransactionRootFree( (at*)h );
+		Module1.TransactionRootFree( (TransactionRoot*)h );
 	}
 
 	/// <summary>
@@ -239,7 +239,7 @@ unsafe internal partial class Module1
 	/// </summary>
 	internal static unsafe char* TransactionGetIsValid( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).IsValidStr );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).IsValidStr );
 	}
 
 	/// <summary>
@@ -254,7 +254,7 @@ unsafe internal partial class Module1
 		}
 		else
 		{
-			return StringToChar( TransactionRootTarget( *(at**)h ).ObjectConstructedStr );
+			return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).ObjectConstructedStr );
 		}
 	}
 
@@ -264,164 +264,164 @@ unsafe internal partial class Module1
 	/// </summary>
 	internal static unsafe void TransactionSetTxnType( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).TxnTypeStr = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).TxnTypeStr = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetTxnType( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).TxnTypeStr );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).TxnTypeStr );
 	}
 
 	internal static unsafe void TransactionSetUniqueID( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).QBUniqueID = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).QBUniqueID = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetUniqueID( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).QBUniqueID );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).QBUniqueID );
 	}
 
 	internal static unsafe void TransactionSetReferenceNumber( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).ReferenceNumber = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).ReferenceNumber = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetReferenceNumber( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).ReferenceNumber );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).ReferenceNumber );
 	}
 
 	internal static unsafe void TransactionSetFullName( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).FullName = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).FullName = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetFullName( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).FullName );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).FullName );
 	}
 
 	internal static unsafe void TransactionSetNotes( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).Notes = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).Notes = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetNotes( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).Notes );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).Notes );
 	}
 
 	internal static unsafe void TransactionSetAmount( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).Amount = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).Amount = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetAmount( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).Amount );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).Amount );
 	}
 
 	internal static unsafe void TransactionSetBalanceRemaining( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).BalanceRemaining = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).BalanceRemaining = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetBalanceRemaining( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).BalanceRemaining );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).BalanceRemaining );
 	}
 
 	internal static unsafe void TransactionSetContact( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).Contact = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).Contact = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetContact( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).Contact );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).Contact );
 	}
 
 	internal static unsafe void TransactionSetTxnDate( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).TxnDateStr = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).TxnDateStr = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetTxnDate( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).TxnDateStr );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).TxnDateStr );
 	}
 
 	internal static unsafe void TransactionSetDueDate( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).DueDateStr = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).DueDateStr = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetDueDate( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).DueDateStr );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).DueDateStr );
 	}
 	
 	internal static unsafe void TransactionSetPaid( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).PaidStr = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).PaidStr = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetPaid( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).PaidStr );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).PaidStr );
 	}
 
 	internal static unsafe void TransactionSetMemo( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).MemoString = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).MemoString = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetMemo( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).MemoString );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).MemoString );
 	}
 	
 	internal static unsafe void TransactionSetQtyBuilt( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).QtyBuiltString = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).QtyBuiltString = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetQtyBuilt( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).QtyBuiltString );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).QtyBuiltString );
 	}
 	internal static unsafe void TransactionSetAccountName( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).AccountName = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).AccountName = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetAccountName( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).AccountName );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).AccountName );
 	}
 
 	internal static unsafe void TransactionSetAccountTo( QBTransaction* h, char* value )
 	{
-		TransactionRootTarget( *(at**)h ).AccountTo = new String( value );
+		TransactionRootTarget( *(TransactionRoot**)h ).AccountTo = new String( value );
 	}
 
 	internal static unsafe char* TransactionGetAccountTo( QBTransaction* h )
 	{
-		return StringToChar( TransactionRootTarget( *(at**)h ).AccountTo );
+		return StringToChar( TransactionRootTarget( *(TransactionRoot**)h ).AccountTo );
 	}
 	/// <summary>
 	/// Transaction roots follow the same Init / Assign / Free life cycle as the event roots. Free
 	/// must happen exactly once per Init.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe at* TransactionRootInit( at* handle )
+	internal static unsafe TransactionRoot* TransactionRootInit( TransactionRoot* handle )
 	{
 		*(void**)handle = System.Runtime.InteropServices.GCHandle.ToIntPtr( System.Runtime.InteropServices.GCHandle.Alloc( null ) ).ToPointer();
 		return handle;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void TransactionRootFree( at* handle )
+	internal static unsafe void TransactionRootFree( TransactionRoot* handle )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -430,7 +430,7 @@ unsafe internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe at* TransactionRootAssign( at* handle, QBCalendar.Model.QBTransaction h )
+	internal static unsafe TransactionRoot* TransactionRootAssign( TransactionRoot* handle, QBCalendar.Model.QBTransaction h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -439,7 +439,7 @@ unsafe internal partial class Module1
 		return handle;
 	}
 
-	internal static unsafe QBCalendar.Model.QBTransaction TransactionRootTarget( at* h )
+	internal static unsafe QBCalendar.Model.QBTransaction TransactionRootTarget( TransactionRoot* h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)h );
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -600,18 +600,18 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe void SetUpTasksEventsWrapperDestroy( ViewModelEventsSetUpTasksWrapper* h )
 	{
-		SetUpTasksEventsRootFree( (av*)h );
+		SetUpTasksEventsRootFree( (SetUpTasksEventsRoot*)h );
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe av* SetUpTasksEventsRootInit( av* handle )
+	internal static unsafe SetUpTasksEventsRoot* SetUpTasksEventsRootInit( SetUpTasksEventsRoot* handle )
 	{
 		*(void**)handle = System.Runtime.InteropServices.GCHandle.ToIntPtr( System.Runtime.InteropServices.GCHandle.Alloc( null ) ).ToPointer();
 		return handle;
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void SetUpTasksEventsRootFree( av* handle )
+	internal static unsafe void SetUpTasksEventsRootFree( SetUpTasksEventsRoot* handle )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -620,7 +620,7 @@ unsafe internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe av* SetUpTasksEventsRootAssign( av* handle, SetUpTasksViewModelEvents h )
+	internal static unsafe SetUpTasksEventsRoot* SetUpTasksEventsRootAssign( SetUpTasksEventsRoot* handle, SetUpTasksViewModelEvents h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -856,16 +856,16 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe void StickyNoteEventsWrapperDestroy( ViewModelEventsStickyNoteWrapper* h )
 	{
-		StickyNoteEventsRootFree( (ax*)h );
+		StickyNoteEventsRootFree( (StickyNoteEventsRoot*)h );
 	}
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe ax* StickyNoteEventsRootInit( ax* handle )
+	internal static unsafe StickyNoteEventsRoot* StickyNoteEventsRootInit( StickyNoteEventsRoot* handle )
 	{
 		*(void**)handle = System.Runtime.InteropServices.GCHandle.ToIntPtr( System.Runtime.InteropServices.GCHandle.Alloc( null ) ).ToPointer();
 		return handle;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void StickyNoteEventsRootFree( ax* handle )
+	internal static unsafe void StickyNoteEventsRootFree( StickyNoteEventsRoot* handle )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -874,7 +874,7 @@ unsafe internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe ax* StickyNoteEventsRootAssign( ax* handle, StickyNoteViewModelEvents pOther )
+	internal static unsafe StickyNoteEventsRoot* StickyNoteEventsRootAssign( StickyNoteEventsRoot* handle, StickyNoteViewModelEvents pOther )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;
@@ -949,11 +949,11 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe void ToDoNotifyModel( ToDoCenterViewModel* h, ToDoModelWrapper* ptrToDoModel )
 	{
-		ToDoRepository.Instance.HandleEdListNotification( ToDoModelRootTarget( (be*)ptrToDoModel ), false );
+		ToDoRepository.Instance.HandleEdListNotification( ToDoModelRootTarget( (ToDoModelRoot*)ptrToDoModel ), false );
 	}
 	internal static unsafe void ToDoNotifyModelFlagged( ToDoCenterViewModel* h, ToDoModelWrapper* ptrToDoModel )
 	{
-		ToDoRepository.Instance.HandleEdListNotification( ToDoModelRootTarget( (be*)ptrToDoModel ), true );
+		ToDoRepository.Instance.HandleEdListNotification( ToDoModelRootTarget( (ToDoModelRoot*)ptrToDoModel ), true );
 	}
 	/// <summary>
 	/// Entity loaders are chosen by the string key "1" or "2". The Type1 and Type2 entry points
@@ -961,19 +961,19 @@ unsafe internal partial class Module1
 	/// </summary>
 	internal static unsafe void ToDoAddEntityType1( ToDoCenterViewModel* h, ToDoQbEntityWrapper* ptrQbEntity )
 	{
-		EntityFactory.GetEntityLoader( "1" ).AddNewEntity( ToDoEntityRootTarget( (bd*)ptrQbEntity ) );
+		EntityFactory.GetEntityLoader( "1" ).AddNewEntity( ToDoEntityRootTarget( (ToDoQbEntityRoot*)ptrQbEntity ) );
 	}
 	internal static unsafe void ToDoAddEntityType2( ToDoCenterViewModel* h, ToDoQbEntityWrapper* ptrQbEntity )
 	{
-		EntityFactory.GetEntityLoader( "2" ).AddNewEntity( ToDoEntityRootTarget( (bd*)ptrQbEntity ) );
+		EntityFactory.GetEntityLoader( "2" ).AddNewEntity( ToDoEntityRootTarget( (ToDoQbEntityRoot*)ptrQbEntity ) );
 	}
 	internal static unsafe void ToDoDeleteEntityType1( ToDoCenterViewModel* h, ToDoQbEntityWrapper* ptrQbEntity )
 	{
-		EntityFactory.GetEntityLoader( "1" ).DeleteEntity( ToDoEntityRootTarget( (bd*)ptrQbEntity ) );
+		EntityFactory.GetEntityLoader( "1" ).DeleteEntity( ToDoEntityRootTarget( (ToDoQbEntityRoot*)ptrQbEntity ) );
 	}
 	internal static unsafe void ToDoDeleteEntityType2( ToDoCenterViewModel* h, ToDoQbEntityWrapper* ptrQbEntity )
 	{
-		EntityFactory.GetEntityLoader( "2" ).DeleteEntity( ToDoEntityRootTarget( (bd*)ptrQbEntity ) );
+		EntityFactory.GetEntityLoader( "2" ).DeleteEntity( ToDoEntityRootTarget( (ToDoQbEntityRoot*)ptrQbEntity ) );
 	}
 	/// <summary>
 	/// The managed events object is disposed before its GCHandle is freed, because its target is
@@ -1007,26 +1007,26 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe void ToDoEventsWrapperDestroy( ToDoViewModelEventsWrapper* h )
 	{
-		ToDoEventsRootFree( (bf*)h );
+		ToDoEventsRootFree( (ToDoViewModelEventsRoot*)h );
 	}
 	/// <summary>
 	/// These target readers assume the native wrapper's first field holds an assigned GCHandle. A
 	/// wrong wrapper type makes the cast throw.
 	/// </summary>
-	internal static unsafe ToDoCenter.Model.QbEntity ToDoEntityRootTarget( bd* h )
+	internal static unsafe ToDoCenter.Model.QbEntity ToDoEntityRootTarget( ToDoQbEntityRoot* h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)h );
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)ptr;
 		return (ToDoCenter.Model.QbEntity)handle.Target;
 	}
-	internal static unsafe ToDoCenter.Model.ToDoModel ToDoModelRootTarget( be* h )
+	internal static unsafe ToDoCenter.Model.ToDoModel ToDoModelRootTarget( ToDoModelRoot* h )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)h );
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)ptr;
 		return (ToDoCenter.Model.ToDoModel)handle.Target;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe bf* ToDoEventsRootInit( bf* handle )
+	internal static unsafe ToDoViewModelEventsRoot* ToDoEventsRootInit( ToDoViewModelEventsRoot* handle )
 	{
 		*(void**)handle = System.Runtime.InteropServices.GCHandle.ToIntPtr( System.Runtime.InteropServices.GCHandle.Alloc( null ) ).ToPointer();
 		return handle;
@@ -1036,7 +1036,7 @@ unsafe internal partial class Module1
 	/// freed twice.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ToDoEventsRootFree( bf* handle )
+	internal static unsafe void ToDoEventsRootFree( ToDoViewModelEventsRoot* handle )
 	{
 		IntPtr ptr = new System.IntPtr( *(void**)handle );
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)ptr;

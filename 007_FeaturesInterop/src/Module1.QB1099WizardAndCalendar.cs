@@ -455,7 +455,7 @@ using DocCenterUI;
             bool result = false;
             if (CalendarViewModel.Instance != null)
             {
-                result = (CalendarViewModel.Instance.AddEnteredTxn(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction))));
+                result = (CalendarViewModel.Instance.AddEnteredTxn(TransactionRootTarget((TransactionRoot*)get_TransactionWrapper(pQBTransaction))));
             }
             return result;
             
@@ -465,7 +465,7 @@ using DocCenterUI;
             bool result = false;
             if (CalendarViewModel.Instance != null)
             {
-                result = (CalendarViewModel.Instance.AddDueTxn(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction))));
+                result = (CalendarViewModel.Instance.AddDueTxn(TransactionRootTarget((TransactionRoot*)get_TransactionWrapper(pQBTransaction))));
             }
             return result;
 
@@ -528,7 +528,7 @@ using DocCenterUI;
             {
                 // Returns true as soon as the notification has been passed on. A failure inside
                 // the calendar only surfaces as an exception.
-                CalendarViewModel.Instance.NotifyTransactionAdded(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction)));
+                CalendarViewModel.Instance.NotifyTransactionAdded(TransactionRootTarget((TransactionRoot*)get_TransactionWrapper(pQBTransaction)));
                 return true;
             }
         }
@@ -541,7 +541,7 @@ using DocCenterUI;
             }
             else
             {
-                CalendarViewModel.Instance.NotifyTransactionModified(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction)));
+                CalendarViewModel.Instance.NotifyTransactionModified(TransactionRootTarget((TransactionRoot*)get_TransactionWrapper(pQBTransaction)));
                 return true;
             }
         }
@@ -554,7 +554,7 @@ using DocCenterUI;
             }
             else
             {
-                CalendarViewModel.Instance.NotifyTransactionDeleted(TransactionRootTarget((at*)get_TransactionWrapper(pQBTransaction)));
+                CalendarViewModel.Instance.NotifyTransactionDeleted(TransactionRootTarget((TransactionRoot*)get_TransactionWrapper(pQBTransaction)));
                 return true;
             }
         }

@@ -85,6 +85,7 @@ internal struct QB1099ViewModel { }
 internal struct QB1099ViewModelEventWrapper { }
 internal struct QB1099WizardWindow { }
 internal unsafe struct QBAccountCollection { public void* m_pHandle; }
+internal struct QBCalendarEventsRoot { }
 internal struct QBCalendarViewModel { }
 internal struct QBCalendarViewModelEventWrapper { }
 internal struct QBCalendarViewModelEventsWrapper { }
@@ -101,10 +102,12 @@ internal struct QuickSetupTasksViewModel { }
 internal struct QuickSetupWindow { }
 internal unsafe struct SelectVendorListRoot { public void* m_pHandle; }
 internal unsafe struct SelectVendorRoot { public void* m_pHandle; }
+internal struct SetUpTasksEventsRoot { }
 internal struct SetUpTasksStartWorkWindow { }
 internal struct SetUpTasksViewModel { }
 internal struct SetUpTasksViewModelEventWrapper { }
 internal struct SetUpTasksWindow { }
+internal struct StickyNoteEventsRoot { }
 internal struct StickyNoteViewModel { }
 internal struct StickyNoteViewModelEventWrapper { }
 internal struct StickyNoteWindow { }
@@ -116,10 +119,12 @@ internal struct ToDoCenterViewModelEventWrapper { }
 internal struct ToDoCenterWindow { }
 internal struct ToDoItemCommandHandler { }
 internal struct ToDoModel { }
+internal struct ToDoModelRoot { }
 internal struct ToDoModelWrapper { }
 internal struct ToDoQbEntity { }
 internal struct ToDoQbEntityCollection { }
 internal struct ToDoQbEntityCollectionWrapper { }
+internal struct ToDoQbEntityRoot { }
 internal struct ToDoQbEntityWrapper { }
 internal struct ToDoViewModelEventsRoot { }
 internal struct ToDoViewModelEventsWrapper { }
@@ -131,11 +136,4 @@ internal struct ViewModelEventsReferenceClass { }
 internal struct ViewModelEventsSetUpTasksWrapper { }
 internal struct ViewModelEventsStickyNoteWrapper { }
 internal struct ViewModelEventsWrapper { }
-internal struct at { }
-internal struct av { }
-internal struct ax { }
-internal struct ay { }
-internal struct bd { }
-internal struct be { }
-internal struct bf { }
 internal struct PaymentCenterWrapper { }
