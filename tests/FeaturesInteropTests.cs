@@ -404,9 +404,9 @@ namespace Tests
             Assert.True(Module1.BGetEntityDisplayName(404) == null);
 
             var toDos = ToDoCenter.Model.ToDoRepository.Instance.ToDos;
-            Module1.tr = New<ToDoViewModelEventsWrapper>(false);
-            Module1.ToDoEventsRootInit((ToDoViewModelEventsRoot*)Module1.tr);
-            Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.tr, new ToDoViewModelEvents());
+            Module1.mToDoEventsWrapper = New<ToDoViewModelEventsWrapper>(false);
+            Module1.ToDoEventsRootInit((ToDoViewModelEventsRoot*)Module1.mToDoEventsWrapper);
+            Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.mToDoEventsWrapper, new ToDoViewModelEvents());
             Module1.ToDoCompanyFileOpened(null, In("a.qbw"));
             Module1.ToDoReleaseEvents();
             Module1.ToDoReleaseEvents();

@@ -139,13 +139,13 @@ unsafe internal partial class Module1
 
 	internal static void SetCalendarRunning( [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool isRunning )
 	{
-		mx = isRunning;
+		mIsCalendarRunning = isRunning;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )]
 	internal static bool IsCalendarRunning()
 	{
-		return mx;
+		return mIsCalendarRunning;
 	}
 	/// <summary>
 	/// Handles two messages. On WM_DESTROY it saves the view and panel preferences. For the
@@ -169,12 +169,12 @@ unsafe internal partial class Module1
 		{
 			// The registered message id is fetched lazily, and zero means it has not been fetched
 			// yet. Once set it is cached for every later message.
-			if( mw == 0 )
+			if( mCalendarWindowsHapIdMessage == 0 )
 			{
-				mw = GetCalendarWindowsHapIdMessage();
+				mCalendarWindowsHapIdMessage = GetCalendarWindowsHapIdMessage();
 			}
 
-			if( mw == msg )
+			if( mCalendarWindowsHapIdMessage == msg )
 			{
 				QBCalFile = CalendarViewModel.Instance.GetHapID();
 
@@ -519,7 +519,7 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe HWND__* QuickSetupWindowHandle()
 	{
-		return nb;
+		return m_QuickSetupWindowHandle;
 	}
 	internal static unsafe SetUpTasksStartWorkWindow* SetUpTasksStartWorkWindowCopy( SetUpTasksStartWorkWindow* h, SetUpTasksStartWorkWindow* pOther )
 	{
@@ -532,7 +532,7 @@ unsafe internal partial class Module1
 	}
 	internal static unsafe HWND__* SetUpTasksStartWorkWindowHandle()
 	{
-		return nc;
+		return m_SetUpTasksStartWorkWindowHandle;
 	}
 
 	internal static IntPtr SetUpTasksStartWorkWndProc( IntPtr __unnamed000, int msg, IntPtr __unnamed002, IntPtr lParam, ref bool @__unnamed004 )
@@ -981,19 +981,19 @@ unsafe internal partial class Module1
 	/// </summary>
 	internal static unsafe void ToDoReleaseEvents()
 	{
-		if( tr != null )
+		if( mToDoEventsWrapper != null )
 		{
-			System.IDisposable disposeObj = BGetCurHandler( (ToDoViewModelEventsRoot*)tr );
+			System.IDisposable disposeObj = BGetCurHandler( (ToDoViewModelEventsRoot*)mToDoEventsWrapper );
 			if( disposeObj != null )
 			{
 				disposeObj.Dispose();
 			}
-			ToDoViewModelEventsWrapper* tmp = tr;
+			ToDoViewModelEventsWrapper* tmp = mToDoEventsWrapper;
 			if( tmp != null )
 			{
 				ToDoEventsWrapperDelete( tmp, 1 );
 			}
-			tr = null;
+			mToDoEventsWrapper = null;
 		}
 	}
 	internal static unsafe void* ToDoEventsWrapperDelete( ToDoViewModelEventsWrapper* h, uint flags )

@@ -368,8 +368,8 @@ using DocCenterUI;
         /// Stores the wizard-running flag that IsWizardRunning reads back; WizardWindowHook clears
         /// it when the window is destroyed.
         /// </summary>
-        static internal void SetWizardRunning(bool isRunning) { mv = isRunning; }
-        static internal bool IsWizardRunning() { return mv; }
+        static internal void SetWizardRunning(bool isRunning) { mIsWizardRunning = isRunning; }
+        static internal bool IsWizardRunning() { return mIsWizardRunning; }
 
         /// <summary>
         /// Message hook for the wizard window. It always returns IntPtr.Zero and never sets
@@ -402,11 +402,11 @@ using DocCenterUI;
                 default:
                     // The registered help-id message number is looked up once and kept. While the
                     // lookup yields 0 it is tried again on every unmatched message.
-                    if (mu == 0)
+                    if (m1099WindowsHapIdMessage == 0)
                     {
-                        mu = Get1099WindowsHapIdMsg();
+                        m1099WindowsHapIdMessage = Get1099WindowsHapIdMsg();
                     }
-                    if (mu == msg)
+                    if (m1099WindowsHapIdMessage == msg)
                     {
                         string strHelpID = QB1099DataRepository.Instance.QBWizardController.GetHelpID();
                         if (strHelpID != null && strHelpID.Length > 0)

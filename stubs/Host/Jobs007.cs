@@ -556,9 +556,9 @@ namespace Host
             var output = new StringBuilder();
             var repository = ToDoCenter.Model.ToDoRepository.Instance;
             var viewModel = New<ToDoCenterViewModel>();
-            Module1.tr = New<ToDoViewModelEventsWrapper>();
-            Module1.ToDoEventsRootInit((ToDoViewModelEventsRoot*)Module1.tr);
-            Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.tr, new ToDoViewModelEvents());
+            Module1.mToDoEventsWrapper = New<ToDoViewModelEventsWrapper>();
+            Module1.ToDoEventsRootInit((ToDoViewModelEventsRoot*)Module1.mToDoEventsWrapper);
+            Module1.BCreateEventsHandler((ToDoViewModelEventsRoot*)Module1.mToDoEventsWrapper, new ToDoViewModelEvents());
             Module1.ToDoSetConnectionString(viewModel, In("Data Source=company.todo"));
             Module1.ToDoCompanyFileOpened(viewModel, In("company.qbw"));
             output.AppendLine($"company file {repository.CompanyFile}, database {repository.DbConnectionString}");

@@ -10,13 +10,13 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static HWND__* m_AttachDocsWPFWindowHandle, m_DisplayDocsWPFWindowHandle, phwndDocManDataBeingWatched, nb, nc;
+    internal static HWND__* m_AttachDocsWPFWindowHandle, m_DisplayDocsWPFWindowHandle, phwndDocManDataBeingWatched, m_QuickSetupWindowHandle, m_SetUpTasksStartWorkWindowHandle;
     internal static int QBDocsWPFWindowRichIntID, QBDocWPFWindowRichIntID, mDocWindowsHapIdMessage, mLeadWindowsHapIdMessage;
-    internal static int _windowMessageID, mw, mu, s_getHapIdMsg;
-    internal static bool m_DocFileCenterOpen, mIsRunning, _isPcRunning, mx, mv, bIsRunning;
+    internal static int _windowMessageID, mCalendarWindowsHapIdMessage, m1099WindowsHapIdMessage, s_getHapIdMsg;
+    internal static bool m_DocFileCenterOpen, mIsRunning, _isPcRunning, mIsCalendarRunning, mIsWizardRunning, bIsRunning;
     internal static LeadItemCommandHandler* _leadItemCommandHandler;
     internal static ToDoItemCommandHandler* pEventHandler;
-    internal static ToDoViewModelEventsWrapper* tr;
+    internal static ToDoViewModelEventsWrapper* mToDoEventsWrapper;
 
     /// <summary>C++ operator delete: frees a block of the process heap, where the host allocates.</summary>
     internal static void delete(void* p)
