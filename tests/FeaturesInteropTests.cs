@@ -432,9 +432,9 @@ namespace Tests
         [Fact]
         public void SetUpAndStickyNoteValues()
         {
-            stlp_std.ch* Std(string text)
+            stlp_std.basic_string* Std(string text)
             {
-                var value = New<stlp_std.ch>();
+                var value = New<stlp_std.basic_string>();
                 value->_M_start = (sbyte*)Marshal.StringToHGlobalAnsi(text);
                 _blocks.Add((IntPtr)value->_M_start);
                 return value;

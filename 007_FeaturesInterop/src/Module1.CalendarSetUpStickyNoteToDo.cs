@@ -459,22 +459,22 @@ unsafe internal partial class Module1
 	{
 	}
 
-	internal static unsafe void QuickSetupSetAdrContent( QuickSetupTasksViewModel* h, stlp_std.ch* xmlData )
+	internal static unsafe void QuickSetupSetAdrContent( QuickSetupTasksViewModel* h, stlp_std.basic_string* xmlData )
 	{
-		QuickSetupViewModel.Instance.ADRContent = new String( bia( xmlData ) );
+		QuickSetupViewModel.Instance.ADRContent = new String( c_str( xmlData ) );
 	}
 
 	/// <summary>
 	/// isExpressSetup is boxed and unboxed before it is stored. The value that reaches showWarn is
 	/// unchanged.
 	/// </summary>
-	internal static unsafe void QuickSetupSetOptions( QuickSetupTasksViewModel* h, stlp_std.ch* sku, stlp_std.ch* flavor, stlp_std.ch* defaultFilePath, stlp_std.ch* defaultCountry, [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool isExpressSetup )
+	internal static unsafe void QuickSetupSetOptions( QuickSetupTasksViewModel* h, stlp_std.basic_string* sku, stlp_std.basic_string* flavor, stlp_std.basic_string* defaultFilePath, stlp_std.basic_string* defaultCountry, [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool isExpressSetup )
 	{
 		object tempObj = null;
-		QuickSetupViewModel.Instance.SKU		     = new String( bia( sku ) );
-		QuickSetupViewModel.Instance.flavor		     = new String( bia( flavor ) );
-		QuickSetupViewModel.Instance.defaultFilePath = new String( bia( defaultFilePath ) );
-		QuickSetupViewModel.Instance.defaultCountry  = new String( bia( defaultCountry ) );
+		QuickSetupViewModel.Instance.SKU		     = new String( c_str( sku ) );
+		QuickSetupViewModel.Instance.flavor		     = new String( c_str( flavor ) );
+		QuickSetupViewModel.Instance.defaultFilePath = new String( c_str( defaultFilePath ) );
+		QuickSetupViewModel.Instance.defaultCountry  = new String( c_str( defaultCountry ) );
 		tempObj = isExpressSetup;
 		QuickSetupViewModel.Instance.showWarn = (bool)tempObj;
 	}
@@ -667,15 +667,15 @@ unsafe internal partial class Module1
 		DeleteCriticalSection( (_RTL_CRITICAL_SECTION*)h ); return 0;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe eh* ComPtrAssign( eh* h, eh* lp )
+	internal static unsafe CComPtr* ComPtrAssign( CComPtr* h, CComPtr* lp )
 	{
-		bda( (ey*)h, (*lp).p );
+		AtlComPtrAssign( (ey*)h, (*lp).p );
 		return h;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe em* ComQIPtrAssign( em* h, em* lp )
+	internal static unsafe CComQIPtr* ComQIPtrAssign( CComQIPtr* h, CComQIPtr* lp )
 	{
-		bdc( (en*)h, (*lp).p );
+		AtlComQIPtrAssign( (en*)h, (*lp).p );
 		return h;
 	}
 	internal static unsafe void ComPtrDestroy( en* h )
@@ -685,13 +685,13 @@ unsafe internal partial class Module1
 
 	/// <summary>
 	/// After copying, a non-null source that produced a null destination means the allocation
-	/// failed. That case is raised as an error HRESULT through bay.
+	/// failed. That case is raised as an error HRESULT through AtlThrow.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe CComBSTR* BstrAssign( CComBSTR* h, CComBSTR* src )
 	{
 		*(char**)h = BstrCopy( src );
-		if( ( !BstrIsNull( src ) && BstrIsNull( h ) ) ) bay( ( (int)( -2147024882 ) ) );
+		if( ( !BstrIsNull( src ) && BstrIsNull( h ) ) ) AtlThrow( ( (int)( -2147024882 ) ) );
 		return h;
 	}
 
@@ -748,7 +748,7 @@ unsafe internal partial class Module1
 		{
 			*(short*)h = 10;
 			*(int*)( (byte*)h + 8 ) = hr;
-			bay( ( (int)( hr ) ) );
+			AtlThrow( ( (int)( hr ) ) );
 		}
 	}
 

@@ -622,9 +622,9 @@ namespace Host
             }
         }
 
-        private static stlp_std.ch* StdString(string text)
+        private static stlp_std.basic_string* StdString(string text)
         {
-            var value = New<stlp_std.ch>();
+            var value = New<stlp_std.basic_string>();
             value->_M_start = (sbyte*)Marshal.StringToHGlobalAnsi(text);
             hostStrings.Add((IntPtr)value->_M_start);
             return value;

@@ -1,5 +1,5 @@
 // Stand-in for the ATL and STLport classes the native half of 007 instantiates (atlbase.h, atlcomcli.h,
-// string): plain declarations, and the helpers it calls under their compiled names.
+// string): plain declarations, and the helpers it calls (en, ey, ez, bdd and bde under their compiled names).
 using System.Runtime.InteropServices;
 
 namespace ATL
@@ -11,8 +11,8 @@ namespace ATL
     public struct CRegKey { }
     public struct CAtlException { }
     public struct CAtlReleaseManagedClassFactories { }
-    public unsafe struct eh { public IUnknown* p; }
-    public unsafe struct em { public IUnknown* p; }
+    public unsafe struct CComPtr { public IUnknown* p; }
+    public unsafe struct CComQIPtr { public IUnknown* p; }
     public struct en { }
     public struct ey { }
     public struct ez { }
@@ -20,7 +20,7 @@ namespace ATL
     public static unsafe class Atl
     {
         /// <summary>AtlThrow: raises the HRESULT as an exception.</summary>
-        public static void bay(int hr)
+        public static void AtlThrow(int hr)
         {
             Marshal.ThrowExceptionForHR(hr);
         }
@@ -31,7 +31,7 @@ namespace ATL
         }
 
         /// <summary>AtlComPtrAssign: keeps a reference on lp, releases the old one.</summary>
-        public static IUnknown* bda(ey* pp, IUnknown* lp)
+        public static IUnknown* AtlComPtrAssign(ey* pp, IUnknown* lp)
         {
             if (lp != null) Marshal.AddRef((System.IntPtr)lp);
             IUnknown* old = *(IUnknown**)pp;
@@ -40,10 +40,10 @@ namespace ATL
             return lp;
         }
 
-        /// <summary>AtlComQIPtrAssign for the same interface: as bda.</summary>
-        public static IUnknown* bdc(en* pp, IUnknown* lp)
+        /// <summary>AtlComQIPtrAssign for the same interface: as AtlComPtrAssign.</summary>
+        public static IUnknown* AtlComQIPtrAssign(en* pp, IUnknown* lp)
         {
-            return bda((ey*)pp, lp);
+            return AtlComPtrAssign((ey*)pp, lp);
         }
 
         /// <summary>CComPtr's destructor: releases the held reference.</summary>
@@ -56,7 +56,7 @@ namespace ATL
         /// <summary>CComPtr assignment from a raw interface pointer.</summary>
         public static IUnknown* bde(ez* pp, IUnknown* lp)
         {
-            return bda((ey*)pp, lp);
+            return AtlComPtrAssign((ey*)pp, lp);
         }
     }
 }
@@ -64,12 +64,12 @@ namespace ATL
 namespace stlp_std
 {
     /// <summary>std::string: the host hands its character data, a null-terminated char array.</summary>
-    public unsafe struct ch { public sbyte* _M_start; }
+    public unsafe struct basic_string { public sbyte* _M_start; }
 
     public static unsafe class Strings
     {
         /// <summary>std::string::c_str.</summary>
-        public static sbyte* bia(ch* s)
+        public static sbyte* c_str(basic_string* s)
         {
             return s->_M_start;
         }
