@@ -691,7 +691,7 @@ unsafe internal partial class Module1
 	internal static unsafe CComBSTR* BstrAssign( CComBSTR* h, CComBSTR* src )
 	{
 		*(char**)h = BstrCopy( src );
-		if( ( !BstrIsNull( src ) && BstrIsNull( h ) ) ) AtlThrow( ( (int)( -2147024882 ) ) );
+		if( ( !BstrIsNull( src ) && BstrIsNull( h ) ) ) AtlThrow( E_OUTOFMEMORY );
 		return h;
 	}
 
@@ -748,7 +748,7 @@ unsafe internal partial class Module1
 		{
 			*(short*)h = 10;
 			*(int*)( (byte*)h + 8 ) = hr;
-			AtlThrow( ( (int)( hr ) ) );
+			AtlThrow( hr );
 		}
 	}
 
