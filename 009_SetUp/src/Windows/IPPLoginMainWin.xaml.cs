@@ -1262,7 +1262,7 @@ namespace SetUp.Windows
 
         }
         /// <summary>
-        /// The 6 here matches MINPASSWORDLEN. Only a too-short, non-empty entry counts as an error,
+        /// Only a non-empty entry shorter than MINPASSWORDLEN counts as an error,
         /// so an empty box shows nothing. Too-long entries cannot occur because the boxes cap input
         /// at 32.
         /// </summary>
@@ -1271,7 +1271,7 @@ namespace SetUp.Windows
             bool bShowingError = false;
             if (true == bShow)
             {
-                if (pwd_NewConfirm.Password.Length != 0 && pwd_NewConfirm.Password.Length < 6 || pwd_NewPwd.Password.Length!=0 && pwd_NewPwd.Password.Length < 6)
+                if (pwd_NewConfirm.Password.Length != 0 && pwd_NewConfirm.Password.Length < MINPASSWORDLEN || pwd_NewPwd.Password.Length!=0 && pwd_NewPwd.Password.Length < MINPASSWORDLEN)
                 {
                     ManageControllVisibility(VisibilityF.NEW_PWD_WRONGRULE);
                     bShowingError = true;

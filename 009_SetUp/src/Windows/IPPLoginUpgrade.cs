@@ -625,10 +625,10 @@ namespace SetUp.Windows
 					TraceMessage.Error("An IPPexception thrown, Details: " + ex);
 				}
 			}
-			catch (WebException ex2)
+			catch (WebException ex)
 			{
 				this.Cursor = Cursors.Arrow;
-				TraceMessage.Error("A Web exception thrown, Details: " + ex2);
+				TraceMessage.Error("A Web exception thrown, Details: " + ex);
 				// When the connectivity probe fails, IsInternetLive shows the internet-down dialog
 				// itself and returns false. Only when the connection looks live is the general
 				// Skip/Retry dialog shown here, so the user never gets both.
@@ -638,10 +638,10 @@ namespace SetUp.Windows
 					result = this.DisplaySkipRetryDialog(false);
 				}
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
 				this.Cursor = Cursors.Arrow;
-				TraceMessage.Error("Unknown error while trying to connect to IPP, Details: " + ex3);
+				TraceMessage.Error("Unknown error while trying to connect to IPP, Details: " + ex);
 				result = this.DisplaySkipRetryDialog(false);
 			}
 			this.Cursor = Cursors.Arrow;
@@ -1051,8 +1051,7 @@ namespace SetUp.Windows
 				// being corrected.
 				if (this.txt_FirstName.Text == "" && this.txt_LastName.Text == "")
 				{
-					bool flag = false;
-					this.txt_LastName.IsEnabled = (this.txt_FirstName.IsEnabled = flag);
+					this.txt_LastName.IsEnabled = (this.txt_FirstName.IsEnabled = false);
 					this.chk_ShallSync_newusr.IsEnabled = false;
 					this.lbl_UsrAgreement_Copy.Foreground = new SolidColorBrush(Colors.LightGray);
 				}
@@ -1072,8 +1071,7 @@ namespace SetUp.Windows
 				this.btn_Continue.IsEnabled = false;
 				if (this.txt_FirstName.Text == "" && this.txt_LastName.Text == "")
 				{
-					bool flag = false;
-					this.txt_LastName.IsEnabled = (this.txt_FirstName.IsEnabled = flag);
+					this.txt_LastName.IsEnabled = (this.txt_FirstName.IsEnabled = false);
 					this.chk_ShallSync_newusr.IsEnabled = false;
 					this.lbl_UsrAgreement_Copy.Foreground = new SolidColorBrush(Colors.LightGray);
 				}
@@ -1183,7 +1181,7 @@ namespace SetUp.Windows
 				// Continue for a new account needs both names, ignoring whitespace, and matching
 				// passwords of 6 to 32 characters. For example, a 5-character or a 33-character
 				// password keeps the button disabled.
-				if (this.txt_FirstName.Text.Trim() != "" && this.txt_LastName.Text.Trim() != "" && this.pwd_NewConfirm.Password == this.pwd_NewPwd.Password && this.pwd_NewConfirm.Password.Length >= 6 && this.pwd_NewConfirm.Password.Length <= 32)
+				if (this.txt_FirstName.Text.Trim() != "" && this.txt_LastName.Text.Trim() != "" && this.pwd_NewConfirm.Password == this.pwd_NewPwd.Password && this.pwd_NewConfirm.Password.Length >= MINPASSWORDLEN && this.pwd_NewConfirm.Password.Length <= MAXPASSWORDLEN)
 				{
 					this.btn_Continue.IsEnabled = true;
 					return;
@@ -1204,7 +1202,7 @@ namespace SetUp.Windows
 			{
 				// Shows the rule error only when one of the boxes holds 1 to 5 characters. Empty
 				// boxes are not yet an error, and the upper limit is not checked here.
-				if ((this.pwd_NewConfirm.Password.Length != 0 && this.pwd_NewConfirm.Password.Length < 6) || (this.pwd_NewPwd.Password.Length != 0 && this.pwd_NewPwd.Password.Length < 6))
+				if ((this.pwd_NewConfirm.Password.Length != 0 && this.pwd_NewConfirm.Password.Length < MINPASSWORDLEN) || (this.pwd_NewPwd.Password.Length != 0 && this.pwd_NewPwd.Password.Length < MINPASSWORDLEN))
 				{
 					this.ManageControllVisibility(IPPLoginUpgrade.VisibilityF.NEW_PWD_WRONGRULE);
 					result = true;
@@ -1236,7 +1234,7 @@ namespace SetUp.Windows
 			{
 				// Two or more attempts since the last reset show the second panel, which offers
 				// reset and skip. Fewer show the plain wrong-password panel.
-				if (this.GetRetryCount() >= 2)
+				if (this.GetRetryCount() >= RETRYTHERSHOLD)
 				{
 					this.cnvs_Err2PwdWrong.Visibility = Visibility.Visible;
 					this.cnvs_ErrPwdWrong.Visibility = Visibility.Hidden;
@@ -1317,7 +1315,7 @@ namespace SetUp.Windows
 				else
 				{
 					this.ManageControllVisibility(IPPLoginUpgrade.VisibilityF.NEW_PWD_MATCH);
-					if (this.pwd_NewConfirm.Password.Length >= 6 && this.pwd_NewConfirm.Password.Length <= 32)
+					if (this.pwd_NewConfirm.Password.Length >= MINPASSWORDLEN && this.pwd_NewConfirm.Password.Length <= MAXPASSWORDLEN)
 					{
 						this.ManageControllVisibility(IPPLoginUpgrade.VisibilityF.NEWU_REDY_TO_CONTINUE);
 					}
@@ -1359,7 +1357,7 @@ namespace SetUp.Windows
 
 		private void ManageConfirmPwdTextChange()
 		{
-			if (this.pwd_NewConfirm.Password.Length >= 6 && this.pwd_NewConfirm.Password.Length <= 32)
+			if (this.pwd_NewConfirm.Password.Length >= MINPASSWORDLEN && this.pwd_NewConfirm.Password.Length <= MAXPASSWORDLEN)
 			{
 				this.ManageControllVisibility(IPPLoginUpgrade.VisibilityF.CONF_PWD_READY);
 				return;
@@ -1369,7 +1367,7 @@ namespace SetUp.Windows
 
 		private void ManageNewPwdTextChange()
 		{
-			if (this.pwd_NewPwd.Password.Length >= 6 && this.pwd_NewPwd.Password.Length <= 32)
+			if (this.pwd_NewPwd.Password.Length >= MINPASSWORDLEN && this.pwd_NewPwd.Password.Length <= MAXPASSWORDLEN)
 			{
 				this.ManageControllVisibility(IPPLoginUpgrade.VisibilityF.NEW_PWD_READY);
 				return;
