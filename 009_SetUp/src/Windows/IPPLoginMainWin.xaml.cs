@@ -195,16 +195,16 @@ namespace SetUp.Windows
         }
 
 
-        private IPPStates m_bIPPCurState;
+        private IPPStates m_IPPCurState;
         private IPPStates IPPCurrentState
         {
             get
             {
-                return m_bIPPCurState;
+                return m_IPPCurState;
             }
             set
             {
-                m_bIPPCurState = value;
+                m_IPPCurState = value;
             }
         }
 

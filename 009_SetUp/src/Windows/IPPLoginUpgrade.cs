@@ -58,7 +58,7 @@ namespace SetUp.Windows
 
 		private bool m_bFrameDirty = true;
 
-		private IPPLoginUpgrade.IPPStates m_bIPPCurState;
+		private IPPLoginUpgrade.IPPStates m_IPPCurState;
 
 		private readonly Stopwatch stopwatch = new Stopwatch();
 
@@ -268,11 +268,11 @@ namespace SetUp.Windows
 		{
 			get
 			{
-				return this.m_bIPPCurState;
+				return this.m_IPPCurState;
 			}
 			set
 			{
-				this.m_bIPPCurState = value;
+				this.m_IPPCurState = value;
 			}
 		}
 

@@ -162,10 +162,10 @@ namespace SetUp.Windows
         
         public bool DoCountryCheck()
         {
-            // This local variable hides the field and is a different proxy type. A country
-            // reported as CA/UK makes the check fail.
-            ManagedCommon.Utils.ProxyToQb m_ProxyToQB = new ManagedCommon.Utils.ProxyToQb();
-            _bCountryReady = !(m_ProxyToQB.IsCountryCAUK());
+            // The common proxy, not the field's type, answers this. A country reported as CA/UK
+            // makes the check fail.
+            ManagedCommon.Utils.ProxyToQb proxyToQb = new ManagedCommon.Utils.ProxyToQb();
+            _bCountryReady = !(proxyToQb.IsCountryCAUK());
 			
 			TraceMessage.Info("DoCountryCheck" + _bCountryReady.ToString());
 
