@@ -12,9 +12,9 @@ namespace DataSyncUtils
         /// </summary>
         public static void SetUpgradeFlow(bool bUpgrade)
         {
-            using (var m_cfInfoRetriver = new CompanyInformationRetriever())
+            using (var cfInfoRetriever = new CompanyInformationRetriever())
             {
-                m_cfInfoRetriver.SetUpgradeFlagInCFSysInfo(bUpgrade);
+                cfInfoRetriever.SetUpgradeFlagInCFSysInfo(bUpgrade);
             }
         }
     }

@@ -283,10 +283,10 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                 TraceMessage.Info("MyApplications DoWorkHandleState for SignIn state Initialize Begins ...");
                 // Ticks are 100 ns units. The TimeSpan below turns the difference into
                 // milliseconds for the trace.
-                long millisecond = System.DateTime.Now.Ticks;
+                long start = System.DateTime.Now.Ticks;
                 currentState = LoginStateFactory.GetStateManager().GetCurrentState();
-                long secmilli = System.DateTime.Now.Ticks;
-                double timetaken = new TimeSpan(secmilli - millisecond).TotalMilliseconds;
+                long end = System.DateTime.Now.Ticks;
+                double timetaken = new TimeSpan(end - start).TotalMilliseconds;
                 TraceMessage.Info("MyApplications DoWorkHandleState Completed ... time taken" + timetaken);
             }
             catch (Exception excp)
@@ -313,15 +313,15 @@ namespace LeftNavigationPane.MyApplications.ViewModel
                 {
                     return;
                 }
-                long millisecond = System.DateTime.Now.Ticks;
+                long start = System.DateTime.Now.Ticks;
                 TraceMessage.Info("MyApplications RunWorkerCompleted Initialize Begins...");
                 if (currentState != stateContext.State.CurrentState)
                 {
                     newState = LoginStateFactory.GetInstance(stateContext, currentState);
                     IsNewState = true;
                 }
-                long secmilli = System.DateTime.Now.Ticks;
-                double timetaken = new System.TimeSpan(secmilli - millisecond).TotalMilliseconds;
+                long end = System.DateTime.Now.Ticks;
+                double timetaken = new System.TimeSpan(end - start).TotalMilliseconds;
                 TraceMessage.Info("MyApplications RunWorkerCompletedHandleState  ... time taken" + timetaken);
 
             }
