@@ -565,9 +565,7 @@ namespace OnBoardingServiceAccess.Consumer
       // empty string.
       stream.Seek(0, SeekOrigin.Begin);
       StreamReader reader = new StreamReader(stream);
-      string returnStr = reader.ReadToEnd();
-
-      return returnStr;
+      return reader.ReadToEnd();
     }
 
     /// <summary>

@@ -11,8 +11,7 @@ namespace OLBCustomerCentralClient
 		{
 			var serializer = new XmlParser(typeof(T));
 			TextReader textReader = new StringReader(xmlResource);
-			T resource = (T)serializer.Deserialize(textReader);
-			return resource;
+			return (T)serializer.Deserialize(textReader);
 		}
 
 
@@ -31,9 +30,7 @@ namespace OLBCustomerCentralClient
 					throw cce;
 				}
 				// Only the first element inside body is turned into T.
-				var callResponse = XmlParser.GetXmlDeserializedObject<T>(ccResponse.body.Item.OuterXml);
-
-				return callResponse;
+				return XmlParser.GetXmlDeserializedObject<T>(ccResponse.body.Item.OuterXml);
 			}
 			catch (CustomerCentralException ex)
 			{
@@ -54,8 +51,7 @@ namespace OLBCustomerCentralClient
 		{
 			try
 			{
-				CCWSRequest ccWSRequest = GetXmlDeserializedObject<CCWSRequest>(request.request);
-				return ccWSRequest;
+				return GetXmlDeserializedObject<CCWSRequest>(request.request);
 			}
 			catch (Exception ex)
 			{

@@ -177,9 +177,7 @@ namespace SetUp.IPPAPIs
         /// <returns></returns>
         public bool CheckUsrExists(string userID)
         {
-            bool bUserStatus = false;
-            bUserStatus = ippAPIUsr.DoesUserExists(userID);
-            return bUserStatus;
+            return ippAPIUsr.DoesUserExists(userID);
         }
 
         // "Company" APIs

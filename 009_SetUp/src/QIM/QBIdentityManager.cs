@@ -76,8 +76,7 @@ namespace SetUp.QIM
                 // IPP API layer just maintains this instead of login name
                 string fullName = string.Empty;
                 string guid = string.Empty;
-                IPPUserInfo userInfo = new IPPUserInfo(guid, isVerified, screenName, email, userName, lastName, firstName, fullName);
-                return userInfo;
+                return new IPPUserInfo(guid, isVerified, screenName, email, userName, lastName, firstName, fullName);
             }
             else
             {

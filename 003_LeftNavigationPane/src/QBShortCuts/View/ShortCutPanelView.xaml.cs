@@ -28,7 +28,7 @@ namespace LeftNavigationPane.QBShortCuts.View
             // WPF reports wheel movement as a signed delta, typically 120 per notch, with positive
             // meaning away from the user; subtracting it moves the view up by that many pixels,
             // e.g. offset 300 with delta 120 becomes 180.
-            scrollviewer.ScrollToVerticalOffset((double)(scrollviewer.VerticalOffset - e.Delta));
+            scrollviewer.ScrollToVerticalOffset(scrollviewer.VerticalOffset - e.Delta);
             // Marking the event handled stops the default scroll from also running, so each notch
             // moves the content only once.
             e.Handled = true;

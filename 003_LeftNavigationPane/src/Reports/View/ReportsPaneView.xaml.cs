@@ -24,7 +24,7 @@ namespace LeftNavigationPane.Reports.View
             // Same wheel handling as the shortcuts pane: subtracting the delta scrolls up for a
             // positive delta, and marking the event handled stops a second scroll.
             ScrollViewer scrollviewer = (ScrollViewer)sender;
-            scrollviewer.ScrollToVerticalOffset((double)(scrollviewer.VerticalOffset - e.Delta));
+            scrollviewer.ScrollToVerticalOffset(scrollviewer.VerticalOffset - e.Delta);
             e.Handled = true;
         }
     }

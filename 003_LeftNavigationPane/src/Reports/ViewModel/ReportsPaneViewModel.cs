@@ -96,8 +96,7 @@ namespace LeftNavigationPane.Reports.ViewModel
             {
                 string strFolder = @"/LeftNavigationPane;component/QBShortCuts/Resources/Images/";
                 string strFull = @"icbdomain_reports.png";
-                string strImagePath = string.Format("{0}{1}", strFolder, strFull);
-                return strImagePath;
+                return string.Format("{0}{1}", strFolder, strFull);
             }
         }
 
