@@ -1602,7 +1602,6 @@ namespace SetUp.Windows
 			// This is the default result. The caller treats it as not boarded because its Status
 			// is not Approved and its Id is empty.
 			MerchantOrder merchantOrder = new MerchantOrder();
-			MerchantOrder result;
 			try
 			{
 				this.LoadOnBoardingServiceAccessConsumerObject();
@@ -1654,8 +1653,7 @@ namespace SetUp.Windows
 			catch (Exception)
 			{
 			}
-			result = merchantOrder;
-			return result;
+			return merchantOrder;
 		}
 
 		private void LoadOnBoardingServiceAccessConsumerObject()
