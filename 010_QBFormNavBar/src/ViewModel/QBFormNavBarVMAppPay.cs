@@ -58,20 +58,21 @@ namespace QBFormNavBar.ViewModel
         }
 
         /// <summary>
-        /// Visibility comes from FormsFeaturesBridge rather than a host settings string; hd is used
-        /// without a null check, so PrnCrMemo must resolve to a MenuItemData here.
+        /// Visibility comes from FormsFeaturesBridge rather than a host settings string;
+        /// printCrMemoMenuItem is used without a null check, so PrnCrMemo must resolve to a
+        /// MenuItemData here.
         /// </summary>
         public void ShowPrintCrMemoMenuItem()
         {
-            MenuItemData hd = PrnCrMemo as MenuItemData;
-            bool isComplete = QBFormNavBar.Model.FormsFeaturesBridge.GetPrintCreditMemoStatus();
-            if(isComplete)
+            MenuItemData printCrMemoMenuItem = PrnCrMemo as MenuItemData;
+            bool isPrintCreditMemoEnabled = QBFormNavBar.Model.FormsFeaturesBridge.GetPrintCreditMemoStatus();
+            if(isPrintCreditMemoEnabled)
             {
-                hd.Visibility = Visibility.Visible;
+                printCrMemoMenuItem.Visibility = Visibility.Visible;
             }
             else
             {
-                hd.Visibility = Visibility.Collapsed;
+                printCrMemoMenuItem.Visibility = Visibility.Collapsed;
             }
         }
 
@@ -81,18 +82,18 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdateIPDBasedOnServices(string propertyStr)
         {
-            ButtonData ipdSc = ScanChecks as ButtonData;
-            ButtonData ipdSw = Swipe as ButtonData;
-            ButtonData ipdAdd = AddCreditCardProcessing as ButtonData;
-            ButtonData ipdEdC = AddEcheckProcessing as ButtonData;
-            ButtonData ipdEnC = AddCheckScanning as ButtonData;
-            ButtonData ipdPPs = EditPayPref as ButtonData;
-            ButtonData ipdSRP = SetupRecPayments as ButtonData;
-            ButtonData ipdAC = AuthorizeCapture as ButtonData;
-            ButtonData ipdSTP = SearchTrans as ButtonData;
-            ButtonData ipdGOP = GetOnlinePayments as ButtonData;
+            ButtonData scanChecks = ScanChecks as ButtonData;
+            ButtonData swipe = Swipe as ButtonData;
+            ButtonData addCreditCardProcessing = AddCreditCardProcessing as ButtonData;
+            ButtonData addEcheckProcessing = AddEcheckProcessing as ButtonData;
+            ButtonData addCheckScanning = AddCheckScanning as ButtonData;
+            ButtonData editPayPref = EditPayPref as ButtonData;
+            ButtonData setupRecPayments = SetupRecPayments as ButtonData;
+            ButtonData authorizeCapture = AuthorizeCapture as ButtonData;
+            ButtonData searchTrans = SearchTrans as ButtonData;
+            ButtonData getOnlinePayments = GetOnlinePayments as ButtonData;
 
-            ButtonData ipdPS = PaySnapshot as ButtonData;
+            ButtonData paySnapshot = PaySnapshot as ButtonData;
 
             String[] ipdary;
             String[] ipdval;
@@ -128,122 +129,122 @@ namespace QBFormNavBar.ViewModel
                 case "CompletePaafUser":                            
                 case "AllEnabled":
                 case "MASEnabledScanChecksEnabled":
-                    ipdAdd.Visibility = Visibility.Collapsed;
-                    ipdEdC.Visibility = Visibility.Collapsed;
-                    ipdEnC.Visibility = Visibility.Collapsed;
-                    ipdPPs.Visibility = Visibility.Visible;
-                    ipdSRP.Visibility = Visibility.Visible;
-                    ipdAC.Visibility = Visibility.Visible;
-                    ipdSTP.Visibility = Visibility.Visible;
-                    ipdGOP.Visibility = Visibility.Visible;
-                    ipdPS.Visibility = Visibility.Visible;
+                    addCreditCardProcessing.Visibility = Visibility.Collapsed;
+                    addEcheckProcessing.Visibility = Visibility.Collapsed;
+                    addCheckScanning.Visibility = Visibility.Collapsed;
+                    editPayPref.Visibility = Visibility.Visible;
+                    setupRecPayments.Visibility = Visibility.Visible;
+                    authorizeCapture.Visibility = Visibility.Visible;
+                    searchTrans.Visibility = Visibility.Visible;
+                    getOnlinePayments.Visibility = Visibility.Visible;
+                    paySnapshot.Visibility = Visibility.Visible;
 
-                    ipdSw.Visibility = Visibility.Visible;
-                    ipdSc.Visibility = Visibility.Visible;
-                    ipdSTP.CmdValue = Wpf2QBForms.GetIPDSearchTransURL();
-                    ipdPPs.CmdValue = "qbw:preferences?tab=payments";
+                    swipe.Visibility = Visibility.Visible;
+                    scanChecks.Visibility = Visibility.Visible;
+                    searchTrans.CmdValue = Wpf2QBForms.GetIPDSearchTransURL();
+                    editPayPref.CmdValue = "qbw:preferences?tab=payments";
 
                     // Boarded and Activated users get every fully-enabled button except Get Online
                     // Payments; Boarded users also have both commands redirected to the
                     // not-enabled handler.
                     if ((ksval.Equals("BoardedPaafUser")) || (ksval.Equals("ActivatedPaafUser")))
                     {
-                        ipdGOP.Visibility = Visibility.Collapsed;
+                        getOnlinePayments.Visibility = Visibility.Collapsed;
                         if (ksval.Equals("BoardedPaafUser"))
                         {
-                            ipdSTP.CmdValue = "qbw:qbpaaf_not_enabled";
-                            ipdPPs.CmdValue = "qbw:qbpaaf_not_enabled";
+                            searchTrans.CmdValue = "qbw:qbpaaf_not_enabled";
+                            editPayPref.CmdValue = "qbw:qbpaaf_not_enabled";
                         }
                     }
 
                     break;
                 
                 case "MASEnabled":
-                    ipdAdd.Visibility = Visibility.Collapsed;
-                    ipdEdC.Visibility = Visibility.Visible;
-                    ipdEnC.Visibility = Visibility.Collapsed;
-                    ipdPPs.Visibility = Visibility.Visible;
-                    ipdSRP.Visibility = Visibility.Visible;
-                    ipdAC.Visibility = Visibility.Visible;
-                    ipdSTP.Visibility = Visibility.Visible;
-                    ipdGOP.Visibility = Visibility.Visible;
-                    ipdPS.Visibility = Visibility.Visible;
+                    addCreditCardProcessing.Visibility = Visibility.Collapsed;
+                    addEcheckProcessing.Visibility = Visibility.Visible;
+                    addCheckScanning.Visibility = Visibility.Collapsed;
+                    editPayPref.Visibility = Visibility.Visible;
+                    setupRecPayments.Visibility = Visibility.Visible;
+                    authorizeCapture.Visibility = Visibility.Visible;
+                    searchTrans.Visibility = Visibility.Visible;
+                    getOnlinePayments.Visibility = Visibility.Visible;
+                    paySnapshot.Visibility = Visibility.Visible;
 
-                    ipdSw.Visibility = Visibility.Visible;
-                    ipdSc.Visibility = Visibility.Collapsed;
+                    swipe.Visibility = Visibility.Visible;
+                    scanChecks.Visibility = Visibility.Collapsed;
                     break;
                 
                 case "EnterChecksEnabled":
-                    ipdAdd.Visibility = Visibility.Visible;
-                    ipdEdC.Visibility = Visibility.Collapsed;
-                    ipdEnC.Visibility = Visibility.Visible;
-                    ipdPPs.Visibility = Visibility.Visible;
-                    ipdSRP.Visibility = Visibility.Collapsed;
-                    ipdAC.Visibility = Visibility.Collapsed;
-                    ipdSTP.Visibility = Visibility.Visible;
-                    ipdGOP.Visibility = Visibility.Visible;
-                    ipdPS.Visibility = Visibility.Visible;
-                    ipdSw.Visibility = Visibility.Collapsed;
-                    ipdSc.Visibility = Visibility.Collapsed;
+                    addCreditCardProcessing.Visibility = Visibility.Visible;
+                    addEcheckProcessing.Visibility = Visibility.Collapsed;
+                    addCheckScanning.Visibility = Visibility.Visible;
+                    editPayPref.Visibility = Visibility.Visible;
+                    setupRecPayments.Visibility = Visibility.Collapsed;
+                    authorizeCapture.Visibility = Visibility.Collapsed;
+                    searchTrans.Visibility = Visibility.Visible;
+                    getOnlinePayments.Visibility = Visibility.Visible;
+                    paySnapshot.Visibility = Visibility.Visible;
+                    swipe.Visibility = Visibility.Collapsed;
+                    scanChecks.Visibility = Visibility.Collapsed;
                     break;
                 
                 case "ScanChecksEnabledEnterChecksEnabled":
                 case "ScanChecksEnabled":
-                    ipdAdd.Visibility = Visibility.Visible;
-                    ipdEdC.Visibility = Visibility.Collapsed;
-                    ipdEnC.Visibility = Visibility.Collapsed;
-                    ipdPPs.Visibility = Visibility.Visible;
-                    ipdSRP.Visibility = Visibility.Collapsed;
-                    ipdAC.Visibility = Visibility.Collapsed;
-                    ipdSTP.Visibility = Visibility.Visible;
-                    ipdGOP.Visibility = Visibility.Visible;
-                    ipdPS.Visibility = Visibility.Visible;
-                    ipdSw.Visibility = Visibility.Collapsed;
-                    ipdSc.Visibility = Visibility.Visible;
+                    addCreditCardProcessing.Visibility = Visibility.Visible;
+                    addEcheckProcessing.Visibility = Visibility.Collapsed;
+                    addCheckScanning.Visibility = Visibility.Collapsed;
+                    editPayPref.Visibility = Visibility.Visible;
+                    setupRecPayments.Visibility = Visibility.Collapsed;
+                    authorizeCapture.Visibility = Visibility.Collapsed;
+                    searchTrans.Visibility = Visibility.Visible;
+                    getOnlinePayments.Visibility = Visibility.Visible;
+                    paySnapshot.Visibility = Visibility.Visible;
+                    swipe.Visibility = Visibility.Collapsed;
+                    scanChecks.Visibility = Visibility.Visible;
                     break;
 
                 case "MASEnabledEnterChecksEnabled":
-                    ipdAdd.Visibility = Visibility.Collapsed;
-                    ipdEdC.Visibility = Visibility.Collapsed;
-                    ipdEnC.Visibility = Visibility.Visible;
-                    ipdPPs.Visibility = Visibility.Visible;
-                    ipdSRP.Visibility = Visibility.Visible;
-                    ipdAC.Visibility = Visibility.Visible;
-                    ipdSTP.Visibility = Visibility.Visible;
-                    ipdGOP.Visibility = Visibility.Visible;
-                    ipdPS.Visibility = Visibility.Visible;
-                    ipdSw.Visibility = Visibility.Visible;
-                    ipdSc.Visibility = Visibility.Collapsed;
+                    addCreditCardProcessing.Visibility = Visibility.Collapsed;
+                    addEcheckProcessing.Visibility = Visibility.Collapsed;
+                    addCheckScanning.Visibility = Visibility.Visible;
+                    editPayPref.Visibility = Visibility.Visible;
+                    setupRecPayments.Visibility = Visibility.Visible;
+                    authorizeCapture.Visibility = Visibility.Visible;
+                    searchTrans.Visibility = Visibility.Visible;
+                    getOnlinePayments.Visibility = Visibility.Visible;
+                    paySnapshot.Visibility = Visibility.Visible;
+                    swipe.Visibility = Visibility.Visible;
+                    scanChecks.Visibility = Visibility.Collapsed;
                     break;
 
                 // Identical to the default case; an unknown or empty combination shows only the
                 // two setup buttons.
                 case "NoServiceEnabled":
-                    ipdAdd.Visibility = Visibility.Visible;
-                    ipdEdC.Visibility = Visibility.Visible;
-                    ipdEnC.Visibility = Visibility.Collapsed;
-                    ipdPPs.Visibility = Visibility.Collapsed;
-                    ipdSRP.Visibility = Visibility.Collapsed;
-                    ipdAC.Visibility = Visibility.Collapsed;
-                    ipdSTP.Visibility = Visibility.Collapsed;
-                    ipdGOP.Visibility = Visibility.Collapsed;
-                    ipdPS.Visibility = Visibility.Collapsed;
-                    ipdSw.Visibility = Visibility.Collapsed;
-                    ipdSc.Visibility = Visibility.Collapsed;
+                    addCreditCardProcessing.Visibility = Visibility.Visible;
+                    addEcheckProcessing.Visibility = Visibility.Visible;
+                    addCheckScanning.Visibility = Visibility.Collapsed;
+                    editPayPref.Visibility = Visibility.Collapsed;
+                    setupRecPayments.Visibility = Visibility.Collapsed;
+                    authorizeCapture.Visibility = Visibility.Collapsed;
+                    searchTrans.Visibility = Visibility.Collapsed;
+                    getOnlinePayments.Visibility = Visibility.Collapsed;
+                    paySnapshot.Visibility = Visibility.Collapsed;
+                    swipe.Visibility = Visibility.Collapsed;
+                    scanChecks.Visibility = Visibility.Collapsed;
                     break;
 
                 default:
-                    ipdAdd.Visibility = Visibility.Visible;
-                    ipdEdC.Visibility = Visibility.Visible;
-                    ipdEnC.Visibility = Visibility.Collapsed;
-                    ipdPPs.Visibility = Visibility.Collapsed;
-                    ipdSRP.Visibility = Visibility.Collapsed;
-                    ipdAC.Visibility = Visibility.Collapsed;
-                    ipdSTP.Visibility = Visibility.Collapsed;
-                    ipdGOP.Visibility = Visibility.Collapsed;
-                    ipdPS.Visibility = Visibility.Collapsed;
-                    ipdSw.Visibility = Visibility.Collapsed;
-                    ipdSc.Visibility = Visibility.Collapsed;
+                    addCreditCardProcessing.Visibility = Visibility.Visible;
+                    addEcheckProcessing.Visibility = Visibility.Visible;
+                    addCheckScanning.Visibility = Visibility.Collapsed;
+                    editPayPref.Visibility = Visibility.Collapsed;
+                    setupRecPayments.Visibility = Visibility.Collapsed;
+                    authorizeCapture.Visibility = Visibility.Collapsed;
+                    searchTrans.Visibility = Visibility.Collapsed;
+                    getOnlinePayments.Visibility = Visibility.Collapsed;
+                    paySnapshot.Visibility = Visibility.Collapsed;
+                    swipe.Visibility = Visibility.Collapsed;
+                    scanChecks.Visibility = Visibility.Collapsed;
                     break;
 
             }
@@ -258,10 +259,10 @@ namespace QBFormNavBar.ViewModel
         public override void UpdateData(String propertyStr)
         {
 
-            ButtonData apap = AutoApplyPayment as ButtonData;
-            ButtonData dc = DiscountsCredits as ButtonData;
-            ButtonData enPay = EnablePayment as ButtonData;
-            ButtonData autho = ProcessPayReceipt as ButtonData;
+            ButtonData autoApplyPayment = AutoApplyPayment as ButtonData;
+            ButtonData discountsAndCredits = DiscountsCredits as ButtonData;
+            ButtonData enablePayment = EnablePayment as ButtonData;
+            ButtonData processPayReceipt = ProcessPayReceipt as ButtonData;
             String[] resultValuePair;
             Int16 resultValue = 0;
             foreach (String resultValuePairStr in propertyStr.Split(this.Delimiter))
@@ -279,22 +280,22 @@ namespace QBFormNavBar.ViewModel
                         case "AppPayAutoAppPayButtonState":
                             if (!(resultValue == 0))
                             {
-                                apap.IsEnabled = true;
+                                autoApplyPayment.IsEnabled = true;
                             }
                             else
                             {
-                                apap.IsEnabled = false;
+                                autoApplyPayment.IsEnabled = false;
                             }
                             break;
 
                         case "AppPayDisCreditButtonState":
                             if (!(resultValue == 0))
                             {
-                                dc.IsEnabled = true;
+                                discountsAndCredits.IsEnabled = true;
                             }
                             else
                             {
-                                dc.IsEnabled = false;
+                                discountsAndCredits.IsEnabled = false;
                             }
                             break;
 
@@ -303,85 +304,86 @@ namespace QBFormNavBar.ViewModel
                         case "AutoAppPaymentButtonText":
                             if (!(resultValue == 0))
                             {
-                                apap.Label = StringResources.LabelAutoApplyPaymentButton;
-                                apap.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_autoapplypmnt_20.ico", UriKind.Relative);
+                                autoApplyPayment.Label = StringResources.LabelAutoApplyPaymentButton;
+                                autoApplyPayment.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_autoapplypmnt_20.ico", UriKind.Relative);
                             }
                             else
                             {
-                                apap.Label = StringResources.LabelUnApplyPaymentButton;
-                                apap.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_autounapplypmnt_20.ico", UriKind.Relative);
+                                autoApplyPayment.Label = StringResources.LabelUnApplyPaymentButton;
+                                autoApplyPayment.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_autounapplypmnt_20.ico", UriKind.Relative);
                             }
                             break;
 
                         case "ShowPrintCrMemo":
-                            MenuItemData pcb = PrnCrMemo as MenuItemData;
+                            MenuItemData printCrMemoMenuItem = PrnCrMemo as MenuItemData;
                             bool showItem = !(resultValue == 0);
-                            // The null check is on the property, which calls c again; pcb itself
-                            // is a cast and would be null if the control is not a MenuItemData.
+                            // The null check is on the property, which calls c again;
+                            // printCrMemoMenuItem itself is a cast and would be null if the control
+                            // is not a MenuItemData.
                             if(PrnCrMemo != null)
                             {
                                 if (showItem)
                                 {
-                                    pcb.Visibility = Visibility.Visible;
+                                    printCrMemoMenuItem.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    pcb.Visibility = Visibility.Collapsed;
+                                    printCrMemoMenuItem.Visibility = Visibility.Collapsed;
                                 }
                             }
                             break;
                         case "ShowEnableDisablePayment":
-                            bool pdayEnAbtn = !(resultValue == 0);
+                            bool showEnableDisablePayment = !(resultValue == 0);
                             if (EnablePayment != null)
                             
                             {
-                                if (pdayEnAbtn)
+                                if (showEnableDisablePayment)
                                 {
-                                    enPay.Visibility = Visibility.Visible;
+                                    enablePayment.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    enPay.Visibility = Visibility.Collapsed;
+                                    enablePayment.Visibility = Visibility.Collapsed;
                                 }
                             }
                             break;
                         // Non-zero offers Enable Payment, zero offers Disable Payment; label,
                         // tooltip title, tooltip text and icon are always switched together.
                         case "SetTextDisablePayment":
-                            bool enresult = !(resultValue == 0);
+                            bool setTextDisablePayment = !(resultValue == 0);
                             if (EnablePayment != null)
                             {
-                                if (enresult)
+                                if (setTextDisablePayment)
                                 {
-                                    enPay.Label = StringResources.LabelEnablePaymentButton;
-                                    enPay.ToolTipDescription = StringResources.ToolTipEnablePaymentdesc;
-                                    enPay.ToolTipTitle = StringResources.LabelEnablePaymentButton;
-                                    enPay.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_EnablePayment_20.ico", UriKind.Relative);
+                                    enablePayment.Label = StringResources.LabelEnablePaymentButton;
+                                    enablePayment.ToolTipDescription = StringResources.ToolTipEnablePaymentdesc;
+                                    enablePayment.ToolTipTitle = StringResources.LabelEnablePaymentButton;
+                                    enablePayment.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_EnablePayment_20.ico", UriKind.Relative);
                                 }
                                 else
                                 {
-                                    enPay.Label = StringResources.LabelDisablePaymentButton;
-                                    enPay.ToolTipDescription = StringResources.ToolTipDisablePaymentdesc;
-                                    enPay.ToolTipTitle = StringResources.LabelDisablePaymentButton;
-                                    enPay.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_DisablePayment_20.ico", UriKind.Relative);
+                                    enablePayment.Label = StringResources.LabelDisablePaymentButton;
+                                    enablePayment.ToolTipDescription = StringResources.ToolTipDisablePaymentdesc;
+                                    enablePayment.ToolTipTitle = StringResources.LabelDisablePaymentButton;
+                                    enablePayment.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_DisablePayment_20.ico", UriKind.Relative);
                                 }
                             }
                             break;
                         // Non-zero turns the button into Authorization Receipt, zero restores
                         // Process Payment Receipt with its own icon.
                         case "ShowAuthorizationReceipt":
-                            bool pdayResult = !(resultValue == 0);
+                            bool showAuthorizationReceipt = !(resultValue == 0);
                             if (ProcessPayReceipt != null)
                             {
-                                if (pdayResult)
+                                if (showAuthorizationReceipt)
                                 {
-                                    autho.Label = StringResources.LabelAuthorizationReceiptButton;
-                                    autho.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_AuthorizeReceipt_20.ico", UriKind.Relative);
+                                    processPayReceipt.Label = StringResources.LabelAuthorizationReceiptButton;
+                                    processPayReceipt.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_AuthorizeReceipt_20.ico", UriKind.Relative);
                                 }
                                 else
                                 {
-                                    autho.Label = StringResources.LabelProcessPayReceiptButton;
-                                    autho.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_processpayment_20.ico", UriKind.Relative);
+                                    processPayReceipt.Label = StringResources.LabelProcessPayReceiptButton;
+                                    processPayReceipt.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_processpayment_20.ico", UriKind.Relative);
                                 }
                             }
                             break;
@@ -398,16 +400,16 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdateSimpleStartPref()
         {
-            ButtonData dc = DiscountsCredits as ButtonData;
-            ButtonData ipd = IPDSpotRP as ButtonData;
-            ButtonData apap = AutoApplyPayment as ButtonData;
-            MenuItemData prt = Print as MenuItemData;
-            ButtonData irt = AddCreditCardProcessing as ButtonData;
-            if (dc != null) dc.Visibility = Visibility.Collapsed;
-            if (ipd != null) ipd.Visibility = Visibility.Collapsed;
-            if (apap != null) apap.Visibility = Visibility.Collapsed;
-            if (prt != null) prt.Visibility = Visibility.Collapsed;
-            if (irt != null) irt.Visibility = Visibility.Collapsed;
+            ButtonData discountsAndCredits = DiscountsCredits as ButtonData;
+            ButtonData ipdSpotRP = IPDSpotRP as ButtonData;
+            ButtonData autoApplyPayment = AutoApplyPayment as ButtonData;
+            MenuItemData printMenuItem = Print as MenuItemData;
+            ButtonData addCreditCardProcessing = AddCreditCardProcessing as ButtonData;
+            if (discountsAndCredits != null) discountsAndCredits.Visibility = Visibility.Collapsed;
+            if (ipdSpotRP != null) ipdSpotRP.Visibility = Visibility.Collapsed;
+            if (autoApplyPayment != null) autoApplyPayment.Visibility = Visibility.Collapsed;
+            if (printMenuItem != null) printMenuItem.Visibility = Visibility.Collapsed;
+            if (addCreditCardProcessing != null) addCreditCardProcessing.Visibility = Visibility.Collapsed;
            
             base.UpdateSimpleStartPref();
         }

@@ -730,7 +730,7 @@ namespace QBFormNavBar.ViewModel
 
             // Attach is looked up once for the whole string. If the control under that key is not
             // a ButtonData, attachment updates are read but change no icon.
-            ButtonData btnData = Attach as ButtonData;
+            ButtonData attachButton = Attach as ButtonData;
 
             foreach (String s in tokenArray)
             {
@@ -771,15 +771,15 @@ namespace QBFormNavBar.ViewModel
                             // Unlike the keys above, any nonzero value counts as true here, so 2
                             // shows the attached icon.
                             bIsAttach = retVal != 0;
-                            if (btnData != null)
+                            if (attachButton != null)
                             {
                                 if (bIsAttach)
                                 {
-                                    btnData.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_attached_20.ico", UriKind.Relative);
+                                    attachButton.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_attached_20.ico", UriKind.Relative);
                                 }
                                 else
                                 {
-                                    btnData.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_attach_20.ico", UriKind.Relative);
+                                    attachButton.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_attach_20.ico", UriKind.Relative);
                                 }
                             }
                             break;

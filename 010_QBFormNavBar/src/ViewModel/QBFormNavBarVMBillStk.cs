@@ -67,22 +67,22 @@ namespace QBFormNavBar.ViewModel
                         // "timeBtn" here only enables or disables Enter Time; whether it is shown
                         // is set by "timebtn" in UpdatePreference, and the names differ in case.
                         case "timeBtn":
-                            ButtonData btnET = EnterTime as ButtonData;
-                            if(btnET != null)
-                                btnET.IsEnabled = resultValue;
+                            ButtonData enterTimeButton = EnterTime as ButtonData;
+                            if(enterTimeButton != null)
+                                enterTimeButton.IsEnabled = resultValue;
                             break;
 
                         case "payBill":
-                            ButtonData btnPtd = PayBill as ButtonData;
-                            if (btnPtd != null)
+                            ButtonData payBillButton = PayBill as ButtonData;
+                            if (payBillButton != null)
                             {
                                 if (resultValue)
                                 {
-                                    btnPtd.Visibility = Visibility.Visible;
+                                    payBillButton.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    btnPtd.Visibility = Visibility.Collapsed;
+                                    payBillButton.Visibility = Visibility.Collapsed;
                                 }
                             }
 
@@ -124,9 +124,9 @@ namespace QBFormNavBar.ViewModel
                             break;
 
                         case "selectPO":
-                            ButtonData btnEnable = SelectPO as ButtonData;
-                            if (btnEnable != null)
-                                btnEnable.IsEnabled = resultValue;
+                            ButtonData selectPOButton = SelectPO as ButtonData;
+                            if (selectPOButton != null)
+                                selectPOButton.IsEnabled = resultValue;
                             break;
 
                         // Same handling as "stocklist" in UpdatePreference, so whichever call runs
@@ -159,8 +159,8 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdatePreference(string propertyStr)
         {
-            ButtonData btnSel = SelectPO as ButtonData;
-            ButtonData btnET = EnterTime as ButtonData;
+            ButtonData selectPOButton = SelectPO as ButtonData;
+            ButtonData enterTimeButton = EnterTime as ButtonData;
             String[] resultValuePair;
             Boolean resultValue = false;
             foreach (String resultValuePairStr in propertyStr.Split(this.Delimiter))
@@ -174,28 +174,28 @@ namespace QBFormNavBar.ViewModel
                     {
                         case "purchaseorder":
                             
-                            if(btnSel != null)
+                            if(selectPOButton != null)
                             { 
                                 if (resultValue)
                                 {
-                                    btnSel.Visibility = Visibility.Visible;
+                                    selectPOButton.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    btnSel.Visibility = Visibility.Collapsed;
+                                    selectPOButton.Visibility = Visibility.Collapsed;
                                 }
                             }
                             break;
                         case "timebtn":
-                            if (btnET != null)
+                            if (enterTimeButton != null)
                             {
                                 if (resultValue)
                                 {
-                                    btnET.Visibility = Visibility.Visible;
+                                    enterTimeButton.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    btnET.Visibility = Visibility.Collapsed;
+                                    enterTimeButton.Visibility = Visibility.Collapsed;
                                 }
                             }
                             break;

@@ -42,7 +42,7 @@ namespace QBFormNavBar.ViewModel
         {
             String[] resultValuePair;
             Boolean resultValue = false;
-            CheckBoxData email = EmailLater as CheckBoxData;
+            CheckBoxData emailLaterCheckBox = EmailLater as CheckBoxData;
             foreach (String resultValuePairStr in propertyStr.Split(this.Delimiter))
             {
                 resultValuePair = resultValuePairStr.Split(this.EqualTo);
@@ -50,41 +50,41 @@ namespace QBFormNavBar.ViewModel
                 if ((!resultValuePairStr.Equals("")) && (resultValuePair.Length == 2))
                 {
                     resultValue = (!(Int16.Parse(resultValuePair[1]) == 0));
-                    CheckBoxData btnNm;
-                    ButtonData bt;
+                    CheckBoxData printLaterCheckBox;
+                    ButtonData markAsButton;
                     switch (resultValuePair[0])
                     {
                         case "email":
-                            if (email != null)
-                                email.IsChecked = resultValue;
+                            if (emailLaterCheckBox != null)
+                                emailLaterCheckBox.IsChecked = resultValue;
                             break;
                         case "print":
-                             btnNm = PrintLater as CheckBoxData;
-                            if (btnNm != null)
-                                btnNm.IsChecked = resultValue;
+                             printLaterCheckBox = PrintLater as CheckBoxData;
+                            if (printLaterCheckBox != null)
+                                printLaterCheckBox.IsChecked = resultValue;
 
                             break;
                         // A pending memo (non-zero) offers Mark As Final, otherwise Mark As
                         // Pending; without the button the pair is ignored.
                         case "pending":
-                              bt = MarkAs as ButtonData;
-                             if (bt == null)
+                              markAsButton = MarkAs as ButtonData;
+                             if (markAsButton == null)
                                 {
                                     break;
                                 }
                             if(resultValue)
                             {
-                                bt.Label = StringResources.LabelMarkAsFinalButton;
+                                markAsButton.Label = StringResources.LabelMarkAsFinalButton;
                             }
                             else
                             {
-                                bt.Label = StringResources.LabelMarkAsPendingButton;
+                                markAsButton.Label = StringResources.LabelMarkAsPendingButton;
                             }
 
                             break;
                         case "tobeEmailed":
-                            if (email != null)
-                                email.IsEnabled = resultValue;
+                            if (emailLaterCheckBox != null)
+                                emailLaterCheckBox.IsEnabled = resultValue;
                             break;
 
                     }
@@ -98,8 +98,8 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdateSimpleStartPref()
         {
-            ButtonData dc = IPDRefundCredits as ButtonData;
-            if (dc != null) dc.Visibility = Visibility.Collapsed;
+            ButtonData refundCredits = IPDRefundCredits as ButtonData;
+            if (refundCredits != null) refundCredits.Visibility = Visibility.Collapsed;
            
             base.UpdateSimpleStartPref();
         }

@@ -59,15 +59,15 @@ namespace QBFormNavBar.ViewModel
                     switch (resultValuePair[0])
                     {
                         case "selectPO":
-                            ButtonData btnPO = SelectPO as ButtonData;
-                            if (btnPO != null)
-                                btnPO.IsEnabled = resultValue;
+                            ButtonData selectPOButton = SelectPO as ButtonData;
+                            if (selectPOButton != null)
+                                selectPOButton.IsEnabled = resultValue;
 
                             break;
                         case "timeBtn":
-                            ButtonData btnTm = EnterTime as ButtonData;
-                            if (btnTm != null)
-                                btnTm.IsEnabled = resultValue;
+                            ButtonData enterTimeButton = EnterTime as ButtonData;
+                            if (enterTimeButton != null)
+                                enterTimeButton.IsEnabled = resultValue;
 
                             break;
                         case "createcopy":
@@ -117,8 +117,8 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdatePreference(string propertyStr)
         {
-            ButtonData btnSel = SelectPO as ButtonData;
-            ButtonData btnET = EnterTime as ButtonData;
+            ButtonData selectPOButton = SelectPO as ButtonData;
+            ButtonData enterTimeButton = EnterTime as ButtonData;
             String[] resultValuePair;
             Boolean resultValue = false;
             foreach (String resultValuePairStr in propertyStr.Split(this.Delimiter))
@@ -132,28 +132,28 @@ namespace QBFormNavBar.ViewModel
                     {
                         case "purchaseorder":
 
-                            if (btnSel != null)
+                            if (selectPOButton != null)
                             {
                                 if (resultValue)
                                 {
-                                    btnSel.Visibility = Visibility.Visible;
+                                    selectPOButton.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    btnSel.Visibility = Visibility.Collapsed;
+                                    selectPOButton.Visibility = Visibility.Collapsed;
                                 }
                             }
                             break;
                         case "timebtn":
-                            if (btnET != null)
+                            if (enterTimeButton != null)
                             {
                                 if (resultValue)
                                 {
-                                    btnET.Visibility = Visibility.Visible;
+                                    enterTimeButton.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    btnET.Visibility = Visibility.Collapsed;
+                                    enterTimeButton.Visibility = Visibility.Collapsed;
                                 }
                             }
                             break;
@@ -162,19 +162,19 @@ namespace QBFormNavBar.ViewModel
                             if(resultValue) UpdateSimpleStartPref();
                             break;
                         case "ShowBETButton":
-                            ButtonData bet = LaunchBET as ButtonData;
+                            ButtonData launchBETButton = LaunchBET as ButtonData;
                             // Repeats the parse already done for this pair; the result is the
                             // same.
                             resultValue = (!(Int16.Parse(resultValuePair[1]) == 0));
-                            if(bet != null)
+                            if(launchBETButton != null)
                             {
                                 if (resultValue)
                                 {
-                                    bet.Visibility = Visibility.Visible;
+                                    launchBETButton.Visibility = Visibility.Visible;
                                 }
                                 else
                                 {
-                                    bet.Visibility = Visibility.Collapsed;
+                                    launchBETButton.Visibility = Visibility.Collapsed;
                                 }
                             }
 

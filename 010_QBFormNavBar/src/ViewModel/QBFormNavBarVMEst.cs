@@ -112,19 +112,19 @@ namespace QBFormNavBar.ViewModel
         {
             base.UpdateSimpleStartPref();
 
-            var po = CreatePO as ButtonData;
-            var so = CreateSO as ButtonData;
-            var inv = CreateINV as ButtonData;
-            var markas = MarkAs as ButtonData;
+            var createPOButton = CreatePO as ButtonData;
+            var createSOButton = CreateSO as ButtonData;
+            var createInvButton = CreateINV as ButtonData;
+            var markAsButton = MarkAs as ButtonData;
 
-            if (po != null)
-                po.Visibility = Visibility.Collapsed;
-            if (so != null)
-                so.Visibility = Visibility.Collapsed;
-            if (inv != null)
-                inv.Visibility = Visibility.Collapsed;
-            if (markas != null)
-                markas.Visibility = Visibility.Visible;
+            if (createPOButton != null)
+                createPOButton.Visibility = Visibility.Collapsed;
+            if (createSOButton != null)
+                createSOButton.Visibility = Visibility.Collapsed;
+            if (createInvButton != null)
+                createInvButton.Visibility = Visibility.Collapsed;
+            if (markAsButton != null)
+                markAsButton.Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -133,8 +133,8 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdatePreference(String propertyStr)
         {
-            var po = CreatePO as ButtonData;
-            var so = CreateSO as ButtonData;
+            var createPOButton = CreatePO as ButtonData;
+            var createSOButton = CreateSO as ButtonData;
 
             String[] arrNameVal = propertyStr.Split(';');
             String[] arrKeyValue;
@@ -149,20 +149,20 @@ namespace QBFormNavBar.ViewModel
                     switch (arrKeyValue[0])
                     {
                         case "purchaseorder":
-                            if (po == null) continue;
+                            if (createPOButton == null) continue;
                             if (m_CheckBoxVisible)
-                                po.Visibility = Visibility.Visible;
+                                createPOButton.Visibility = Visibility.Visible;
                             else
-                                po.Visibility = Visibility.Collapsed;
+                                createPOButton.Visibility = Visibility.Collapsed;
                             break;
 
                         case "salesorder":
-                            if (so == null)
+                            if (createSOButton == null)
                                 continue;
                             if (m_CheckBoxVisible)
-                                so.Visibility = Visibility.Visible;
+                                createSOButton.Visibility = Visibility.Visible;
                             else
-                                so.Visibility = Visibility.Collapsed;
+                                createSOButton.Visibility = Visibility.Collapsed;
                             break;
 
                         // Only a non-zero value acts; "simplestart=0" does not bring back buttons

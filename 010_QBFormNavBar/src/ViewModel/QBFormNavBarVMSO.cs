@@ -38,7 +38,7 @@ namespace QBFormNavBar.ViewModel
             string[] keys = propertyStr.Split(';');
             string[] keyvalues;
             bool value = false;
-            ButtonData Ctrl0 = this.MarkAs as ButtonData;
+            ButtonData markAsButton = this.MarkAs as ButtonData;
             foreach (string s in keys)
             {
                 keyvalues = s.Split('=');
@@ -50,48 +50,48 @@ namespace QBFormNavBar.ViewModel
                 switch (keyvalues[0])
                 {
                     case "email":
-                        CheckBoxData Ctrl1 = this.EmailLater as CheckBoxData;
-                        if (Ctrl1 != null)
+                        CheckBoxData emailLaterCheckBox = this.EmailLater as CheckBoxData;
+                        if (emailLaterCheckBox != null)
                         {
-                            Ctrl1.IsChecked = value;
+                            emailLaterCheckBox.IsChecked = value;
                         }
                         break;
                     case "print":
-                        CheckBoxData Ctrl2 = this.PrintLater as CheckBoxData;
-                        if (Ctrl2 != null)
+                        CheckBoxData printLaterCheckBox = this.PrintLater as CheckBoxData;
+                        if (printLaterCheckBox != null)
                         {
-                            Ctrl2.IsChecked = value;
+                            printLaterCheckBox.IsChecked = value;
                         }
                         break;
                     case "closed":
-                        if (Ctrl0 != null)
+                        if (markAsButton != null)
                         {
                             if (value)
                             {
                                 // A closed order offers "mark as open", and an open order offers
                                 // "mark as closed". The tooltip formats the sales order form name
                                 // into its text.
-                                Ctrl0.Label = StringResources.LabelMarkAsOpenButton;
-                                Ctrl0.ToolTipDescription = string.Format(StringResources.MarkAsOpenTooltip, StringResources.FormNameSO);
+                                markAsButton.Label = StringResources.LabelMarkAsOpenButton;
+                                markAsButton.ToolTipDescription = string.Format(StringResources.MarkAsOpenTooltip, StringResources.FormNameSO);
                             }
                             else
                             {
-                                Ctrl0.Label = StringResources.LabelMarkAsCloseButton;
-                                Ctrl0.ToolTipDescription = string.Format(StringResources.MarkAsCloseTooltip, StringResources.FormNameSO);
+                                markAsButton.Label = StringResources.LabelMarkAsCloseButton;
+                                markAsButton.ToolTipDescription = string.Format(StringResources.MarkAsCloseTooltip, StringResources.FormNameSO);
                             }
                         }
                         break;
                     case "Disabled":
-                        if (Ctrl0 != null)
+                        if (markAsButton != null)
                         {
                             if (value)
                             {
                                 // The value is inverted: "Disabled=1" disables the button.
-                                Ctrl0.IsEnabled = false;
+                                markAsButton.IsEnabled = false;
                             }
                             else
                             {
-                                Ctrl0.IsEnabled = true;
+                                markAsButton.IsEnabled = true;
                             }
                         }
                         break;
@@ -110,7 +110,7 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public override void UpdatePreference(string propertyStr)
         {
-            ButtonData mBtn = this.CreatePO as ButtonData;
+            ButtonData createPOButton = this.CreatePO as ButtonData;
             string[] keys = propertyStr.Split(';');
             string[] keyvalues;
             bool value = false;
@@ -128,23 +128,23 @@ namespace QBFormNavBar.ViewModel
                     case "purchaseorder":
                         // Without braces the else binds to the inner if, so a null button skips
                         // both branches.
-                        if (mBtn != null)
+                        if (createPOButton != null)
                             if (!value)
                             {
-                                mBtn.Visibility = Visibility.Collapsed;
+                                createPOButton.Visibility = Visibility.Collapsed;
                             }
                             else
                             {
-                                mBtn.Visibility = Visibility.Visible;
+                                createPOButton.Visibility = Visibility.Visible;
                             }
                         break;
                     case "sortedpicklist":
-                        MenuItemData mItem = this.PrintSortedPickList as MenuItemData;
-                        if (mItem != null)
+                        MenuItemData printSortedPickListMenuItem = this.PrintSortedPickList as MenuItemData;
+                        if (printSortedPickListMenuItem != null)
                             if (value)
-                                mItem.Visibility = Visibility.Visible;
+                                printSortedPickListMenuItem.Visibility = Visibility.Visible;
                             else
-                                mItem.Visibility = Visibility.Collapsed;
+                                printSortedPickListMenuItem.Visibility = Visibility.Collapsed;
                         break;
 
                     default:

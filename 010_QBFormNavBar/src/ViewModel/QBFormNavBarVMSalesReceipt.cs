@@ -188,7 +188,7 @@ namespace QBFormNavBar.ViewModel
             bool value = false;
             // Looked up once because both "email" and "tobeEmailed" act on this check box: one
             // sets its checked state, the other its enabled state.
-            CheckBoxData cbCtrl = this.EmailLater as CheckBoxData;
+            CheckBoxData emailLaterCheckBox = this.EmailLater as CheckBoxData;
             foreach (string s in keys)
             {
                 keyvalues = s.Split('=');
@@ -200,40 +200,40 @@ namespace QBFormNavBar.ViewModel
                 switch (keyvalues[0])
                 {
                     case "email":
-                        if (cbCtrl != null)
+                        if (emailLaterCheckBox != null)
                         {
-                            cbCtrl.IsChecked = value;
+                            emailLaterCheckBox.IsChecked = value;
                         }
                         break;
                     case "print":
-                        CheckBoxData Ctrl2 = this.PrintLater as CheckBoxData;
-                        if (Ctrl2 != null)
+                        CheckBoxData printLaterCheckBox = this.PrintLater as CheckBoxData;
+                        if (printLaterCheckBox != null)
                         {
-                            Ctrl2.IsChecked = value;
+                            printLaterCheckBox.IsChecked = value;
                         }
                         break;
                     case "pending":
-                        ButtonData btnCtrl = this.MarkAs as ButtonData;
-                        if (btnCtrl != null)
+                        ButtonData markAsButton = this.MarkAs as ButtonData;
+                        if (markAsButton != null)
                         {
                             if (value)
                             {
                                 // A pending receipt offers to mark it final, and a final one
                                 // offers to mark it pending, so the label names the opposite
                                 // state.
-                                btnCtrl.Label = StringResources.LabelMarkAsFinalButton;
+                                markAsButton.Label = StringResources.LabelMarkAsFinalButton;
                             }
                             else
                             {
-                                btnCtrl.Label = StringResources.LabelMarkAsPendingButton;
+                                markAsButton.Label = StringResources.LabelMarkAsPendingButton;
                             }
                         }
                         break;
                     //We are enabling/disabling the "Email" check box based on tobeEmailed status.
                     case "tobeEmailed":
-                        if (cbCtrl != null)
+                        if (emailLaterCheckBox != null)
                         {
-                            cbCtrl.IsEnabled = value;
+                            emailLaterCheckBox.IsEnabled = value;
                         }
                         break;
                     default:

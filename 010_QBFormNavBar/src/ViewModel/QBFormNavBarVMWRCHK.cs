@@ -196,7 +196,7 @@ namespace QBFormNavBar.ViewModel
             string[] keys = propertyStr.Split(';');
             string[] keyvalues;
             bool value = false;
-            ButtonData btnctrl;
+            ButtonData launchBETButton;
             foreach (string s in keys)
             {
                 keyvalues = s.Split('=');
@@ -220,15 +220,15 @@ namespace QBFormNavBar.ViewModel
                             this.UpdateSimpleStartPref();                        
                         break;
                     case "ShowBETButton":
-                        btnctrl = this.LaunchBET as ButtonData;
+                        launchBETButton = this.LaunchBET as ButtonData;
                         // Re-parses the same value already computed above; the result is the same.
                         value = (short.Parse(keyvalues[1]) == 0 ? false : true);
-                        if (btnctrl != null)
+                        if (launchBETButton != null)
                         {
                             if (value)
-                                btnctrl.Visibility = Visibility.Visible;
+                                launchBETButton.Visibility = Visibility.Visible;
                             else
-                                btnctrl.Visibility = Visibility.Collapsed;
+                                launchBETButton.Visibility = Visibility.Collapsed;
                         }
                         break;
                     default:
