@@ -12,8 +12,7 @@ internal partial class Module1
         // The first pointer-sized field of the native AttachDialogViewModel holds its
         // DocItemCollection pointer, so the read is a plain dereference with no offset. The result
         // is null if native code has not stored a collection yet.
-        DocItemCollection* __ret = (DocItemCollection*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (DocItemCollection*)*(global::System.IntPtr*)@__instance;
     }
 
     /// <summary>
@@ -23,8 +22,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe DocItemWrapper* get_DocItemWrapper(DocItem* @__instance)
     {
-        DocItemWrapper* __ret = (DocItemWrapper*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (DocItemWrapper*)*(global::System.IntPtr*)@__instance;
     }
 
     /// <summary>
@@ -40,8 +38,7 @@ internal partial class Module1
 
     internal static unsafe PaymentItemCollection* get_PaymentItems(PaymentCenterViewModel* @__instance)
     {
-        PaymentItemCollection* __ret = (PaymentItemCollection*)*(IntPtr*)@__instance;
-        return __ret;
+        return (PaymentItemCollection*)*(IntPtr*)@__instance;
     }
 
     /// <summary>
@@ -49,32 +46,27 @@ internal partial class Module1
     /// </summary>
     internal static unsafe SetUpTasksViewModel* set_Instance(SetUpTasksViewModel* @__instance, SetUpTasksViewModel* @s)
     {
-        SetUpTasksViewModel* __ret = (SetUpTasksViewModel*)@__instance;
-        return __ret;
+        return (SetUpTasksViewModel*)@__instance;
     }
 
     internal static unsafe QBTransactionWrapper* get_TransactionWrapper(QBTransaction* @__instance)
     {
-        QBTransactionWrapper* __ret = (QBTransactionWrapper*)*(IntPtr*)@__instance;
-        return __ret;
+        return (QBTransactionWrapper*)*(IntPtr*)@__instance;
     }
 
     internal static unsafe QBCalendarViewModel* set_Instance(QBCalendarViewModel* @__instance, QBCalendarViewModel* @s)
     {
-        QBCalendarViewModel* __ret = (QBCalendarViewModel*)@__instance;
-        return __ret;
+        return (QBCalendarViewModel*)@__instance;
     }
 
     internal static unsafe ToDoCenterViewModel* set_Instance(ToDoCenterViewModel* @__instance, ToDoCenterViewModel* @s)
     {
-        ToDoCenterViewModel* __ret = (ToDoCenterViewModel*)@__instance;
-        return __ret;
+        return (ToDoCenterViewModel*)@__instance;
     }
 
     internal static unsafe ToDoCenterViewModelEventWrapper* set_Instance(ToDoCenterViewModelEventWrapper* @__instance, ToDoCenterViewModelEventWrapper* @s)
     {
-        ToDoCenterViewModelEventWrapper* __ret = (ToDoCenterViewModelEventWrapper*)@__instance;
-        return __ret;
+        return (ToDoCenterViewModelEventWrapper*)@__instance;
     }
 
     /// <summary>
@@ -237,8 +229,7 @@ internal partial class Module1
     internal static unsafe AttachDialogWindow* set_Instance(AttachDialogWindow* @__instance, AttachDialogWindow* @s)
     {
         // This returns the pointer it was passed and does not use s.
-        AttachDialogWindow* __ret = (AttachDialogWindow*)@__instance;
-        return __ret;
+        return (AttachDialogWindow*)@__instance;
     }
 
     internal static unsafe AttachDialogWindow* get_Instance(AttachDialogWindow* @__instance)
@@ -250,8 +241,7 @@ internal partial class Module1
     {
         // This returns the stored attach-dialog window handle, which is null until that field has
         // been set.
-        global::HWND__* __ret = m_AttachDocsWPFWindowHandle;
-        return __ret;
+        return m_AttachDocsWPFWindowHandle;
     }
 
     /// <summary>
@@ -304,8 +294,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe DocItemCollection* get_AttachedItems(DocCenterViewModel* @__instance)
     {
-        DocItemCollection* __ret = (DocItemCollection*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (DocItemCollection*)*(global::System.IntPtr*)@__instance;
     }
 
     /// <summary>
@@ -323,8 +312,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe char* get_FTUBarTipsState(DocCenterViewModel* @__instance)
     {
-        char* __ret = StringToChar(global::DocCenterUI.ViewModel.DocCenterViewModel.Instance.FTUBarTipsState);
-        return __ret;
+        return StringToChar(global::DocCenterUI.ViewModel.DocCenterViewModel.Instance.FTUBarTipsState);
     }
 
     internal static unsafe void set_FTUBarTipsState(DocCenterViewModel* @__instance, char* text)
@@ -406,8 +394,7 @@ internal partial class Module1
     internal static unsafe DocCenterWindow* set_Instance(DocCenterWindow* @__instance, DocCenterWindow* @s)
     {
         // This returns the pointer it was passed and does not use s.
-        DocCenterWindow* __ret = (DocCenterWindow*)@__instance;
-        return __ret;
+        return (DocCenterWindow*)@__instance;
     }
 
     internal static unsafe DocCenterWindow* get_Instance(DocCenterWindow* @__instance)
@@ -419,8 +406,7 @@ internal partial class Module1
     {
         // This returns the stored document center window handle, which is null until that field
         // has been set.
-        global::HWND__* __ret = m_DisplayDocsWPFWindowHandle;
-        return __ret;
+        return m_DisplayDocsWPFWindowHandle;
     }
 
     /// <summary>
@@ -434,8 +420,7 @@ internal partial class Module1
 
     internal static bool get_DocFileCenterOpen()
     {
-        var __ret = m_DocFileCenterOpen;
-        return __ret;
+        return m_DocFileCenterOpen;
     }
 
     /// <summary>
@@ -524,8 +509,7 @@ internal partial class Module1
 
     internal static unsafe char* get_Description(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Description);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Description);
     }
 
     internal static unsafe void set_FileName(DocItem* @__instance, char* value)
@@ -535,8 +519,7 @@ internal partial class Module1
 
     internal static unsafe char* get_FileName(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).FileName);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).FileName);
     }
 
     internal static unsafe void set_Name(DocItem* @__instance, char* value)
@@ -546,8 +529,7 @@ internal partial class Module1
 
     internal static unsafe char* get_Name(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Name);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Name);
     }
 
     internal static unsafe void set_Title(DocItem* @__instance, char* value)
@@ -557,8 +539,7 @@ internal partial class Module1
 
     internal static unsafe char* get_Title(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Title);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Title);
     }
 
     internal static unsafe void set_AddedBy(DocItem* @__instance, char* value)
@@ -568,8 +549,7 @@ internal partial class Module1
 
     internal static unsafe char* get_AddedBy(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).AddedBy);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).AddedBy);
     }
 
     internal static unsafe void set_Size(DocItem* @__instance, char* value)
@@ -579,8 +559,7 @@ internal partial class Module1
 
     internal static unsafe char* get_Size(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Size);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Size);
     }
 
     internal static unsafe void set_Keywords(DocItem* @__instance, char* value)
@@ -590,8 +569,7 @@ internal partial class Module1
 
     internal static unsafe char* get_Keywords(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Keywords);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Keywords);
     }
 
     internal static unsafe void set_Comments(DocItem* @__instance, char* value)
@@ -601,8 +579,7 @@ internal partial class Module1
 
     internal static unsafe char* get_Comments(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Comments);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).Comments);
     }
 
     internal static unsafe void set_FileLink(DocItem* @__instance, char* value)
@@ -612,8 +589,7 @@ internal partial class Module1
 
     internal static unsafe char* get_FileLink(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).FileLink);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).FileLink);
     }
 
     /// <summary>
@@ -626,8 +602,7 @@ internal partial class Module1
 
     internal static unsafe char* get_DateAttachedInSeconds(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).DateAttachedInSeconds);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).DateAttachedInSeconds);
     }
 
     internal static unsafe void set_ID(DocItem* @__instance, char* value)
@@ -637,8 +612,7 @@ internal partial class Module1
 
     internal static unsafe char* get_ID(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).ID);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).ID);
     }
 
     internal static unsafe void set_IsChecked(DocItem* @__instance, bool value)
@@ -648,8 +622,7 @@ internal partial class Module1
 
     internal static unsafe bool get_IsChecked(DocItem* @__instance)
     {
-        bool __ret = GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IsChecked;
-        return __ret;
+        return GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IsChecked;
     }
 
     internal static unsafe void set_IsLocallyAttached(DocItem* @__instance, bool value)
@@ -659,8 +632,7 @@ internal partial class Module1
 
     internal static unsafe bool get_IsLocallyAttached(DocItem* @__instance)
     {
-        bool __ret = GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IsLocallyAttached;
-        return __ret;
+        return GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IsLocallyAttached;
     }
 
     internal static unsafe void set_EntityKind(DocItem* @__instance, short value)
@@ -670,8 +642,7 @@ internal partial class Module1
 
     internal static unsafe short get_EntityKind(DocItem* @__instance)
     {
-        short __ret = GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).EntityKind;
-        return __ret;
+        return GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).EntityKind;
     }
 
     internal static unsafe void set_EntityType(DocItem* @__instance, short value)
@@ -681,8 +652,7 @@ internal partial class Module1
 
     internal static unsafe short get_EntityType(DocItem* @__instance)
     {
-        short __ret = GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).EntityType;
-        return __ret;
+        return GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).EntityType;
     }
 
     /// <summary>
@@ -699,8 +669,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int get_EntityIdent(DocItem* @__instance)
     {
-        int __ret = (int)GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).EntityIdent;
-        return __ret;
+        return (int)GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).EntityIdent;
     }
 
     internal static unsafe void set_IPPRecordID(DocItem* @__instance, char* value)
@@ -710,8 +679,7 @@ internal partial class Module1
 
     internal static unsafe char* get_IPPRecordID(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IPPRecordID);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IPPRecordID);
     }
 
     internal static unsafe void set_IsAttached(DocItem* @__instance, bool value)
@@ -721,8 +689,7 @@ internal partial class Module1
 
     internal static unsafe bool get_IsAttached(DocItem* @__instance)
     {
-        bool __ret = GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IsAttached;
-        return __ret;
+        return GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).IsAttached;
     }
 
     internal static unsafe void set_AttachedTo(DocItem* @__instance, char* value)
@@ -732,8 +699,7 @@ internal partial class Module1
 
     internal static unsafe char* get_AttachedTo(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).AttachedTo);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).AttachedTo);
     }
 
     /// <summary>
@@ -750,8 +716,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int get_SizeNumeric(DocItem* @__instance)
     {
-        int __ret = (int)GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).SizeNumeric;
-        return __ret;
+        return (int)GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).SizeNumeric;
     }
 
     internal static unsafe void set_UpdateID(DocItem* @__instance, char* Value)
@@ -761,8 +726,7 @@ internal partial class Module1
 
     internal static unsafe char* get_UpdateID(DocItem* @__instance)
     {
-        char* __ret = StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).UpdateID);
-        return __ret;
+        return StringToChar(GetDocItem((DocItemHandle*)*(IntPtr*)@__instance).UpdateID);
     }
 
     [global::System.Diagnostics.DebuggerStepThrough]
@@ -863,8 +827,7 @@ internal partial class Module1
 
     internal static unsafe int get_Count(DocItemCollection* @__instance)
     {
-        int __ret = GetManagedList((DocItemListHandle*)*(IntPtr*)@__instance).Count;
-        return __ret;
+        return GetManagedList((DocItemListHandle*)*(IntPtr*)@__instance).Count;
     }
 
     internal static unsafe IList<DocCenterUI.ViewModel.DocItem> GetManagedList(DocItemListHandle* @__instance)
@@ -924,8 +887,7 @@ internal partial class Module1
 
     internal static unsafe char* get_HeaderTitle(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).HeaderTitle);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).HeaderTitle);
     }
 
     internal static unsafe void set_HeaderSubTitle(DocRecommendation* @__instance, char* value)
@@ -935,8 +897,7 @@ internal partial class Module1
 
     internal static unsafe char* get_HeaderSubTitle(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).HeaderSubTitle);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).HeaderSubTitle);
     }
 
     internal static unsafe void set_RTitle(DocRecommendation* @__instance, char* value)
@@ -946,8 +907,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RTitle(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RTitle);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RTitle);
     }
 
     internal static unsafe void set_RTitleAction(DocRecommendation* @__instance, char* value)
@@ -957,8 +917,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RTitleAction(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RTitleAction);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RTitleAction);
     }
 
     internal static unsafe void set_RSuggestion(DocRecommendation* @__instance, char* value)
@@ -968,8 +927,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RSuggestion(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RSuggestion);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RSuggestion);
     }
 
     internal static unsafe void set_RUsageInterpretation(DocRecommendation* @__instance, char* value)
@@ -979,8 +937,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RUsageInterpretation(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageInterpretation);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageInterpretation);
     }
 
     /// <summary>
@@ -993,8 +950,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RUsageInterpretation_Visibility(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageInterpretation_Visibility);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageInterpretation_Visibility);
     }
 
     internal static unsafe void set_RUsageInterpretation_Height(DocRecommendation* @__instance, char* value)
@@ -1004,8 +960,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RUsageInterpretation_Height(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageInterpretation_Height);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageInterpretation_Height);
     }
 
     internal static unsafe void set_RBulletText1(DocRecommendation* @__instance, char* value)
@@ -1015,8 +970,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RBulletText1(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RBulletText1);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RBulletText1);
     }
 
     internal static unsafe void set_RBulletText2(DocRecommendation* @__instance, char* value)
@@ -1026,8 +980,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RBulletText2(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RBulletText2);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RBulletText2);
     }
 
     internal static unsafe void set_RBulletText3(DocRecommendation* @__instance, char* value)
@@ -1037,8 +990,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RBulletText3(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RBulletText3);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RBulletText3);
     }
 
     internal static unsafe void set_RAction(DocRecommendation* @__instance, char* value)
@@ -1048,8 +1000,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RAction(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RAction);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RAction);
     }
 
     internal static unsafe void set_RButtonText(DocRecommendation* @__instance, char* value)
@@ -1059,8 +1010,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RButtonText(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RButtonText);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RButtonText);
     }
 
     internal static unsafe void set_RButtonLabelText(DocRecommendation* @__instance, char* value)
@@ -1070,8 +1020,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RButtonLabelText(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RButtonLabelText);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RButtonLabelText);
     }
 
     internal static unsafe void set_ATitleAction(DocRecommendation* @__instance, char* value)
@@ -1081,8 +1030,7 @@ internal partial class Module1
 
     internal static unsafe char* get_ATitleAction(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ATitleAction);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ATitleAction);
     }
 
     internal static unsafe void set_ATitle(DocRecommendation* @__instance, char* value)
@@ -1092,8 +1040,7 @@ internal partial class Module1
 
     internal static unsafe char* get_ATitle(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ATitle);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ATitle);
     }
 
     internal static unsafe void set_ABulletText1(DocRecommendation* @__instance, char* value)
@@ -1103,8 +1050,7 @@ internal partial class Module1
 
     internal static unsafe char* get_ABulletText1(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ABulletText1);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ABulletText1);
     }
 
     internal static unsafe void set_ABulletText2(DocRecommendation* @__instance, char* value)
@@ -1114,8 +1060,7 @@ internal partial class Module1
 
     internal static unsafe char* get_ABulletText2(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ABulletText2);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ABulletText2);
     }
 
     internal static unsafe void set_ABulletText3(DocRecommendation* @__instance, char* value)
@@ -1125,8 +1070,7 @@ internal partial class Module1
 
     internal static unsafe char* get_ABulletText3(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ABulletText3);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).ABulletText3);
     }
 
     internal static unsafe void set_AAction(DocRecommendation* @__instance, char* value)
@@ -1136,8 +1080,7 @@ internal partial class Module1
 
     internal static unsafe char* get_AAction(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).AAction);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).AAction);
     }
 
     internal static unsafe void set_AButtonText(DocRecommendation* @__instance, char* value)
@@ -1147,8 +1090,7 @@ internal partial class Module1
 
     internal static unsafe char* get_AButtonText(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).AButtonText);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).AButtonText);
     }
 
     internal static unsafe void set_AButtonLabelText(DocRecommendation* @__instance, char* value)
@@ -1158,8 +1100,7 @@ internal partial class Module1
 
     internal static unsafe char* get_AButtonLabelText(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).AButtonLabelText);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).AButtonLabelText);
     }
 
     internal static unsafe void set_RUsageStatistics_OD(DocRecommendation* @__instance, char* value)
@@ -1169,8 +1110,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RUsageStatistics_OD(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageStatistics_OD);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageStatistics_OD);
     }
 
     internal static unsafe void set_RUsageStatistics_SD(DocRecommendation* @__instance, char* value)
@@ -1180,8 +1120,7 @@ internal partial class Module1
 
     internal static unsafe char* get_RUsageStatistics_SD(DocRecommendation* @__instance)
     {
-        char* __ret = StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageStatistics_SD);
-        return __ret;
+        return StringToChar(GetRecommendation((DocRecommendationHandle*)*(IntPtr*)@__instance).RUsageStatistics_SD);
     }
 
     [global::System.Diagnostics.DebuggerStepThrough]
@@ -1207,8 +1146,7 @@ internal partial class Module1
     internal static unsafe global::HWND__* get_MainWindow(IPNReconcileFormWindow* @__instance)
     {
         // The first field of the native reconcile form holds the window handle of its main window.
-        global::HWND__* __ret = (global::HWND__*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (global::HWND__*)*(global::System.IntPtr*)@__instance;
     }
 
     internal static unsafe IPNReconcileFormWindow* get_Instance(IPNReconcileFormWindow* @__instance)
@@ -1259,26 +1197,22 @@ internal partial class Module1
 
     internal static unsafe LeadItemWrapper* get_LeadModelItem(LeadItem* @__instance)
     {
-        LeadItemWrapper* __ret = (LeadItemWrapper*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (LeadItemWrapper*)*(global::System.IntPtr*)@__instance;
     }
 
     internal static unsafe ConvertedLeadItemWrapper* get_ConvertedLeadModelItem(ConvertedLeadModel* @__instance)
     {
-        ConvertedLeadItemWrapper* __ret = (ConvertedLeadItemWrapper*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (ConvertedLeadItemWrapper*)*(global::System.IntPtr*)@__instance;
     }
 
     internal static unsafe ConvertCustomerCommandEventArgsWrapper* get_handler(ConvertCustomerCommandEventArgs* @__instance)
     {
-        ConvertCustomerCommandEventArgsWrapper* __ret = (ConvertCustomerCommandEventArgsWrapper*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (ConvertCustomerCommandEventArgsWrapper*)*(global::System.IntPtr*)@__instance;
     }
 
     internal static unsafe LeadItemCollection* get_LeadItems(LeadCenterViewModel* @__instance)
     {
-        LeadItemCollection* __ret = (LeadItemCollection*)*(global::System.IntPtr*)@__instance;
-        return __ret;
+        return (LeadItemCollection*)*(global::System.IntPtr*)@__instance;
     }
 
     /// <summary>

@@ -81,16 +81,14 @@ internal unsafe partial class Module1
     {
         // The first slot of the native window object is read as its window handle; this assumes
         // that field sits at offset zero.
-        HWND__* hv = (HWND__*)*(IntPtr*)ret;
-        return hv;
+        return (HWND__*)*(IntPtr*)ret;
     }
 
     internal static string toString(char* value)
     {
         // value must point to a zero-terminated UTF-16 string; the String constructor reads up to
         // the terminator and copies the characters.
-        string str = new String(value);
-        return str;
+        return new String(value);
 
     }
 
@@ -358,98 +356,79 @@ internal unsafe partial class Module1
         // The model is read through the handle in the native object's first field; a freed handle
         // makes this fail. The text is built by StringToChar, so who frees it depends on that
         // function.
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Name);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Name);
     }
     internal static char *         getFirstName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).FirstName);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).FirstName);
     }
     internal static char *         getCompanyName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).CompanyName);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).CompanyName);
     }
     internal static char *         getPhone(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Phone);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Phone);
     }
     internal static char *         getAltPhone(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AltPhone);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AltPhone);
     }
     internal static char *         getFax(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Fax);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Fax);
     }
     internal static char *         getEmail(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Email);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Email);
     }
     internal static char *         getMiddleName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).MiddleName);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).MiddleName);
     }
     internal static char *         getSalutation(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Salutation);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Salutation);
     }
     internal static char *         getLastName(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).LastName);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).LastName);
     }
     internal static char *         getContact(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Contact);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Contact);
     }
     internal static char *         getAltContact(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AltContact);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AltContact);
     }
     internal static char *         getAddrLine1(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine1);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine1);
     }
     internal static char *         getAddrLine2(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine2);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine2);
     }
     internal static char *         getAddrLine3(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine3);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine3);
     }
     internal static char *         getAddrLine4(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine4);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine4);
     }
     internal static char *         getAddrLine5(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine5);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).AddrLine5);
     }
     internal static char *         getCity(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).City);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).City);
     }
     internal static char *         getNotes(ConvertedLeadModel * ptr)
     {
-        char* result = StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Notes);
-        return result;
+        return StringToChar(getImplConvertedLeadModel((ConvertedLeadModelHandle*)*(IntPtr*)ptr).Notes);
     }
     internal static void           setCustomerRecNum(ConvertCustomerCommandEventArgs * ptr, int recNum)
     {
@@ -499,8 +478,7 @@ internal unsafe partial class Module1
         GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
         // The cast throws if the slot holds some other type, and gives null if the target was
         // never set.
-        LeadCenter.Model.ConvertedLeadModel l_Handle = (LeadCenter.Model.ConvertedLeadModel)l_GCHandle.Target;
-        return l_Handle;
+        return (LeadCenter.Model.ConvertedLeadModel)l_GCHandle.Target;
     }
 
     [DebuggerStepThrough]
@@ -530,8 +508,7 @@ internal unsafe partial class Module1
     internal static LeadCenter.Commands.ConvertCustomerCommandEventArgs  getImplConvertCustomerCommandEventArgs(ConvertCustomerCommandEventArgsHandle * ptr)
     {
         GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
-        LeadCenter.Commands.ConvertCustomerCommandEventArgs l_Handle = (LeadCenter.Commands.ConvertCustomerCommandEventArgs)l_GCHandle.Target;
-        return l_Handle;
+        return (LeadCenter.Commands.ConvertCustomerCommandEventArgs)l_GCHandle.Target;
     }
 
     internal static void            deleteLeadItemCollection(LeadItemCollection * ptr)
@@ -587,20 +564,17 @@ internal unsafe partial class Module1
     }
     internal static int               getLeadItemCount(LeadItemCollection * ptr)
     {
-        int result = getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).Count;
-        return result;
+        return getImplLeadItemCollection((LeadItemCollectionHandle*)*(IntPtr*)ptr).Count;
     }
     internal static IList<LeadCenter.ViewModel.LeadItem>  getImplLeadItemCollection(LeadItemCollectionHandle * ptr)
     {
         GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
-        IList<LeadCenter.ViewModel.LeadItem> l_Handle = (IList<LeadCenter.ViewModel.LeadItem>)l_GCHandle.Target;
-        return l_Handle;
+        return (IList<LeadCenter.ViewModel.LeadItem>)l_GCHandle.Target;
     }
     internal static LeadCenter.ViewModel.LeadItem         getImplLeadItemModel(LeadItemHandle * ptr)
     {
         GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
-        LeadCenter.ViewModel.LeadItem l_Handle = (LeadCenter.ViewModel.LeadItem)l_GCHandle.Target;
-        return l_Handle;
+        return (LeadCenter.ViewModel.LeadItem)l_GCHandle.Target;
     }
     internal static LeadRepositoryHandle *   createLeadRepositoryHandle(LeadRepositoryHandle * ret, LeadCenter.Model.LeadRepository leadRepos)
     {
@@ -621,8 +595,7 @@ internal unsafe partial class Module1
     internal static LeadCenter.Model.LeadRepository  getImplLeadRepository(LeadRepositoryHandle * ptr)
     {
         GCHandle l_GCHandle = (GCHandle)(*(IntPtr*)ptr);
-        LeadCenter.Model.LeadRepository l_Handle = (LeadCenter.Model.LeadRepository)l_GCHandle.Target;
-        return l_Handle;
+        return (LeadCenter.Model.LeadRepository)l_GCHandle.Target;
     }
     internal static void deleteLeadItemCommandHandler()
     {
@@ -637,8 +610,7 @@ internal unsafe partial class Module1
 
     internal static LeadItemCommandHandler *   getLeadItemCommandHandler()
     {
-        LeadItemCommandHandler * retVal = _leadItemCommandHandler;
-        return retVal;
+        return _leadItemCommandHandler;
     }
 
     internal static  LeadItemCommandHandler *   getLeadItemCommandHandler(LeadItemCommandHandler *   ret, LeadItemCommandHandler *   pHandler)
@@ -648,8 +620,7 @@ internal unsafe partial class Module1
     }
     internal static LeadItemCollection * getMyLeadCollection(LeadRepository * pInterop)
     {
-        LeadItemCollection * retVal = (LeadItemCollection*)*(IntPtr*)pInterop;
-        return retVal;
+        return (LeadItemCollection*)*(IntPtr*)pInterop;
     }
 
     internal static LeadRepository *  Instance_get(LeadRepository * ret)
@@ -691,8 +662,7 @@ internal unsafe partial class Module1
     {
         // The recommendation pointer sits in the slot right after the state wrapper pointer at
         // offset 0.
-        DocRecommendation * retVal = (DocRecommendation*)*(IntPtr*)((byte*)ptr + IntPtr.Size);
-        return retVal;
+        return (DocRecommendation*)*(IntPtr*)((byte*)ptr + IntPtr.Size);
     }
     [DebuggerStepThrough]
     internal static DocCenterCommonStateHandle *   createDocCenterCommonStateHandle(DocCenterCommonStateHandle * ret)
@@ -770,8 +740,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getIsSignInVisible(DocCenterCommonState * ptr)
     {
-        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsSignInVisible);
-        return result;
+        return StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.IsSignInVisible);
     }
     internal static void            setIsSignInVisible(DocCenterCommonState * ptr, char * text)
     {
@@ -783,13 +752,11 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationStatusBarText(DocCenterCommonState * ptr)
     {
-        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationStatusBarText);
-        return result;
+        return StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationStatusBarText);
     }
     internal static char *         getMigrationCurrentFile(DocCenterCommonState * ptr)
     {
-        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationCurrentFile);
-        return result;
+        return StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationCurrentFile);
     }
     internal static void            setMigrationCurrentFile(DocCenterCommonState * ptr, char * text)
     {
@@ -797,8 +764,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationProgressTotalFileCount(DocCenterCommonState * ptr)
     {
-        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressTotalFileCount);
-        return result;
+        return StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressTotalFileCount);
     }
     internal static void            setMigrationProgressTotalFileCount(DocCenterCommonState * ptr, char * text)
     {
@@ -806,8 +772,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationFilesFailedCount(DocCenterCommonState * ptr)
     {
-        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationFilesFailedCount);
-        return result;
+        return StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationFilesFailedCount);
     }
     internal static void            setMigrationFilesFailedCount(DocCenterCommonState * ptr, char * text)
     {
@@ -815,8 +780,7 @@ internal unsafe partial class Module1
     }
     internal static char *         getMigrationProgressPercentageBytes(DocCenterCommonState * ptr)
     {
-        char* result = StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressPercentageBytes);
-        return result;
+        return StringToChar(DocCenterUI.ViewModel.DocCenterCommonState.Instance.MigrationProgressPercentageBytes);
     }
     internal static void            setMigrationProgressPercentageBytes(DocCenterCommonState * ptr, char * text)
     {
@@ -871,8 +835,7 @@ internal unsafe partial class Module1
 
     internal static DocItemCollection *   getDocItemCollection(MiniDocCenterViewModel * ptr)
     {
-        DocItemCollection * retVal = (DocItemCollection*)*(IntPtr*)ptr;
-        return retVal;
+        return (DocItemCollection*)*(IntPtr*)ptr;
     }
 
     internal static void            deleteMiniDocCenterViewModel(MiniDocCenterViewModel * ptr)
@@ -950,8 +913,7 @@ internal unsafe partial class Module1
 
     internal static HWND__ *  GetHandle()
     {
-        HWND__ * retVal = phwndDocManDataBeingWatched;
-        return retVal;
+        return phwndDocManDataBeingWatched;
     }
 
     internal static IntPtr HandleDocCopyData(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam,
@@ -972,8 +934,7 @@ internal unsafe partial class Module1
 
     internal static PaymentItemWrapper *   getPaymentItemWrapper(PaymentItem * ret)
     {
-        PaymentItemWrapper * h = (PaymentItemWrapper*)*(IntPtr*)ret;
-        return h;
+        return (PaymentItemWrapper*)*(IntPtr*)ret;
     }
     internal static PaymentItemCollectionWrapper *   getPaymentItemCollectionWrapper(PaymentItemCollectionWrapper * ret)
     {

@@ -35,56 +35,49 @@ internal partial class Module1
     {
         // The returned buffer comes from StringToChar, and the native caller owns it from here
         // on.
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailFrom);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailFrom);
     }
     #endregion
 
     #region Class Members for PaymentCenterViewModel.EmailCc attribute
     internal static unsafe char* PaymentCenter_EmailCc_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailCc);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailCc);
     }
     #endregion
 
     #region Class Members for PaymentCenterViewModel.EmailBcc attribute
     internal static unsafe char* PaymentCenter_EmailBcc_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailBcc);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.EmailBcc);
     }
     #endregion
 
     #region Class Members for PaymentCenterViewModel.OverdueEmailSubject attribute
     internal static unsafe char* PaymentCenter_OverdueEmailSubject_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailSubject);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailSubject);
     }
     #endregion
 
     #region Class Members for PaymentCenterViewModel.OverdueEmailText attribute
     internal static unsafe char* PaymentCenter_OverdueEmailText_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailText);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.OverdueEmailText);
     }
     #endregion
 
     #region Class Members for PaymentCenterViewModel.AlmostOverdueEmailSubject attribute
     internal static unsafe char* PaymentCenter_AlmostOverdueEmailSubject_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailSubject);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailSubject);
     }
     #endregion
 
     #region Class Members for PaymentCenterViewModel.AlmostOverdueEmailText attribute
     internal static unsafe char* PaymentCenter_AlmostOverdueEmailText_GET(PaymentCenterViewModel* ___instance)
     {
-        char* retValue = StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailText);
-        return retValue;
+        return StringToChar(PaymentCenter.ViewModel.PaymentCenterViewModel.Instance.AlmostOverdueEmailText);
     }
     #endregion
 
@@ -113,8 +106,7 @@ internal partial class Module1
 
         // The same pointer is returned whether or not it was freed. The caller must not
         // dereference it when flags had bit 0x1 set.
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     /// <summary>
@@ -181,8 +173,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe HWND__* PaymentCenterWindow_GetHwnd(PaymentCenterWindow* ___instance)
     {
-        HWND__* retValue = *(HWND__**)___instance;
-        return retValue;
+        return *(HWND__**)___instance;
     }
 
     /// <summary>
@@ -211,8 +202,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool PaymentCenterWindow_IsRunningGET()
     {
-        bool isRunning = _isPcRunning;
-        return isRunning;
+        return _isPcRunning;
     }
 
 
@@ -307,8 +297,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     internal static unsafe void PaymentItemWrapperCleanupDestructor(PaymentItemWrapper* _this)
@@ -330,8 +319,7 @@ internal partial class Module1
     {
         // All PaymentItem getters dereference the wrapper pointer and then the GCHandle. If the
         // handle's target was never set, the property access fails on a null target.
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Title);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Title);
     }
     #endregion
 
@@ -345,8 +333,7 @@ internal partial class Module1
     // Get GroupTitle
     internal static unsafe char* PaymentItem_GroupTitle_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GroupTitle);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GroupTitle);
     }
     #endregion
 
@@ -360,8 +347,7 @@ internal partial class Module1
     // Get SubGroupTitle
     internal static unsafe char* PaymentItem_SubGroupTitle_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).SubGroupTitle);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).SubGroupTitle);
     }
     #endregion
 
@@ -375,8 +361,7 @@ internal partial class Module1
     // Get Name
     internal static unsafe char* PaymentItem_Name_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Name);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Name);
     }
     #endregion
 
@@ -390,8 +375,7 @@ internal partial class Module1
     // Get Phone
     internal static unsafe char* PaymentItem_Phone_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Phone);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Phone);
     }
     #endregion
 
@@ -405,8 +389,7 @@ internal partial class Module1
     // Get Email
     internal static unsafe char* PaymentItem_Email_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Email);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).Email);
     }
     #endregion
 
@@ -420,8 +403,7 @@ internal partial class Module1
     // Get TotalAmount
     internal static unsafe char* PaymentItem_TotalAmount_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TotalAmount);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TotalAmount);
     }
     #endregion
 
@@ -438,8 +420,7 @@ internal partial class Module1
     {
         // The managed long is narrowed with an unchecked cast. A record number above int.MaxValue
         // wraps, so 2147483648 comes back as -2147483648.
-        int retValue = (int)GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).CustRecNum;
-        return retValue;
+        return (int)GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).CustRecNum;
     }
     #endregion
 
@@ -453,8 +434,7 @@ internal partial class Module1
     // Get TxnNotes
     internal static unsafe char* PaymentItem_TxnNotes_GET(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TxnNotes);
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).TxnNotes);
     }
     #endregion
 
@@ -464,15 +444,13 @@ internal partial class Module1
     {
         // Builds the argument string for the send-email command on the managed side. Native code
         // only receives the marshalled copy.
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GetQBCommandSendEmailArgStr());
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GetQBCommandSendEmailArgStr());
     }
 
     // Get QBCommandSendTextMessageArgStr
     internal static unsafe char* PaymentItem_GetQBCommandSendTextMessageArgStr(PaymentItem* ___instance)
     {
-        char* retValue = StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GetQBCommandSendTextMessageArgStr());
-        return retValue;
+        return StringToChar(GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).GetQBCommandSendTextMessageArgStr());
     }
     #endregion
 
@@ -495,8 +473,7 @@ internal partial class Module1
     {
         // The record number is passed as text, so "0012" and "12" match only if the managed side
         // compares them that way.
-        bool retValue = GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).DoesContainInvoiceItemByRecNum(new String(recNumStr));
-        return retValue;
+        return GetReferenceClassInstanceFromPointer((PaymentItemReferenceClass*)(*(IntPtr*)___instance)).DoesContainInvoiceItemByRecNum(new String(recNumStr));
     }
     #endregion
 
@@ -566,8 +543,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
     internal static unsafe void PaymentItemCollectionWrapperCleanupDestructor(PaymentItemCollectionWrapper* _this)
     {
@@ -616,8 +592,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int PaymentItemCollection_Count_GET(PaymentItemCollection* ___instance)
     {
-        int retValue = GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(IntPtr*)___instance)).Count;
-        return retValue;
+        return GetPaymentItemCollectionReferenceClassInstanceFromPointer((PaymentItemCollectionReferenceClass*)(*(IntPtr*)___instance)).Count;
     }
     #endregion
 
@@ -738,8 +713,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe QB1099VendorWrapper* QB1099VendorGetWrapper(QB1099Vendor* pNative) 
     {
-        QB1099VendorWrapper* pWrapper = *(QB1099VendorWrapper**)pNative;
-        return pWrapper;
+        return *(QB1099VendorWrapper**)pNative;
     }
     #endregion
 
@@ -747,8 +721,7 @@ internal partial class Module1
 
     internal static unsafe QBVendorWrapper* QBVendorGetWrapper(QBVendor* pNative)
     {
-        QBVendorWrapper* pWrapper = *(QBVendorWrapper**)pNative;
-        return pWrapper;
+        return *(QBVendorWrapper**)pNative;
     }
     #endregion
 
@@ -756,8 +729,7 @@ internal partial class Module1
 
     internal static unsafe QB1099ThresholdWrapper* QB1099ThresholdGetWrapper(QB1099Threshold* pNative)
     {
-        QB1099ThresholdWrapper* pWrapper = *(QB1099ThresholdWrapper**)pNative;
-        return pWrapper;
+        return *(QB1099ThresholdWrapper**)pNative;
     }
     #endregion
 
@@ -765,8 +737,7 @@ internal partial class Module1
 
     internal static unsafe QB1099AccountWrapper* QB1099AccountGetWrapper(QB1099Account* pNative)
     {
-        QB1099AccountWrapper* pWrapper = *(QB1099AccountWrapper**)pNative;
-        return pWrapper;
+        return *(QB1099AccountWrapper**)pNative;
     }
     #endregion
 
@@ -796,8 +767,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     internal static unsafe void QBVendorWrapperCleanupDestructor(QBVendorWrapper* _this)
@@ -817,8 +787,7 @@ internal partial class Module1
     // Get Id
     internal static unsafe int QBVendor_Id_GET(QBVendor* ___instance)
     {
-        int retValue = GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Id;
-        return retValue;
+        return GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Id;
     }
 
     // Set Name
@@ -830,8 +799,7 @@ internal partial class Module1
     // Get Name
     internal static unsafe char* QBVendor_Name_GET(QBVendor* ___instance)
     {
-        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Name);
-        return retValue;
+        return StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Name);
     }
 
     // Set Is1099
@@ -869,8 +837,7 @@ internal partial class Module1
     // Get Accounts
     internal static unsafe char* QBVendor_Accounts_GET(QBVendor* ___instance)
     {
-        char* retValue = StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Accounts);
-        return retValue;
+        return StringToChar(GetQBVendorReferenceClassInstanceFromPointer((QBVendorReferenceClass*)(*(IntPtr*)___instance)).Accounts);
     }
     #endregion
     
@@ -896,8 +863,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     internal static unsafe void QB1099VendorWrapperCleanupDestructor(QB1099VendorWrapper* _this)
@@ -915,8 +881,7 @@ internal partial class Module1
     // Get Id
     internal static unsafe int QB1099Vendor_Id_GET(QB1099Vendor* ___instance)
     {
-        int retValue = GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).ID;
-        return retValue;
+        return GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).ID;
     }
 
     // Set Name
@@ -930,8 +895,7 @@ internal partial class Module1
     // Get Name
     internal static unsafe char* QB1099Vendor_Name_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Name);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Name);
     }
 
     // Set TaxID
@@ -943,8 +907,7 @@ internal partial class Module1
     // Get TaxID
     internal static unsafe char* QB1099Vendor_TaxID_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).TaxID);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).TaxID);
     }
 
     // Set CompanyName
@@ -956,8 +919,7 @@ internal partial class Module1
     // Get CompanyName
     internal static unsafe char* QB1099Vendor_CompanyName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).CompanyName);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).CompanyName);
     }
 
     // Set Salutation
@@ -969,8 +931,7 @@ internal partial class Module1
     // Get Salutation
     internal static unsafe char* QB1099Vendor_Salutation_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Salutation);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Salutation);
     }
 
     // Set FirstName
@@ -982,8 +943,7 @@ internal partial class Module1
     // Get FirstName
     internal static unsafe char* QB1099Vendor_FirstName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).FirstName);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).FirstName);
     }
 
     // Set MiddleName
@@ -995,8 +955,7 @@ internal partial class Module1
     // Get MiddleName
     internal static unsafe char* QB1099Vendor_MiddleName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).MiddleName);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).MiddleName);
     }
 
     // Set LastName
@@ -1008,8 +967,7 @@ internal partial class Module1
     // Get LastName
     internal static unsafe char* QB1099Vendor_LastName_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).LastName);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).LastName);
     }
 
     // Set Address1
@@ -1021,8 +979,7 @@ internal partial class Module1
     // Get Address1
     internal static unsafe char* QB1099Vendor_Address1_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address1);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address1);
     }
 
     // Set Address2
@@ -1034,8 +991,7 @@ internal partial class Module1
     // Get Address2
     internal static unsafe char* QB1099Vendor_Address2_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address2);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address2);
     }
 
     // Set Address3
@@ -1047,8 +1003,7 @@ internal partial class Module1
     // Get Address3
     internal static unsafe char* QB1099Vendor_Address3_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address3);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address3);
     }
 
     // Set Address4
@@ -1060,8 +1015,7 @@ internal partial class Module1
     // Get Address4
     internal static unsafe char* QB1099Vendor_Address4_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address4);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address4);
     }
 
     // Set Address5
@@ -1073,8 +1027,7 @@ internal partial class Module1
     // Get Address5
     internal static unsafe char* QB1099Vendor_Address5_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address5);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Address5);
     }
 
     // Set Phone
@@ -1086,8 +1039,7 @@ internal partial class Module1
     // Get Phone
     internal static unsafe char* QB1099Vendor_Phone_GET(QB1099Vendor* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Phone);
-        return retValue;
+        return StringToChar(GetQB1099VendorReferenceClassInstanceFromPointer((QB1099VendorReferenceClass*)(*(IntPtr*)___instance)).Phone);
     }
     #endregion
     
@@ -1112,8 +1064,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     internal static unsafe void QB1099ThresholdWrapperCleanupDestructor(QB1099ThresholdWrapper* _this)
@@ -1130,8 +1081,7 @@ internal partial class Module1
     // Get Box
     internal static unsafe char* QB1099Threshold_Box_GET(QB1099Threshold* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Box);
-        return retValue;
+        return StringToChar(GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Box);
     }
 
     // Set Threshold
@@ -1144,8 +1094,7 @@ internal partial class Module1
     // Get Threshold
     internal static unsafe double QB1099Threshold_Threshold_GET(QB1099Threshold* ___instance)
     {
-        double retValue = GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Threshold;
-        return retValue;
+        return GetQB1099ThresholdReferenceClassInstanceFromPointer((QB1099ThresholdReferenceClass*)(*(IntPtr*)___instance)).Threshold;
     }
     #endregion
 
@@ -1171,8 +1120,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     internal static unsafe void QB1099AccountWrapperCleanupDestructor(QB1099AccountWrapper* _this)
@@ -1189,8 +1137,7 @@ internal partial class Module1
     // Get Id
     internal static unsafe int QB1099Account_Id_GET(QB1099Account* ___instance)
     {
-        int retValue = GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Id;
-        return retValue;
+        return GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Id;
     }
 
     // Set Box
@@ -1202,8 +1149,7 @@ internal partial class Module1
     // Get Box
     internal static unsafe char* QB1099Account_Box_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Box);
-        return retValue;
+        return StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Box);
     }
 
     // Set Account
@@ -1215,8 +1161,7 @@ internal partial class Module1
     // Get Account
     internal static unsafe char* QB1099Account_Account_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Account);
-        return retValue;
+        return StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).Account);
     }
 
     // Set AccountNumber
@@ -1228,8 +1173,7 @@ internal partial class Module1
     // Get AccountNumber
     internal static unsafe char* QB1099Account_AccountNumber_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountNumber);
-        return retValue;
+        return StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountNumber);
     }
 
     // Set AccountType
@@ -1241,8 +1185,7 @@ internal partial class Module1
     // Get AccountType
     internal static unsafe char* QB1099Account_AccountType_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountType);
-        return retValue;
+        return StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountType);
     }
 
     // Set AccountTooltip
@@ -1254,8 +1197,7 @@ internal partial class Module1
     // Get AccountTooltip
     internal static unsafe char* QB1099Account_AccountTooltip_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountTooltip);
-        return retValue;
+        return StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountTooltip);
     }
 
     // Set AccountDisplayName
@@ -1267,8 +1209,7 @@ internal partial class Module1
     // Get AccountDisplayName
     internal static unsafe char* QB1099Account_AccountDisplayName_GET(QB1099Account* ___instance)
     {
-        char* retValue = StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountDisplayName);
-        return retValue;
+        return StringToChar(GetQB1099AccountReferenceClassInstanceFromPointer((QB1099AccountReferenceClass*)(*(IntPtr*)___instance)).AccountDisplayName);
     }
     #endregion
 
@@ -1529,8 +1470,7 @@ internal partial class Module1
         if ((flags & 0x1/*DELETE_EH.DELETE_NOT_ARRAY*/) != 0)
             delete((void*)_this);
 
-        void* retValue = (void*)_this;
-        return retValue;
+        return (void*)_this;
     }
 
     internal static unsafe void QBVendorCollectionWrapperCleanupDestructor(QBVendorCollectionWrapper* _this)

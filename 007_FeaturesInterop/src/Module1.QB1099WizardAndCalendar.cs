@@ -13,8 +13,8 @@ using DocCenterUI;
         #region "1099 WizardVendorCollection wrapper"
 
         unsafe internal static void AddSelectVendor(QBVendorCollection* h, QBVendor* pItem){GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Add(GetSelectVendor((SelectVendorRoot*)QBVendorGetWrapper(pItem)));}
-        unsafe internal static bool ContainsSelectVendor(QBVendorCollection* h, QBVendor* pItem){bool ret = GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Contains(GetSelectVendor((SelectVendorRoot*)QBVendorGetWrapper(pItem)));return ret;}
-        unsafe internal static int GetSelectVendorCount(QBVendorCollection* h) { int ret = GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Count;return ret;}
+        unsafe internal static bool ContainsSelectVendor(QBVendorCollection* h, QBVendor* pItem){return GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Contains(GetSelectVendor((SelectVendorRoot*)QBVendorGetWrapper(pItem)));}
+        unsafe internal static int GetSelectVendorCount(QBVendorCollection* h) { return GetSelectVendorList((SelectVendorListRoot*)h->m_pHandle).Count;}
 
         #endregion
 
@@ -46,9 +46,9 @@ using DocCenterUI;
         unsafe internal static void AddVendor1099(QB1099VendorCollection* h, QB1099Vendor* pItem)
         {GetVendorList((VendorListRoot*)h->m_pHandle).Add(GetVendor((VendorRoot*)QB1099VendorGetWrapper(pItem)));}
         unsafe internal static bool ContainsVendor1099(QB1099VendorCollection* h, QB1099Vendor* pItem) 
-        {bool ret = GetVendorList((VendorListRoot*)h->m_pHandle).Contains(GetVendor((VendorRoot*)QB1099VendorGetWrapper(pItem)));return ret;}
+        {return GetVendorList((VendorListRoot*)h->m_pHandle).Contains(GetVendor((VendorRoot*)QB1099VendorGetWrapper(pItem)));}
         unsafe internal static int GetVendor1099Count(QB1099VendorCollection* h) 
-        {int ret = GetVendorList((VendorListRoot*)h->m_pHandle).Count;return ret;}
+        {return GetVendorList((VendorListRoot*)h->m_pHandle).Count;}
 
         #endregion
 
@@ -75,9 +75,9 @@ using DocCenterUI;
         unsafe internal static void AddThreshold(QB1099ThresholdCollection* h, QB1099Threshold* pItem)
         {GetThresholdList((ThresholdListRoot*)h->m_pHandle).Add(GetThreshold((ThresholdRoot*)QB1099ThresholdGetWrapper(pItem)));}
         unsafe internal static bool ContainsThreshold(QB1099ThresholdCollection* h, QB1099Threshold* pItem) 
-        {bool ret = GetThresholdList((ThresholdListRoot*)h->m_pHandle).Contains(GetThreshold((ThresholdRoot*)QB1099ThresholdGetWrapper(pItem)));return ret;}
+        {return GetThresholdList((ThresholdListRoot*)h->m_pHandle).Contains(GetThreshold((ThresholdRoot*)QB1099ThresholdGetWrapper(pItem)));}
         unsafe internal static int GetThresholdCount(QB1099ThresholdCollection* h) 
-        {int ret = GetThresholdList((ThresholdListRoot*)h->m_pHandle).Count;return ret;}
+        {return GetThresholdList((ThresholdListRoot*)h->m_pHandle).Count;}
 
         #endregion
 
@@ -104,9 +104,9 @@ using DocCenterUI;
         unsafe internal static void Add1099Account(QB1099AccountCollection* h, QB1099Account* pItem)
         {GetAccountList((AccountListRoot*)h->m_pHandle).Add(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));}
         unsafe internal static bool Contains1099Account(QB1099AccountCollection* h, QB1099Account* pItem) 
-        {bool ret = GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));return ret;}
+        {return GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));}
         unsafe internal static int Get1099AccountCount(QB1099AccountCollection* h) 
-        {int ret = GetAccountList((AccountListRoot*)h->m_pHandle).Count;return ret;}
+        {return GetAccountList((AccountListRoot*)h->m_pHandle).Count;}
 
         #endregion
 
@@ -129,9 +129,9 @@ using DocCenterUI;
         unsafe internal static void AddAccount(QBAccountCollection* h, QB1099Account* pItem)
         {GetAccountList((AccountListRoot*)h->m_pHandle).Add(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));}
         unsafe internal static bool ContainsAccount(QBAccountCollection* h, QB1099Account* pItem) 
-        {bool ret = GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));return ret;}
+        {return GetAccountList((AccountListRoot*)h->m_pHandle).Contains(GetAccount((AccountRoot*)QB1099AccountGetWrapper(pItem)));}
         unsafe internal static int GetAccountCount(QBAccountCollection* h) 
-        {int ret = GetAccountList((AccountListRoot*)h->m_pHandle).Count;return ret;}
+        {return GetAccountList((AccountListRoot*)h->m_pHandle).Count;}
         unsafe internal static void ClearAccounts(QBAccountCollection* h)
         {GetAccountList((AccountListRoot*)h->m_pHandle).Clear();}
 
@@ -154,7 +154,7 @@ using DocCenterUI;
         /// type. A handle whose target is null yields null, and the caller's Add or Count then
         /// throws.
         /// </summary>
-        unsafe internal static List<QBSelect1099VendorEntity> GetSelectVendorList(SelectVendorListRoot *h) { List<QBSelect1099VendorEntity> list = (List<QBSelect1099VendorEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;return list;}
+        unsafe internal static List<QBSelect1099VendorEntity> GetSelectVendorList(SelectVendorListRoot *h) { return (List<QBSelect1099VendorEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;}
 
         #endregion
 
@@ -166,13 +166,13 @@ using DocCenterUI;
             ((GCHandle)new IntPtr(h->m_pHandle)).Free();
             h->m_pHandle = (void*)0;
         }
-        unsafe internal static List<QBVendorEntity> GetVendorList(VendorListRoot *h) { List<QBVendorEntity> list = (List<QBVendorEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;return list;}
+        unsafe internal static List<QBVendorEntity> GetVendorList(VendorListRoot *h) { return (List<QBVendorEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;}
         /// <summary>
         /// Resolves a native item wrapper to the managed entity its GCHandle holds. List Contains
         /// then compares entities with their own Equals.
         /// </summary>
-        unsafe internal static QBSelect1099VendorEntity GetSelectVendor(SelectVendorRoot *h) { QBSelect1099VendorEntity VE = (QBSelect1099VendorEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target;return VE; }
-        unsafe internal static QBVendorEntity GetVendor(VendorRoot *h) { QBVendorEntity VE = (QBVendorEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target;return VE; }
+        unsafe internal static QBSelect1099VendorEntity GetSelectVendor(SelectVendorRoot *h) { return (QBSelect1099VendorEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target; }
+        unsafe internal static QBVendorEntity GetVendor(VendorRoot *h) { return (QBVendorEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target; }
 
         #endregion
 
@@ -184,8 +184,8 @@ using DocCenterUI;
             ((GCHandle)new IntPtr(h->m_pHandle)).Free();
             h->m_pHandle = (void*)0;
         }
-        unsafe internal static List<QBThresholdEntity> GetThresholdList(ThresholdListRoot *h) { List<QBThresholdEntity> list = (List<QBThresholdEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;return list;}
-        unsafe internal static QBThresholdEntity GetThreshold(ThresholdRoot *h) { QBThresholdEntity VE = (QBThresholdEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target;return VE; }
+        unsafe internal static List<QBThresholdEntity> GetThresholdList(ThresholdListRoot *h) { return (List<QBThresholdEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;}
+        unsafe internal static QBThresholdEntity GetThreshold(ThresholdRoot *h) { return (QBThresholdEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target; }
   
         #endregion
 
@@ -197,8 +197,8 @@ using DocCenterUI;
             ((GCHandle)new IntPtr(h->m_pHandle)).Free();
             h->m_pHandle = (void*)0;
         }
-        unsafe internal static List<QBAccountEntity> GetAccountList(AccountListRoot *h) { List<QBAccountEntity> list = (List<QBAccountEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;return list;}
-        unsafe internal static QBAccountEntity GetAccount(AccountRoot *h) { QBAccountEntity VE = (QBAccountEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target;return VE; }
+        unsafe internal static List<QBAccountEntity> GetAccountList(AccountListRoot *h) { return (List<QBAccountEntity>)((GCHandle)new IntPtr(h->m_pHandle)).Target;}
+        unsafe internal static QBAccountEntity GetAccount(AccountRoot *h) { return (QBAccountEntity)((GCHandle)new IntPtr(h->m_pHandle)).Target; }
 
         #endregion
 
@@ -207,7 +207,7 @@ using DocCenterUI;
         /// <summary>
         /// Returns h unchanged; s is not read, so assignment copies nothing.
         /// </summary>
-        unsafe internal static QB1099ViewModel* AssignViewModel(QB1099ViewModel* h, QB1099ViewModel* s){QB1099ViewModel* ret = h;return ret;}
+        unsafe internal static QB1099ViewModel* AssignViewModel(QB1099ViewModel* h, QB1099ViewModel* s){return h;}
         unsafe internal static QB1099ViewModel* InitViewModel(QB1099ViewModel* h) { return h; }
         unsafe internal static void DestroyViewModel(QB1099ViewModel* h) { }
 
@@ -361,7 +361,7 @@ using DocCenterUI;
 
         unsafe internal static QB1099WizardWindow* AssignWizardWindow(QB1099WizardWindow* h, QB1099WizardWindow* s)
         {
-            QB1099WizardWindow* ret = h;return ret;
+            return h;
         }
 
         /// <summary>

@@ -212,8 +212,7 @@ internal unsafe partial class Module1
       
        // Always returns zero and never sets bHandled. Both messages therefore still reach the
        // window's default processing.
-       IntPtr result = IntPtr.Zero;
-       return result;
+       return IntPtr.Zero;
     }
 
     /// <summary>
@@ -362,8 +361,7 @@ internal unsafe partial class Module1
        }
        // When bit 1 of __flags is set, this pointer refers to deleted memory. It is returned only
        // for identity and must not be dereferenced.
-       void* ret = (void*)unnamed;
-       return ret;
+       return (void*)unnamed;
   }
 
   //Destructor for the ToDoModelWrapper class
@@ -551,8 +549,7 @@ internal unsafe partial class Module1
        {
           delete((void*)unnamed);
        }
-       void* ret = (void*)unnamed;
-       return ret;
+       return (void*)unnamed;
   }
 
   //Destructor for the ToDoQbEntityWrapper class
@@ -673,8 +670,7 @@ internal unsafe partial class Module1
        {
           delete((void*)unnamed);
        }
-       void* ret = (void*)unnamed;
-       return ret;
+       return (void*)unnamed;
   }
 
     /// <summary>
@@ -776,8 +772,7 @@ internal unsafe partial class Module1
        {
           delete((void*)unnamed);
        }
-       void* ret = (void*)unnamed;
-       return ret;
+       return (void*)unnamed;
     }
 }
 
@@ -812,8 +807,7 @@ internal unsafe partial class Module1
        {
           delete((void*)unnamed);
        }
-       void* ret = (void*)unnamed;
-       return ret;
+       return (void*)unnamed;
   }
 }
 
@@ -1036,8 +1030,7 @@ internal unsafe partial class Module1
              _AtlRaiseException(E_OUTOFMEMORY);
        }
 
-       CComBSTR* _unnamed = unnamed;
-       return _unnamed;
+       return unnamed;
     }
 }
 
