@@ -464,19 +464,13 @@ unsafe internal partial class Module1
 		QuickSetupViewModel.Instance.ADRContent = new String( c_str( xmlData ) );
 	}
 
-	/// <summary>
-	/// isExpressSetup is boxed and unboxed before it is stored. The value that reaches showWarn is
-	/// unchanged.
-	/// </summary>
 	internal static unsafe void QuickSetupSetOptions( QuickSetupTasksViewModel* h, stlp_std.basic_string* sku, stlp_std.basic_string* flavor, stlp_std.basic_string* defaultFilePath, stlp_std.basic_string* defaultCountry, [System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )] bool isExpressSetup )
 	{
-		object tempObj = null;
 		QuickSetupViewModel.Instance.SKU		     = new String( c_str( sku ) );
 		QuickSetupViewModel.Instance.flavor		     = new String( c_str( flavor ) );
 		QuickSetupViewModel.Instance.defaultFilePath = new String( c_str( defaultFilePath ) );
 		QuickSetupViewModel.Instance.defaultCountry  = new String( c_str( defaultCountry ) );
-		tempObj = isExpressSetup;
-		QuickSetupViewModel.Instance.showWarn = (bool)tempObj;
+		QuickSetupViewModel.Instance.showWarn = isExpressSetup;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.U1 )]
