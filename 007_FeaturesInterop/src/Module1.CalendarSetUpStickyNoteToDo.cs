@@ -72,7 +72,7 @@ unsafe internal partial class Module1
 	internal static unsafe void* CalendarEventsWrapperDelete( QBCalendarViewModelEventsWrapper* h, uint flags )
 	{
 		CalendarEventsWrapperDestroy( h );
-		if( ( (uint)( flags ) & 1 ) != 0 )
+		if( ( flags & 1 ) != 0 )
 		{
 			delete( (void*)h );
 		}
@@ -221,7 +221,7 @@ unsafe internal partial class Module1
 	internal static unsafe void* TransactionWrapperDelete( QBTransactionWrapper* h, uint flags )
 	{
 		TransactionWrapperDestroy( h );
-		if( ((uint)(flags) & 1)!=0 )
+		if( (flags & 1)!=0 )
 		{
 			delete( (void*)h );
 		}
@@ -586,7 +586,7 @@ unsafe internal partial class Module1
 	internal static unsafe void* SetUpTasksEventsWrapperDelete( ViewModelEventsSetUpTasksWrapper* h, uint flags )
 	{
 		SetUpTasksEventsWrapperDestroy( h );
-		if( ( (uint)( flags ) & 1 ) != 0 )
+		if( ( flags & 1 ) != 0 )
 		{
 			delete( (void*)h );
 		}
@@ -842,7 +842,7 @@ unsafe internal partial class Module1
 	internal static unsafe void* StickyNoteEventsWrapperDelete( ViewModelEventsStickyNoteWrapper* h, uint flags )
 	{
 		StickyNoteEventsWrapperDestroy( h );
-		if( ( (uint)( flags ) & 1 ) != 0 )
+		if( ( flags & 1 ) != 0 )
 		{
 			delete( (void*)h );
 		}
@@ -993,7 +993,7 @@ unsafe internal partial class Module1
 	internal static unsafe void* ToDoEventsWrapperDelete( ToDoViewModelEventsWrapper* h, uint flags )
 	{
 		ToDoEventsWrapperDestroy( h );
-		if( ( (uint)( flags ) & 1 ) != 0 )
+		if( ( flags & 1 ) != 0 )
 		{
 			delete( (void*)h );
 		}
