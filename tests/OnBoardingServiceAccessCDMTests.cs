@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 using OnBoardingServiceAccess.CDM;
@@ -88,6 +89,15 @@ namespace Tests
 
             var back = Read<MerchantOrder>(xml);
             Assert.Equal("Lee", back.BusinessInfo.BusinessOwner[0].LastName);
+
+            // The contract serializer writes an owner's names in the model's namespace too.
+            foreach (ContactPerson person in new ContactPerson[] { back.BusinessInfo.BusinessOwner[0], new Owner { FirstName = "Ann", Percentage = 60 } })
+            {
+                var contract = new StringWriter();
+                using (var writer = XmlWriter.Create(contract))
+                    new DataContractSerializer(person.GetType()).WriteObject(writer, person);
+                Assert.Equal("Ann", At(contract.ToString(), person.GetType().Name + "/FirstName"));
+            }
         }
 
         [Fact]

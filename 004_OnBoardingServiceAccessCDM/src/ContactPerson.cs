@@ -7,7 +7,7 @@ namespace OnBoardingServiceAccess.CDM {
     /// it breaks serializing owners through this base type.
     /// </summary>
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Owner))]
-    [DataContract(Name="ContactPerson", Namespace="http://schemas.example/psd/cdm/v1")]
+    [DataContract(Name="ContactPerson", Namespace="http://www.intuit.com/psd/cdm/v1")]
     public class ContactPerson : Contact {
         
         private string firstNameField;

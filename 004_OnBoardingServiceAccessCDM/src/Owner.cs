@@ -7,7 +7,7 @@ namespace OnBoardingServiceAccess.CDM {
     /// An owner of the merchant account. Percentage and DOB are value types, so each carries a
     /// Specified flag to mark that it was really supplied.
     /// </summary>
-    [DataContract(Name="Owner", Namespace="http://schemas.example/psd/cdm/v1")]
+    [DataContract(Name="Owner", Namespace="http://www.intuit.com/psd/cdm/v1")]
     public class Owner : ContactPerson {
         
         private decimal percentageField;
